@@ -1,0 +1,23 @@
+using iTimeBusinessLayer.Data;
+using iTimeBusinessLayer.Repository;
+using isys.Common.Data.DataLayer;
+using isys.Common.Data;
+
+namespace iTimeBusinessLayer.Business
+{
+    /// <summary>
+    /// Holder for a DayViewActivityRecordsDTO with no business methods.
+    /// </summary>
+    public class DayViewActivityRecords : IEntity<DayViewActivityRecordsDTO>
+    {
+        #region Constructors
+
+        public DayViewActivityRecords()
+        {
+            data = new DayViewActivityRecordsDTO();
+        }
+        #endregion Constructors
+
+        public DayViewActivityRecordsDTO data { get; set; }
+    }
+}

@@ -1,0 +1,24 @@
+using iTimeBusinessLayer.Data;
+using iTimeBusinessLayer.Repository;
+using isys.Common.Data.DataLayer;
+using isys.Common.Data;
+
+namespace iTimeBusinessLayer.Business
+{
+    /// <summary>
+    /// Wraps DayViewExceptionalRecordsDTO, even though the file is named for business activity
+    /// records.
+    /// </summary>
+    public class DayViewEXCEPTIONALRECORDS : IEntity<DayViewExceptionalRecordsDTO>
+    {
+        #region Constructors
+
+        public DayViewEXCEPTIONALRECORDS()
+        {
+            data = new DayViewExceptionalRecordsDTO();
+        }
+        #endregion Constructors
+
+        public  DayViewExceptionalRecordsDTO data { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using iTimeBusinessLayer.Data;
+using iTimeBusinessLayer.Repository;
+using isys.Common.Data.DataLayer;
+using isys.Common.Data;
+
+namespace iTimeBusinessLayer.Business
+{
+    /// <summary>
+    /// Holder for a DayViewOvertimeRecordsDTO with no business methods.
+    /// </summary>
+    public class DayViewOvertimeRecords : IEntity<DayViewOvertimeRecordsDTO>
+    {
+        #region Constructors
+
+        public DayViewOvertimeRecords()
+        {
+            data = new DayViewOvertimeRecordsDTO();
+        }
+        #endregion Constructors
+
+        public DayViewOvertimeRecordsDTO data { get; set; }
+    }
+}

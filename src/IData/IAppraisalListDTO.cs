@@ -1,0 +1,11 @@
+namespace iTimeBusinessLayer.IData
+{
+    public interface IAppraisalListDTO
+    {
+        /// <summary>
+        /// Appraisal lookup code and name.
+        /// </summary>
+        int APL_Code { get; set; }
+        string APL_Name { get; set; }
+    }
+}

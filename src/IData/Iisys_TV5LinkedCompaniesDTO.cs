@@ -1,0 +1,10 @@
+namespace iTimeBusinessLayer.IData
+{
+	/// <summary>
+	/// One company code per row.
+	/// </summary>
+	public interface Iisys_TV5LinkedCompaniesDTO
+	{
+        string CMPCODE { get; set; }
+	}
+}

@@ -1,0 +1,7 @@
+namespace iTimeBusinessLayer.IData.SelfService.ShiftSwap
+{
+    public interface ICountPossibleShiftSwapsDTO
+    {
+        int PossibleShiftSwaps { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace iTimeBusinessLayer.IData.SelfService.ShiftSwap
+{
+    public interface ICountShiftSwapsDTO
+    {
+        int ShiftSwaps { get; set; }
+    }
+}

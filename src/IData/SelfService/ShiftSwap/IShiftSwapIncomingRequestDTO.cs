@@ -1,0 +1,25 @@
+using System;
+
+namespace iTimeBusinessLayer.IData.SelfService.ShiftSwap
+{
+    public interface IShiftSwapIncomingRequestDTO
+    {
+        int Request_Id { get; set; }
+        int Requester_Clock_No { get; set; }
+        string Requester_Name { get; set; }
+        int Target_Clock_No { get; set; }
+        string Request_Note { get; set; }
+        DateTime Date_Raised { get; set; }
+        string Type_Of_Request { get; set; }
+        bool For_Cover_Group { get; set; }
+        bool Is_Employee_Shift { get; set; }
+        string Shift_Code { get; set; }
+        string Shift_Name { get; set; }
+        DateTime Shift_Date { get; set; }
+        DateTime Shift_Start_Time { get; set; }
+        DateTime Shift_Finish_Time { get; set; }
+        string History_Status { get; set; }
+        DateTime History_Date { get; set; }
+        string History_Note { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace iTimeBusinessLayer.Repository
+{
+    public interface IP2P_Authentication_HistoryRepository
+    {
+        /// <summary>
+        /// Removes every history row for one user name.
+        /// </summary>
+        void DeleteAllByUser(string userName);
+    }
+}

@@ -1,0 +1,143 @@
+using iTimeBusinessLayer.Business;
+using System.Collections.Generic;
+
+namespace iTimeBusinessLayer.Repository
+{
+
+    /// <summary>
+    /// Singleton repository for the links between companies and exceptional item types in
+    /// Link_CMP2EXI. Callers reach it through Instance, because the constructor is private.
+    /// </summary>
+    public sealed class Link_CMP2EXIRepository : ILink_CMP2EXIRepository
+    {
+
+        private static volatile ILink_CMP2EXIRepository instance;
+        private static object syncRoot = new object();
+
+        #region Constructor
+        private Link_CMP2EXIRepository() { }
+        #endregion
+
+        #region Instance
+        /// <summary>
+        /// Gets the singleton repository instance.
+        /// </summary>
+        public static ILink_CMP2EXIRepository Instance
+        {
+            get
+            {
+                // Double-checked locking. The field is volatile, so a thread that sees it as
+                // non-null also sees a fully built object, and the lock makes sure only one
+                // instance is created.
+                if (instance == null)
+                {
+                    lock (syncRoot)
+                    {
+                        if (instance == null)
+                            instance = new Link_CMP2EXIRepository();
+                    }
+                }
+                return instance;
+            }
+            // Replaces the shared instance for every later caller. Assigning null makes the next
+            // get build a new instance.
+            set
+            {
+                instance = value;
+            }
+        }
+        #endregion
+
+        #region ILink_CMP2EXIRepository Members
+
+        /// <summary>
+        /// Replaces the set of companies linked to one exceptional item code. Null only removes
+        /// links. An empty list links the code to every row in Companies.
+        /// </summary>
+        public void AddCompaniesListByCode(int code, List<string> companies)
+        {
+            // The delete is limited to the current user's companies, so links held by other
+            // companies survive.
+            DeleteAuthorisedByCode(code);
+            if (companies != null)
+            {
+                var parameters = new List<isys.Common.Data.DataParameter>();
+                parameters.Add(new isys.Common.Data.DataParameter("code", code));
+
+                // With no filter, every company is linked. Example: zero companies with code 7
+                // inserts code 7 once per company. Names not in Companies are dropped.
+                string whereCompanies = companies.Count == 0 ? "" : "WHERE CMP_Code IN (" + iTimeBusinessLayer.Helper.GeneralHelper.GetSQLStringInListFromList(companies, true) + ")";
+
+                string query = "INSERT INTO Link_CMP2EXI (LC2EXI_CMP_Code, LC2EXI_EXI_Code) "
+                    + "SELECT CMP_Code, @code FROM Companies " + whereCompanies;
+
+                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+            }
+        }
+
+        public void DeleteAuthorisedByCode(int code)
+        {
+            var parameters = new List<isys.Common.Data.DataParameter>();
+            parameters.Add(new isys.Common.Data.DataParameter("code", code));
+            parameters.Add(new isys.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
+
+            // Only rows for companies returned by isys_UserCompanies for the current iTime user
+            // are removed.
+            string query = "WHERE LC2EXI_EXI_Code = @code AND LC2EXI_CMP_Code IN (SELECT CMP_Code FROM isys_UserCompanies(@username))";
+            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null, parameters.ToArray());
+        }
+
+        public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
+        {
+            // The caller's SQL text goes into NOT IN (...) as written. It must yield company
+            // codes, and a NULL among them stops every deletion.
+            string query = "WHERE LC2EXI_CMP_Code NOT IN (" + liveCompaniesSql + ")";
+            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null);
+        }
+
+        public List<Link_CMP2EXI> GetListAllForCompany(string company)
+        {
+            var parameters = new List<isys.Common.Data.DataParameter>();
+            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            // Results come back in ascending exceptional item code order.
+            string query = "WHERE LC2EXI_CMP_Code = @company ORDER BY LC2EXI_EXI_Code ASC";
+            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, query, null, parameters.ToArray()).Wrap();
+        }
+
+        /// <summary>
+        /// Replaces the exceptional item codes linked to one company. Null leaves none. An empty
+        /// list links every row of [EXCEPTIONAL ITEMS TYPES].
+        /// </summary>
+        public void AddCodesListByCompany(string company, List<string> codes)
+        {
+            // This delete covers every link of the company, whatever the current user.
+            DeleteByCompany(company);
+            if (codes != null)
+            {
+                var parameters = new List<isys.Common.Data.DataParameter>();
+                parameters.Add(new isys.Common.Data.DataParameter("company", company));
+
+                // Codes that are absent from the lookup table are skipped because the insert is
+                // driven by a SELECT.
+                string whereCompanies = codes.Count == 0 ? "" : "WHERE EXI_Code IN (" + iTimeBusinessLayer.Helper.GeneralHelper.GetSQLStringInListFromList(codes, true) + ")";
+
+                string query = "INSERT INTO Link_CMP2EXI (LC2EXI_CMP_Code, LC2EXI_EXI_Code) "
+                    + "SELECT @company, EXI_Code FROM [EXCEPTIONAL ITEMS TYPES] " + whereCompanies;
+
+                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+            }
+        }
+
+        public void DeleteByCompany(string company)
+        {
+            var parameters = new List<isys.Common.Data.DataParameter>();
+            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            string query = "WHERE LC2EXI_CMP_Code = @company";
+            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null, parameters.ToArray());
+        }
+
+        #endregion
+
+    }
+
+}

@@ -1,0 +1,171 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using welrobex.Common.Business;
+using welrobex.Common.Data;
+using WELROBEXLogging;
+using iTimeBusinessLayer.Business;
+using iTimeBusinessLayer.Data;
+using iTimeBusinessLayer.Helper;
+using iTimeLanguage;
+
+namespace iTimeBusinessLayer.Repository
+{
+    /// <summary>
+    /// Repository class for the company to risk assessment link
+    /// </summary>
+	public sealed class Link_CMP2RALRepository : ILink_CMP2RALRepository
+    {
+        #region Singleton
+
+        /// <summary>
+        /// Private so that instances come only through Instance or through whatever is assigned to
+        /// it.
+        /// </summary>
+        private Link_CMP2RALRepository() { }
+
+        public static ILink_CMP2RALRepository Instance
+        {
+            get
+            {
+                // Double-checked lock: the outer test skips the lock once the instance exists, and
+                // the inner test stops two threads that both saw null from each building one.
+                if (instance == null)
+                {
+                    lock (syncRoot)
+                    {
+                        if (instance == null)
+                        {
+                            instance = new Link_CMP2RALRepository();
+                        }
+                    }
+                }
+                return instance;
+            }
+            // Assigning here replaces the shared instance for every later caller, for example with
+            // another ILink_CMP2RALRepository implementation.
+            set { instance = value; }
+        }
+
+        /// <summary>
+        /// Volatile so that a thread passing the unlocked check sees a fully constructed instance.
+        /// </summary>
+        private static volatile ILink_CMP2RALRepository instance;
+        private static object syncRoot = new object();
+
+        #endregion
+
+        #region ILink_CMP2RALRepository Methods
+
+        /// <summary>
+        /// Attaches list of companies to a risk assessment categorie
+        /// </summary>
+        /// <param name="code"></param>
+        /// <param name="companies"></param>
+        public void AddCompaniesListByCode(int code, List<string> companies)
+        {
+            // delete any existing
+            DeleteAuthorisedByCode(code);
+
+            // A null list leaves only the delete. An empty list links the integer code to every
+            // row of Companies.
+            if (companies != null)
+            {
+                List<DataParameter> parameters = new List<DataParameter>()
+                {
+                    new DataParameter("code", code, DataParameter.ParamDirection.Input)
+                };
+                // With no companies the WHERE is dropped, so every company is selected. Codes
+                // absent from Companies are skipped.
+                string inClause = companies.Count == 0 ? "" : "WHERE CMP_Code IN (" + GeneralHelper.GetSQLStringInListFromList(companies) + ")";
+                string sql =
+                    $"INSERT INTO Link_CMP2RAL (LC2RAL_CMP_Code, LC2RAL_RAL_Code) " +
+                    $"SELECT CMP_Code, @code " +
+                    $"FROM Companies " +
+                    $"{inClause}";
+
+                DataLayer.GetDataLayer.ExecuteRawQuery(sql, parameters.ToArray());
+            }
+        }
+
+		public void DeleteAuthorisedByCode(int code)
+        {
+            List<DataParameter> dataParameters = new List<DataParameter>();
+            dataParameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            dataParameters.Add(new DataParameter("username", iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.Input));
+
+            // Only links to companies visible to the current user are removed. Links to other
+            // companies on this code remain.
+            string whereClause = $"WHERE LC2RAL_RAL_Code = @code AND LC2RAL_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2RALDTO>(whereClause: whereClause, dataParameters: dataParameters.ToArray());
+        }
+
+		/// <summary>
+		/// Deletes all but the live companies
+		/// </summary>
+		/// <param name="liveCompaniesSql"></param>
+		public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
+        {
+            // Pasted in verbatim and must be SQL yielding one column of company codes. No rows
+            // deletes every link. A NULL among the rows makes NOT IN match nothing.
+            string whereClause = $"WHERE LC2RAL_CMP_Code NOT IN ({liveCompaniesSql})";
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2RALDTO>(whereClause: whereClause);
+        }
+
+		/// <summary>
+		/// Gets a list of links for the given company
+		/// </summary>
+		/// <returns></returns>
+		public List<Link_CMP2RAL> GetListAllForCompany(string company)
+        {
+            List<DataParameter> parameters = new List<DataParameter>() { new DataParameter("company", company) };
+            // Results are ordered by the risk assessment code.
+            string whereClause = $"WHERE LC2RAL_CMP_Code = @company ORDER BY LC2RAL_RAL_Code ASC";
+            return DataLayer.GetDataLayer.GetObjectList<Link_CMP2RALDTO>(whereClause: whereClause, dataParameters: parameters.ToArray()).Wrap();
+        }
+
+		/// <summary>
+		/// Attaches list of risk assessment categories to a company
+		/// </summary>
+		/// <param name="company"></param>
+		/// <param name="codes"></param>
+		public void AddCodesListByCompany(string company, List<string> codes)
+        {
+			// delete any existing
+			DeleteByCompany(company);
+
+            // The codes arrive as strings here, although AddCompaniesListByCode takes an int. A
+            // null list leaves the company unlinked; an empty list links it to every risk
+            // assessment entry.
+            if (codes != null)
+            {
+                List<DataParameter> parameters = new List<DataParameter>()
+                {
+                    new DataParameter("company", company, DataParameter.ParamDirection.Input)
+                };
+                // Only codes present in [Risk Assessment List] are inserted; unknown codes are
+                // skipped.
+                string inClause = codes.Count == 0 ? "" : "WHERE RAL_Code IN (" + GeneralHelper.GetSQLStringInListFromList(codes) + ")";
+                string sql =
+                $"INSERT INTO Link_CMP2RAL (LC2RAL_CMP_Code, LC2RAL_RAL_Code) " +
+                $"SELECT @company, RAL_Code " +
+                $"FROM [Risk Assessment List] " +
+                $"{inClause}";                
+
+
+                DataLayer.GetDataLayer.ExecuteRawQuery(sql, parameters.ToArray());
+            }
+		}
+
+		public void DeleteByCompany(string company)
+        {
+            List<DataParameter> dataParameters = new List<DataParameter>();
+            dataParameters.Add(new DataParameter("company", company, DataParameter.ParamDirection.Input));
+
+            // Removes every link for the company, with no per-user restriction.
+            string whereClause = $"WHERE LC2RAL_CMP_Code = @company";
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2RALDTO>(whereClause: whereClause, dataParameters: dataParameters.ToArray());
+        }
+
+		#endregion
+	}
+}

@@ -1,0 +1,167 @@
+using System.Collections.Generic;
+using welrobex.Common.Data;
+using iTimeBusinessLayer.Business;
+using iTimeBusinessLayer.Data;
+using iTimeBusinessLayer.Helper;
+
+namespace iTimeBusinessLayer.Repository
+{
+    /// <summary>
+    /// Keeps the links between companies and training course codes in Link_CMP2TRL.
+    /// </summary>
+    public sealed class Link_CMP2TRLRepository : ILink_CMP2TRLRepository
+    {
+        private static object syncRoot = new object();
+        private static volatile ILink_CMP2TRLRepository instance;
+
+        private Link_CMP2TRLRepository() { }
+
+        /// <summary>
+        /// Lazily created singleton with a double-checked lock. The setter allows another
+        /// implementation to be swapped in.
+        /// </summary>
+        public static ILink_CMP2TRLRepository Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    lock (syncRoot)
+                    {
+                        if (instance == null)
+                        {
+                            instance = new Link_CMP2TRLRepository();
+                        }
+                    }
+                }
+
+                return instance;
+            }
+            set =>instance = value;
+        }
+
+        /// <summary>
+        /// Replaces the course's links only for companies visible to the current iTime user. A null
+        /// list only deletes. An empty list links the course to every company.
+        /// </summary>
+        public void AddCompaniesListByCode(int code, List<string> companies)
+        {
+            // remove existing authorised
+            DeleteAuthorisedByCode(code);
+
+            // add new
+            if (companies != null)
+            {
+                // parameters
+                List<DataParameter> parameters = new List<DataParameter>();
+                parameters.Add(new DataParameter("code", code));
+
+                // create sql
+                string inList = companies.Count == 0 ? "" : $"WHERE CMP_Code IN ({GeneralHelper.GetSQLStringInListFromList(companies, true)})";
+                // Only codes found in Companies get a row.
+                string sql = $@"INSERT INTO Link_CMP2TRL (LC2TRL_CMP_Code, LC2TRL_TRL_Code)
+                                SELECT CMP_Code, @code FROM Companies {inList}";
+
+                // run
+                DataLayer.GetDataLayer.ExecuteRawQuery(sql, parameters.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Deletes only links to companies returned by welrobex_UserCompanies for the configured
+        /// iTime user.
+        /// </summary>
+        public void DeleteAuthorisedByCode(int code)
+        {
+            // parameters
+            List<DataParameter> parameters = new List<DataParameter>();
+            parameters.Add(new DataParameter("code", code));
+            parameters.Add(new DataParameter("username", iTimeSettingsHelper.GetiTimeUserName()));
+
+            // create where
+            string where = @"WHERE LC2TRL_TRL_Code = @code 
+                             AND LC2TRL_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
+
+            // delete
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(where:where, parameters:parameters.ToArray());
+        }
+
+        /// <summary>
+        /// liveCompaniesSql is raw SQL returning one column of company codes. Links to companies
+        /// outside it are deleted.
+        /// </summary>
+        public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
+        {
+            string where = $"WHERE LC2TRL_CMP_Code NOT IN ({liveCompaniesSql})";
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(where: where);
+        }
+
+        public List<Link_CMP2TRL> GetListAllForCompany(string company)
+        {
+            // parameters
+            List<DataParameter> parameters = new List<DataParameter>();
+            parameters.Add(new DataParameter("company", company));
+
+            // get
+            string where = "WHERE LC2TRL_CMP_Code = @company ORDER BY LC2TRL_TRL_Code ASC";
+            List<Link_CMP2TRLDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2TRLDTO>(where: where, parameters: parameters.ToArray());
+
+            return data.Wrap();
+        }
+        /// <summary>
+        /// Removes every link for the company first. A null list leaves none. An empty list links
+        /// it to every entry in [Training List].
+        /// </summary>
+        public void AddCodesListByCompany(string company, List<string> codes)
+        {
+            // remove existing authorised
+            DeleteByCompany(company);
+
+            // add new
+            if (codes != null)
+            {
+                // parameters
+                List<DataParameter> parameters = new List<DataParameter>();
+                parameters.Add(new DataParameter("company", company));
+
+                // create sql
+                string inList = codes.Count == 0 ? "" : $"WHERE TRL_Code IN ({GeneralHelper.GetSQLStringInListFromList(codes, true)})";
+                string sql = $@"INSERT INTO Link_CMP2TRL (LC2TRL_CMP_Code, LC2TRL_TRL_Code)
+                                SELECT @company, TRL_Code FROM [Training List] {inList}";
+
+                // run
+                DataLayer.GetDataLayer.ExecuteRawQuery(sql, parameters.ToArray());
+            }
+        }
+
+        public void DeleteByCompany(string company)
+        {
+            // parameters
+            List<DataParameter> parameters = new List<DataParameter>();
+            parameters.Add(new DataParameter("company", company));
+
+            // create where
+            string where = "WHERE LC2TRL_CMP_Code = @company";
+
+            // delete
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(where: where, parameters: parameters.ToArray());
+        }
+
+        /// <summary>
+        /// The reverse lookup: every company linked to one course, ordered by company code. This is
+        /// not filtered by the user's companies.
+        /// </summary>
+        public List<Link_CMP2TRL> GetListOfTrainingCompanies(string code)
+        {
+            // parameters
+            List<DataParameter> parameters = new List<DataParameter>();
+            parameters.Add(new DataParameter("code", code));
+
+            // get
+            string where = "WHERE LC2TRL_TRL_Code = @code ORDER BY LC2TRL_CMP_Code ASC";
+            List<Link_CMP2TRLDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2TRLDTO>(where: where, parameters: parameters.ToArray());
+
+            return data.Wrap();
+        }
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using iTimeBusinessLayer.Data;
+using iTimeBusinessLayer.Business;
+
+using isys.Common.Data;
+using iTimeBusinessLayer.Common;
+
+namespace iTimeBusinessLayer.Repository
+{
+    /// <summary>
+    /// Singleton with no public methods; it exists to be reached through Instance, and the setter
+    /// replaces it for every caller.
+    /// </summary>
+    public sealed class Site_DetailsRepository : ISite_DetailsRepository
+    {
+        private static volatile ISite_DetailsRepository instance;
+        private static object syncRoot = new Object();
+
+        private Site_DetailsRepository() { }
+
+        public static ISite_DetailsRepository Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    lock (syncRoot)
+                    {
+                        if (instance == null)
+                            instance = new Site_DetailsRepository();
+                    }
+                }
+
+                return instance;
+            }
+            set { instance = value; }
+        }
+
+        #region public methods
+
+
+        #endregion
+    }
+
+}
