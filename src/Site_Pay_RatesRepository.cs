@@ -4,10 +4,8 @@ namespace iTimeBusinessLayer
     using System.Collections.Generic;
     using System.Linq;
     using welrobex.Common.Data;
-    using welrobex.Common.Model;
     using iTimeBusinessLayer.Business;
     using iTimeBusinessLayer.Data;
-    using welrobex.Common.Logging;
     using System.Web;
     using static welrobex.Common.Data.DataLayer;
 

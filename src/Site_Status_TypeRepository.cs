@@ -4,10 +4,8 @@ namespace iTimeBusinessLayer
     using System.Collections.Generic;
     using System.Linq;
     using welrobex.Common.Data;
-    using welrobex.Common.Model;
     using iTimeBusinessLayer.Business;
     using iTimeBusinessLayer.Data;
-    using welrobex.Common.Logging;
     using System.Web;
     using static welrobex.Common.Data.DataLayer;
 
@@ -112,7 +110,7 @@ namespace iTimeBusinessLayer
                         "SST_Code",
                         "Employee_Site_Status",
                         "ESS_SST_Code",
-                        JoinParameters.JoinType.INNER));
+                        JoinParameters.JoinType.InnerJoin));
 
                 List<DataParameter> dataParameters = new List<DataParameter>();
                 dataParameters.Add(new DataParameter("clockNumber", clockNumber));

@@ -4,10 +4,8 @@ namespace iTimeBusinessLayer
     using System.Collections.Generic;
     using System.Linq;
     using welrobex.Common.Data;
-    using welrobex.Common.Model;
     using iTimeBusinessLayer.Business;
     using iTimeBusinessLayer.Data;
-    using welrobex.Common.Logging;
     using System.Web;
     using static welrobex.Common.Data.DataLayer;
 
@@ -98,7 +96,7 @@ namespace iTimeBusinessLayer
                         "SKL_Code",
                         "Link_CMP2SKL",
                         "LC2SKL_SKL_Code",
-                        JoinParameters.JoinType.INNER));
+                        JoinParameters.JoinType.InnerJoin));
 
                 string whereClause = "WHERE LC2SKL_CMP_Code = @code ORDER BY SKL_Name";
                 var list = GetDataLayer.GetObjectListJoin<SkillsDTO>(null, null, whereClause, joinList, null, dataParameters.ToArray());

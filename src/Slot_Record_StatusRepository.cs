@@ -2,10 +2,8 @@ using System;
 namespace iTimeBusinessLayer
 {
     using welrobex.Common.Data;
-    using welrobex.Common.Model;
     using iTimeBusinessLayer.Business;
     using iTimeBusinessLayer.Data;
-    using welrobex.Common.Logging;
     using System.Web;
     using iTimeBusinessLayer.Business.SelfService.Rotas;
     using static welrobex.Common.Data.DataLayer;

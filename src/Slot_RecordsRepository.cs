@@ -4,11 +4,9 @@ namespace iTimeBusinessLayer
     using System.Collections.Generic;
     using System.Linq;
     using welrobex.Common.Data;
-    using welrobex.Common.Model;
     using iTimeBusinessLayer.Business;
     using iTimeBusinessLayer.Business.SelfService.RSA2;
     using iTimeBusinessLayer.Data;
-    using welrobex.Common.Logging;
     using System.Web;
     using static welrobex.Common.Data.DataLayer;
 
@@ -194,13 +192,13 @@ namespace iTimeBusinessLayer
                         "SLR_SPS_Id",
                         "Schedule_Position_Slots",
                         "SPS_Id",
-                        JoinParameters.JoinType.INNER));
+                        JoinParameters.JoinType.InnerJoin));
                 joinList.Add(new JoinParameters(
                         "Schedule_Position_Slots",
                         "SPS_SLO_Id",
                         "Slots",
                         "SLO_Id",
-                        JoinParameters.JoinType.INNER));
+                        JoinParameters.JoinType.InnerJoin));
 
 
                 string whereClause = "WHERE SLO_ROT_Code = @rotaCode";

@@ -4,10 +4,8 @@ namespace iTimeBusinessLayer
     using System.Collections.Generic;
     using System.Linq;
     using welrobex.Common.Data;
-    using welrobex.Common.Model;
     using iTimeBusinessLayer.Business;
     using iTimeBusinessLayer.Data;
-    using welrobex.Common.Logging;
     using System.Web;
     using static welrobex.Common.Data.DataLayer;
 
@@ -74,7 +72,7 @@ namespace iTimeBusinessLayer
                         "SLO_PRA_Id",
                         "Pay_Rates",
                         "PRA_Id",
-                        JoinParameters.JoinType.LEFT));
+                        JoinParameters.JoinType.LeftJoin));
                 // Second join also starts from Slots, so each slot still yields one row at most
                 // for each matching pattern.
                 joinList.Add(new JoinParameters(
@@ -82,7 +80,7 @@ namespace iTimeBusinessLayer
                         "SLO_CCP_Id",
                         "Check_Call_Pattern",
                         "CCP_Id",
-                        JoinParameters.JoinType.LEFT));
+                        JoinParameters.JoinType.LeftJoin));
 
                 List<DataParameter> dataParameters = new List<DataParameter>();
                 dataParameters.Add(new DataParameter("positionId", positionId));

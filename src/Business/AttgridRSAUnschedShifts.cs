@@ -1,9 +1,9 @@
 using iTimeBusinessLayer.Data;
 using System.Security.Cryptography;
-using isys.Common;
+using welrobex.Common;
 using iTimeBusinessLayer.Repository;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;

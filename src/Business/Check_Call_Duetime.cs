@@ -1,8 +1,8 @@
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.Repository;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Business
 {

@@ -1,7 +1,7 @@
 using System.Data.SqlClient;
 
 using iTimeBusinessLayer;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Data;
 
 using System.Windows.Forms;

@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Repository;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Business
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Helper;
 

@@ -1,5 +1,4 @@
-using isys.Common.Helper;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Helper;

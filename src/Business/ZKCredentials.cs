@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Runtime.CompilerServices;
 
 namespace iTimeBusinessLayer.Business

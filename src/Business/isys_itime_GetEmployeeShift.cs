@@ -1,6 +1,6 @@
 using System.Data.SqlClient;
 using iTimeBusinessLayer;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Data;
 
 using System.Windows.Forms;

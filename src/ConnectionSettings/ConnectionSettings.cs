@@ -1,4 +1,4 @@
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Data.SqlClient;
 
 namespace iTimeBusinessLayer.ConnectionSettings

@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Configuration;
 using iTimeBusinessLayer.Helper;
@@ -13,8 +13,8 @@ namespace iTimeBusinessLayer.Data
     /// class to the Business.Activities entity.
     /// </summary>
     [TableMapping("Activities")]
-    [Data.Entity(typeof(Business.Activities))]
-    public class ActivitiesDTO: isys.Common.Data.BaseObject<Data.ActivitiesDTO>, IActivitiesDTO
+    [Entity(typeof(Business.Activities))]
+    public class ActivitiesDTO: welrobex.Common.Data.BaseObject<Data.ActivitiesDTO>, IActivitiesDTO
     {
         /// <summary>
         /// ACT_Id is the row key; its mapping passes false as a second argument, unlike the plain

@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Configuration;
 using iTimeBusinessLayer.IData;
@@ -11,8 +11,8 @@ namespace iTimeBusinessLayer.Data
     /// Business.ActivityRecords entity.
     /// </summary>
     [TableMapping("Activity Records")]
-    [Data.Entity(typeof(Business.ActivityRecords))]
-    public class ActivityRecordsDTO : isys.Common.Data.BaseObject<Data.ActivityRecordsDTO>, IActivityRecordsDTO
+    [Entity(typeof(Business.ActivityRecords))]
+    public class ActivityRecordsDTO : welrobex.Common.Data.BaseObject<Data.ActivityRecordsDTO>, IActivityRecordsDTO
     {
         [TableUniqueKey]
         [DataMapping("ACR_Id", false)]

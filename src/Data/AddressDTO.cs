@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 
 namespace iTimeBusinessLayer.Data
@@ -8,8 +8,8 @@ namespace iTimeBusinessLayer.Data
     /// and to range.
     /// </summary>
     [TableMapping("Address")]
-    [Data.Entity(typeof(Business.Address))]
-    public class AddressDTO : isys.Common.Data.BaseObject<Data.AddressDTO>, IAddressDTO
+    [Entity(typeof(Business.Address))]
+    public class AddressDTO : welrobex.Common.Data.BaseObject<Data.AddressDTO>, IAddressDTO
     {
         /// <summary>
         /// ADR_Id is the row key, mapped with false like the other Id keys.

@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.IData;
 
@@ -8,8 +8,8 @@ namespace iTimeBusinessLayer.Data
     /// Maps one row of the Addresses table; it carries no clock number or dates, unlike AddressDTO.
     /// </summary>
     [TableMapping("Addresses")]
-    [Data.Entity(typeof(Business.Addresses))]
-    public class AddressesDTO : isys.Common.Data.BaseObject<Data.AddressesDTO>, IAddressesDTO
+    [Entity(typeof(Business.Addresses))]
+    public class AddressesDTO : welrobex.Common.Data.BaseObject<Data.AddressesDTO>, IAddressesDTO
     {
         /// <summary>
         /// ADD_Id is the row key; a new object sets no field.

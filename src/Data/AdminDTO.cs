@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;using iTimeBusinessLayer.Helper;
 
 namespace iTimeBusinessLayer.Data
@@ -7,7 +7,7 @@ namespace iTimeBusinessLayer.Data
     /// One system setting stored as a key and value pair, with ADM_Key as the key.
     /// </summary>
     [TableMapping("Admin")]
-    [Data.Entity(typeof(Business.Admin))]
+    [Entity(typeof(Business.Admin))]
     public class AdminDTO : BaseKeyWrite<Data.AdminDTO>, IData.IAdminDTO
     {
         [TableUniqueKey]

@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
     /// value for each key.
     /// </summary>
     [TableMapping("Admin_Company")]
-    [Data.Entity(typeof(Business.Admin_Company))]
+    [Entity(typeof(Business.Admin_Company))]
     public class Admin_CompanyDTO : BaseKeyWrite<Data.Admin_CompanyDTO>, IAdmin_CompanyDTO
     {
         [TableUniqueKey]

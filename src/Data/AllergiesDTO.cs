@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.IData;
 
@@ -8,8 +8,8 @@ namespace iTimeBusinessLayer.Data
     /// One allergy entry for an employee, found by clock number.
     /// </summary>
     [TableMapping("Allergies")]
-    [Data.Entity(typeof(Business.Allergies))]
-    public class AllergiesDTO : isys.Common.Data.BaseObject<Data.AllergiesDTO>, IAllergiesDTO
+    [Entity(typeof(Business.Allergies))]
+    public class AllergiesDTO : welrobex.Common.Data.BaseObject<Data.AllergiesDTO>, IAllergiesDTO
     {
         /// <summary>
         /// ALL_Id is the row key, mapped with false like the other Id keys.

@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.IData;
 
@@ -8,8 +8,8 @@ namespace iTimeBusinessLayer.Data
     /// Lookup list of allergies, keyed by AGL_Code, which is mapped with false.
     /// </summary>
     [TableMapping("Allergy List")]
-    [Data.Entity(typeof(Business.AllergyList))]
-    public class AllergyListDTO : isys.Common.Data.BaseObject<Data.AllergyListDTO>, IAllergyListDTO
+    [Entity(typeof(Business.AllergyList))]
+    public class AllergyListDTO : welrobex.Common.Data.BaseObject<Data.AllergyListDTO>, IAllergyListDTO
     {
         [TableUniqueKey]
         [DataMapping("AGL_Code", false)]

@@ -1,4 +1,4 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Configuration;
 using iTimeBusinessLayer.IData;
 using System;
@@ -6,8 +6,8 @@ using System;
 namespace iTimeBusinessLayer.Data
 {
     [TableMapping("Appraisal")]
-    [Data.Entity(typeof(Business.Appraisal))]
-    public class AppraisalDTO : isys.Common.Data.BaseObject<Data.AppraisalDTO>, IAppraisalDTO
+    [Entity(typeof(Business.Appraisal))]
+    public class AppraisalDTO : welrobex.Common.Data.BaseObject<Data.AppraisalDTO>, IAppraisalDTO
     {
         /// <summary>
         /// A new appraisal starts as not reviewed, 'N'; APR_Reviewed is a plain char, so it is

@@ -1,7 +1,7 @@
 using System;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.IData;
 
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
 	/// <summary> 
 	/// Data Transfer Object for the AttgridRSAUnschedShifts stored procedure
 	/// </summary> 
-	[Business.Entity(typeof(AttgridRSAUnschedShifts))]
+	[Entity(typeof(AttgridRSAUnschedShifts))]
 	public class AttgridRSAUnschedShiftsDTO : IAttgridRSAUnschedShiftsDTO
 	{
 		

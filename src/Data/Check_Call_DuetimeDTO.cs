@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.IData;
 
@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// <summary> 
 	/// Data Transfer Object for the Check_Call_DuetimeDTO table
 	/// </summary> 
-	[Business.Entity(typeof(Check_Call_Duetime))]
+	[Entity(typeof(Check_Call_Duetime))]
 	[TableMapping("Check_Call_DueTimes")]
 	public class Check_Call_DuetimeDTO : BaseObject<Check_Call_DuetimeDTO>, ICheck_Call_DueTimesDTO
 	{

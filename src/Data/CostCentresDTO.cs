@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;

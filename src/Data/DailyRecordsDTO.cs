@@ -1,7 +1,7 @@
 using System;
 using System.Security;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;

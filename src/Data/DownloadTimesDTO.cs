@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 namespace iTimeBusinessLayer.Data
@@ -12,7 +12,7 @@ namespace iTimeBusinessLayer.Data
     [TableMapping("DownloadTimes", null, null)]
     [Entity(typeof(iTimeBusinessLayer.Business.DownloadTimes))]
     
-    public class DownloadTimesDTO : isys.Common.Data.BaseObject<DownloadTimesDTO>, iTimeBusinessLayer.IData.IDownloadTimesDTO
+    public class DownloadTimesDTO : welrobex.Common.Data.BaseObject<DownloadTimesDTO>, iTimeBusinessLayer.IData.IDownloadTimesDTO
     {
         #region Properties
         [DataMapping("dlt_id", false)]

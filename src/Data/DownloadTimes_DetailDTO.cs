@@ -1,5 +1,5 @@
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 namespace iTimeBusinessLayer.Data
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
     [TableMapping("DownloadTimes_Detail", null, null)]
     [Entity(typeof(iTimeBusinessLayer.Business.DownloadTimes_Detail))]
     
-    public class DownloadTimes_DetailDTO : isys.Common.Data.BaseObject<DownloadTimes_DetailDTO>, iTimeBusinessLayer.IData.IDownloadTimes_DetailDTO
+    public class DownloadTimes_DetailDTO : welrobex.Common.Data.BaseObject<DownloadTimes_DetailDTO>, iTimeBusinessLayer.IData.IDownloadTimes_DetailDTO
     {
         #region Properties
         [DataMapping("DLD_ID", false)]

@@ -1,5 +1,5 @@
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 namespace iTimeBusinessLayer.Data
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
     [TableMapping("Employee_BioData", null, null)]
     [Entity(typeof(iTimeBusinessLayer.Business.EmployeeBioData))]
     
-    public class EmployeeBioDataDTO : isys.Common.Data.BaseObject<EmployeeBioDataDTO>, iTimeBusinessLayer.IData.IEmployeeBioDataDTO
+    public class EmployeeBioDataDTO : welrobex.Common.Data.BaseObject<EmployeeBioDataDTO>, iTimeBusinessLayer.IData.IEmployeeBioDataDTO
     {
         #region Properties
 

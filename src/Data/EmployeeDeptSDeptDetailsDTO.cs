@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Business;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {

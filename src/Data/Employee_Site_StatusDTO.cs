@@ -14,7 +14,7 @@ namespace iTimeBusinessLayer.Data
     public class Employee_Site_StatusDTO : BaseObject<Employee_Site_StatusDTO>, IEmployee_Site_StatusDTO
     {
         [TableUniqueKey]
-        [DataMapping("ESS_Id", nullable: false)]
+        [DataMapping("ESS_Id", writeToDatabase: false)]
         public int ESS_Id { get; set; }
 
         [DataMapping("ESS_Clock_No", true)]

@@ -1,7 +1,7 @@
 // ========================================================================
 // TABLE - Employees
 // ========================================================================
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
@@ -26,7 +26,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMappingAttribute("Employees")]
     [Entity(typeof(EmployeesCore))]
-    public class EmployeesCoreDTO : isys.Common.Data.BaseObject<EmployeesCoreDTO>, IEmployeesCoreDTO
+    public class EmployeesCoreDTO : welrobex.Common.Data.BaseObject<EmployeesCoreDTO>, IEmployeesCoreDTO
     {
 		// ========================================================================
 		//	Define FIELD properties

@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.IData;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using System;
 
 namespace iTimeBusinessLayer.Data

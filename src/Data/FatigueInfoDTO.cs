@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'FatigueInfoDTO'
 	/// </summary>
 	[TableMapping("Fatigue_Management_Info", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.FatigueInfo))]
+	[Entity(typeof (iTimeBusinessLayer.Business.FatigueInfo))]
 	public class FatigueInfoDTO : iTimeBusinessLayer.Helper.BaseKeyFull<FatigueInfoDTO>, IFatigueInfoDTO
 	{
 		/// <summary>

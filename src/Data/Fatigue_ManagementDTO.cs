@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Fatigue_ManagementDTO'
 	/// </summary>
 	[TableMapping("Fatigue_Management", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Fatigue_Management))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Fatigue_Management))]
 	public class Fatigue_ManagementDTO : iTimeBusinessLayer.Helper.BaseKeyWrite<Fatigue_ManagementDTO>, IFatigue_ManagementDTO
 	{
 		/// <summary>

@@ -1,7 +1,6 @@
 using iTimeBusinessLayer.Business;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
-using isys.Common.Data.Interfaces;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 namespace iTimeBusinessLayer.Data

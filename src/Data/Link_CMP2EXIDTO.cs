@@ -1,6 +1,5 @@
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
-using isys.Common.Data.Interfaces;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 namespace iTimeBusinessLayer.Data

@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.SelfService;
 using iTimeBusinessLayer.Repository;
 

@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.IData.SelfService.Employee;
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Repository;
 
 namespace iTimeBusinessLayer.Data

@@ -2,7 +2,7 @@
 // TABLE - MobileNumbers
 // ========================================================================
 
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
@@ -26,7 +26,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMappingAttribute("MobileNumbers")]
     [Entity(typeof(MobileNumbers))]
-    public class MobileNumbersDTO : isys.Common.Data.BaseObject<MobileNumbersDTO>, IMobileNumbersDTO
+    public class MobileNumbersDTO : welrobex.Common.Data.BaseObject<MobileNumbersDTO>, IMobileNumbersDTO
     {
 		// ========================================================================
 		//	Define FIELD properties

@@ -12,7 +12,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Overtime_Group_Shift'
 	/// </summary>
 	[TableMapping("Overtime_Group_Shift", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Overtime_Group_Shift))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Overtime_Group_Shift))]
 	public class Overtime_Group_ShiftDTO : iTimeBusinessLayer.Helper.BaseKeyWrite<Overtime_Group_ShiftDTO>, IOvertime_Group_ShiftDTO
 	{
 		/// <summary>

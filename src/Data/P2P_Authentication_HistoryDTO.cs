@@ -2,7 +2,7 @@
 // TABLE - P2P_Authentication_History
 // ========================================================================
 
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
@@ -27,7 +27,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMappingAttribute("P2P_Authentication_History")]
     [Entity(typeof(P2P_Authentication_History))]
-    public class P2P_Authentication_HistoryDTO : isys.Common.Data.BaseObject<P2P_Authentication_HistoryDTO>
+    public class P2P_Authentication_HistoryDTO : welrobex.Common.Data.BaseObject<P2P_Authentication_HistoryDTO>
     {
 		// ========================================================================
 		//	Define FIELD properties

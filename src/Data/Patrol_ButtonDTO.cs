@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Patrol_Button'
 	/// </summary>
 	[TableMapping("Patrol_Button", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Patrol_Button))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Patrol_Button))]
 	public class Patrol_ButtonDTO : iTimeBusinessLayer.Helper.BaseKeyWrite<Patrol_ButtonDTO>, IPatrol_ButtonDTO
 	{
 		/// <summary>

@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Patrol_Button_Action'
 	/// </summary>
 	[TableMapping("Patrol_Button_Action", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Patrol_Button_Action))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Patrol_Button_Action))]
 	public class Patrol_Button_ActionDTO : BaseObject<Patrol_Button_ActionDTO>, IPatrol_Button_ActionDTO
 	{
 		/// <summary>

@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Patrol_Button_Type'
 	/// </summary>
 	[TableMapping("Patrol_Button_Type", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Patrol_Button_Type))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Patrol_Button_Type))]
 	public class Patrol_Button_TypeDTO : BaseObject<Patrol_Button_TypeDTO>, IPatrol_Button_TypeDTO
 	{
 		/// <summary>

@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Patrol_Location'
 	/// </summary>
 	[TableMapping("Patrol_Location", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Patrol_Location))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Patrol_Location))]
 	public class Patrol_LocationDTO : BaseObject<Patrol_LocationDTO>, IPatrol_LocationDTO
 	{
 		/// <summary>

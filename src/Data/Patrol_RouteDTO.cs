@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Patrol_Route'
 	/// </summary>
 	[TableMapping("Patrol_Route", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Patrol_Route))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Patrol_Route))]
 	public class Patrol_RouteDTO : BaseObject<Patrol_RouteDTO>, IPatrol_RouteDTO
 	{
 		/// <summary>

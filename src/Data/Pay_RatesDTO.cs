@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Pay_Rates'
 	/// </summary>
 	[TableMapping("Pay_Rates", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Pay_Rates))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Pay_Rates))]
 	public class Pay_RatesDTO : BaseObject<Pay_RatesDTO>, IPay_RatesDTO
 	{
 		/// <summary>

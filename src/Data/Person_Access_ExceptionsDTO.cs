@@ -3,9 +3,8 @@ using System;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
-using isys.Common.Data.DataAttributes;
-using isys.Common.Data;
-using isys.Common.Data.Exceptions;
+using welrobex.Common.Data.DataAttributes;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Data
 {

@@ -2,7 +2,7 @@
 // TABLE - Person_Access_Schedules
 // ========================================================================
 
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
@@ -27,7 +27,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMappingAttribute("Person_Access_Schedules")]
     [Entity(typeof(Person_Access_Schedules))]
-    public class Person_Access_SchedulesDTO : isys.Common.Data.BaseObject<Person_Access_SchedulesDTO>
+    public class Person_Access_SchedulesDTO : welrobex.Common.Data.BaseObject<Person_Access_SchedulesDTO>
     {
 		// ========================================================================
 		//	Define FIELD properties

@@ -2,7 +2,7 @@
 // TABLE - Person_Type
 // ========================================================================
 
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
@@ -27,7 +27,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMappingAttribute("Person_Type")]
     [Entity(typeof(Person_Type))]
-    public class Person_TypeDTO : isys.Common.Data.BaseObject<Person_TypeDTO>
+    public class Person_TypeDTO : welrobex.Common.Data.BaseObject<Person_TypeDTO>
     {
 		// ========================================================================
 		//	Define FIELD properties

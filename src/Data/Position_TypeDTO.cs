@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Position_Type'
 	/// </summary>
 	[TableMapping("Position_Type", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Position_Type))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Position_Type))]
 	public class Position_TypeDTO : iTimeBusinessLayer.Helper.BaseKeyWrite<Position_TypeDTO>, IPosition_TypeDTO
 	{
 		/// <summary>

@@ -1,5 +1,5 @@
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using System.Linq.Expressions;
 
 namespace iTimeBusinessLayer.Data
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
    [TableMapping("Product", null, null)]
    [Entity(typeof(iTimeBusinessLayer.Business.Terminals_User))]
    
-   public class ProductDTO : isys.Common.Data.BaseObject<ProductDTO>, iTimeBusinessLayer.IData.IProductDTO
+   public class ProductDTO : welrobex.Common.Data.BaseObject<ProductDTO>, iTimeBusinessLayer.IData.IProductDTO
    {
       #region Properties
       [DataMapping("PRO_Id", false)]

@@ -1,6 +1,5 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.Refresh;
-using isys.Common.Enumeration;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;
@@ -15,7 +14,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("RCU Events", null)]
     [Entity(typeof(RCUEvents))]
-    public class RCUEventsDTO : isys.Common.Data.BaseObject<RCUEventsDTO>, IRCUEventsDTO
+    public class RCUEventsDTO : welrobex.Common.Data.BaseObject<RCUEventsDTO>, IRCUEventsDTO
     {
         #region Methods and Properties
         #region Event_Id

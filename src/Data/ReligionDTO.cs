@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Religion'
 	/// </summary>
 	[TableMapping("Religion", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Religion))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Religion))]
 	public class ReligionDTO : BaseObject<ReligionDTO>, IReligionDTO
 	{
 		/// <summary>

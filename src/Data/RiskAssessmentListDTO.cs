@@ -12,7 +12,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Risk Assessment List'
 	/// </summary>
 	[TableMapping("Risk Assessment List", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.RiskAssessmentList))]
+	[Entity(typeof (iTimeBusinessLayer.Business.RiskAssessmentList))]
 	public class RiskAssessmentListDTO : BaseObject<RiskAssessmentListDTO>, IRiskAssessmentListDTO
 	{
 		/// <summary>

@@ -1,7 +1,6 @@
 using System;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.Refresh;
-using isys.Common.Enumeration;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;

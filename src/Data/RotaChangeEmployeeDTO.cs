@@ -1,6 +1,5 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.Refresh;
-using isys.Common.Enumeration;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;

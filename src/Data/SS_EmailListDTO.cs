@@ -1,6 +1,5 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.Refresh;
-using isys.Common.Enumeration;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;
@@ -11,7 +10,7 @@ namespace iTimeBusinessLayer.Data
 {
     [TableMapping("SS_EmailList", null)]
     [Entity(typeof(SS_EmailList))]
-    public class SS_EmailListDTO : isys.Common.Data.BaseObject<SS_EmailListDTO>, ISS_EmailListDTO
+    public class SS_EmailListDTO : welrobex.Common.Data.BaseObject<SS_EmailListDTO>, ISS_EmailListDTO
     {
         #region Methods and Properties
         #region SSL_Id

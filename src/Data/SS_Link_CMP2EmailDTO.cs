@@ -1,8 +1,8 @@
 using System.Transactions;
 using System.Linq.Expressions;
 using iTimeBusinessLayer.IData;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Helper;
 using RSA2CheckCallsLibrary;
 using iTimeBusinessLayer.Business;

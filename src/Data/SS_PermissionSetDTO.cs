@@ -1,6 +1,5 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.Refresh;
-using isys.Common.Enumeration;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;
@@ -14,7 +13,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("SS_PermissionSet", null)]
     [Entity(typeof(SS_PermissionSet))]
-    public class SS_PermissionSetDTO : isys.Common.Data.BaseObject<SS_PermissionSetDTO>, ISS_PermissionSetDTO
+    public class SS_PermissionSetDTO : welrobex.Common.Data.BaseObject<SS_PermissionSetDTO>, ISS_PermissionSetDTO
     {
         #region Methods and Properties
         #region SPS_Id

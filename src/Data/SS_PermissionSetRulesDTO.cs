@@ -1,6 +1,5 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.Refresh;
-using isys.Common.Enumeration;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;
@@ -14,7 +13,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("SS_PermissionSetRules", null)]
     [Entity(typeof(SS_PermissionSetRules))]
-    public class SS_PermissionSetRulesDTO : isys.Common.Data.BaseObject<SS_PermissionSetRulesDTO>, ISS_PermissionSetRulesDTO
+    public class SS_PermissionSetRulesDTO : welrobex.Common.Data.BaseObject<SS_PermissionSetRulesDTO>, ISS_PermissionSetRulesDTO
     {
         #region Methods and Properties
         #region SPR_Id

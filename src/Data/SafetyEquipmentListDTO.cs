@@ -12,7 +12,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Safety Equipment List'
 	/// </summary>
 	[TableMapping("Safety Equipment List", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.SafetyEquipmentList))]
+	[Entity(typeof (iTimeBusinessLayer.Business.SafetyEquipmentList))]
 	public class SafetyEquipmentListDTO : BaseObject<SafetyEquipmentListDTO>, ISafetyEquipmentListDTO
 	{
 		/// <summary>

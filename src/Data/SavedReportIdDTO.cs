@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
     [TableMapping("Saved Report Id", null, null)]
     [Entity(typeof(iTimeBusinessLayer.Business.SavedReportId))]
     
-    public class SavedReportIdDTO : isys.Common.Data.BaseObject<SavedReportIdDTO>
+    public class SavedReportIdDTO : welrobex.Common.Data.BaseObject<SavedReportIdDTO>
     {
         #region Properties
         [DataMapping("SRP_Id", false)]

@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
     [TableMapping("Scheduled Reports", null, null)]
     [Entity(typeof(iTimeBusinessLayer.Business.ScheduledReports))]
     
-    public class ScheduledReportsDTO : isys.Common.Data.BaseObject<ScheduledReportsDTO>
+    public class ScheduledReportsDTO : welrobex.Common.Data.BaseObject<ScheduledReportsDTO>
     {
         #region Properties
         [DataMapping("SCD_Id", false)]

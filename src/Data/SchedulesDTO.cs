@@ -12,7 +12,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Schedules'
 	/// </summary>
 	[TableMapping("Schedules", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.Schedules))]
+	[Entity(typeof (iTimeBusinessLayer.Business.Schedules))]
 	public class SchedulesDTO : iTimeBusinessLayer.Helper.BaseKeyWrite<SchedulesDTO>, ISchedulesDTO
 	{
 		/// <summary>

@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using System.Linq.Expressions;
 
 
@@ -12,7 +12,7 @@ namespace iTimeBusinessLayer.Data
     [TableMapping("Schedules Queued", null, null)]
     [Entity(typeof(iTimeBusinessLayer.Business.SchedulesQueued))]
     
-    public class SchedulesQueuedDTO : isys.Common.Data.BaseObject<SchedulesQueuedDTO>
+    public class SchedulesQueuedDTO : welrobex.Common.Data.BaseObject<SchedulesQueuedDTO>
     {
         #region Properties
         [DataMapping("SCQ_Id", false)]

@@ -12,7 +12,7 @@ namespace iTimeBusinessLayer.Data
 	/// Creates an object to store a single row of the table 'Sequence List'
 	/// </summary>
 	[TableMapping("Sequence List", null, null)]
-	[welrobex.Common.Data.DataAttributes.Entity(typeof (iTimeBusinessLayer.Business.SequenceList))]
+	[Entity(typeof (iTimeBusinessLayer.Business.SequenceList))]
 	public class SequenceListDTO : BaseObject<SequenceListDTO>, ISequenceListDTO
 	{
 		/// <summary>

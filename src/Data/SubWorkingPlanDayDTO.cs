@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {
@@ -8,10 +8,10 @@ namespace iTimeBusinessLayer.Data
     /// Maps the "Sub Working Plan Day" table, whose name contains spaces; the string must match the
     /// table exactly.
     /// </summary>
-    [isys.Common.Data.DataAttributes.TableMappingAttribute("Sub Working Plan Day", (string)null, (object)null)]
+    [welrobex.Common.Data.DataAttributes.TableMappingAttribute("Sub Working Plan Day", (string)null, (object)null)]
     [Entity(typeof(iTimeBusinessLayer.Business.SubWorkingPlanDay))]
     public class SubWorkingPlanDayDTO :
-isys.Common.Data.BaseObject<iTimeBusinessLayer.Data.SubWorkingPlanDayDTO>,
+welrobex.Common.Data.BaseObject<iTimeBusinessLayer.Data.SubWorkingPlanDayDTO>,
 iTimeBusinessLayer.IData.ISubWorkingPlanDayDTO
     {
         #region attributes
@@ -19,44 +19,44 @@ iTimeBusinessLayer.IData.ISubWorkingPlanDayDTO
         /// SWD_Code is the unique key and, like TER_Key, passes false as the second mapping flag,
         /// unlike the other columns.
         /// </summary>
-        [isys.Common.Data.DataAttributes.TableUniqueKeyAttribute]
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("SWD_Code", false, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.TableUniqueKeyAttribute]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("SWD_Code", false, false, (string)null, (string)null)]
         public int SWD_Code
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("SWD_WPD_Code", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("SWD_WPD_Code", true, false, (string)null, (string)null)]
         public string SWD_WPD_Code
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("SWD_ACT_Code", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("SWD_ACT_Code", true, false, (string)null, (string)null)]
         public string SWD_ACT_Code
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("SWD_CC_Code", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("SWD_CC_Code", true, false, (string)null, (string)null)]
         public string SWD_CC_Code
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("SWD_Start", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("SWD_Start", true, false, (string)null, (string)null)]
         public DateTime? SWD_Start
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("SWD_Finish", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("SWD_Finish", true, false, (string)null, (string)null)]
         public DateTime? SWD_Finish
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("SWD_Type", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("SWD_Type", true, false, (string)null, (string)null)]
         public char? SWD_Type
         {
             get;

@@ -1,5 +1,5 @@
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {
@@ -7,7 +7,7 @@ namespace iTimeBusinessLayer.Data
     /// Grid row for the same "Sub Working Plan Day" table; inherits every SWD column and adds
     /// display names taken from other tables.
     /// </summary>
-    [isys.Common.Data.DataAttributes.TableMappingAttribute("Sub Working Plan Day", (string)null, (object)null)]
+    [welrobex.Common.Data.DataAttributes.TableMappingAttribute("Sub Working Plan Day", (string)null, (object)null)]
     [Entity(typeof(iTimeBusinessLayer.Business.SubWorkingPlanDayGrid))]
     public class SubWorkingPlanDayGridDTO : SubWorkingPlanDayDTO, iTimeBusinessLayer.IData.ISubWorkingPlanDayGridDTO
     {
@@ -16,13 +16,13 @@ namespace iTimeBusinessLayer.Data
         /// The fourth mapping argument names the source table, so ACT_Name comes from "Activities"
         /// and CC_Name below from "Cost Centres", not from the sub working plan day table.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("ACT_Name", true, false, "Activities", (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("ACT_Name", true, false, "Activities", (string)null)]
         public string ACT_Name
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("CC_Name", true, false, "Cost Centres", (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("CC_Name", true, false, "Cost Centres", (string)null)]
         public string CC_Name
         {
             get;

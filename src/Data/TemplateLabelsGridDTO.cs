@@ -1,10 +1,8 @@
 using welrobex.Common;
 using welrobex.Common.Data;
-using welrobex.Common.BusinessLib;
 using System.ComponentModel.DataAnnotations;
 using welrobex.Common.Data.DataAttributes;
 using System.Net.Mail;
-using welrobex.Common.Data.Readers;
 using iTimeBusinessLayer.Helper;
 using System.Drawing;
 using iTimeBusinessLayer.Business;

@@ -2,8 +2,6 @@ using System;
 using welrobex.Common;
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
-using welrobex.Common.Data.Readers;
-using welrobex.Common.BusinessLib;
 using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.Business;

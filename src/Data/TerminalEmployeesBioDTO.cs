@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using System.Data.SqlClient;
 
 namespace iTimeBusinessLayer.Data
@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
    /// </summary>
    [Entity(typeof(iTimeBusinessLayer.Business.TerminalEmployeesBio))]
    
-   public class TerminalEmployeesBioDTO:  isys.Common.Data.BaseObject<TerminalEmployeesBioDTO>, iTimeBusinessLayer.IData.ITerminalEmployeesBioDTO, iTimeBusinessLayer.IData.ITerminalEmployeesDTO
+   public class TerminalEmployeesBioDTO:  welrobex.Common.Data.BaseObject<TerminalEmployeesBioDTO>, iTimeBusinessLayer.IData.ITerminalEmployeesBioDTO, iTimeBusinessLayer.IData.ITerminalEmployeesDTO
    {
       #region Properties
       [DataMapping("TES_ClockNo")]

@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 namespace iTimeBusinessLayer.Data
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [Entity(typeof(iTimeBusinessLayer.Business.TerminalEmployees))]
     
-    public class TerminalEmployeesDTO : isys.Common.Data.BaseObject<TerminalEmployeesDTO>, iTimeBusinessLayer.IData.ITerminalEmployeesDTO
+    public class TerminalEmployeesDTO : welrobex.Common.Data.BaseObject<TerminalEmployeesDTO>, iTimeBusinessLayer.IData.ITerminalEmployeesDTO
     {
         #region Properties
         [DataMapping("TES_ClockNo")]

@@ -2,8 +2,7 @@ using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
-using isys.Common.Data.DataAttributes;
-using isys.Common.Data.Exceptions;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {

@@ -1,8 +1,8 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.IData;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using System;
 
 namespace iTimeBusinessLayer.Data

@@ -3,7 +3,7 @@
 // Description - This table consists of site and site includes for use with settings terminals
 // ========================================================================
 
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;

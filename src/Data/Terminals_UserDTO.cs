@@ -2,8 +2,8 @@ using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
-using isys.Common.Data.DataAttributes;
-using isys.Common.Data;
+using welrobex.Common.Data.DataAttributes;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Data
 {

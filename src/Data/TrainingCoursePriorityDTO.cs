@@ -1,7 +1,6 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 
@@ -13,7 +12,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("Training Course Priority", null, null)]
     [Entity(typeof(TrainingCoursePriority))]
-    public class TrainingCoursePriorityDTO : isys.Common.Data.BaseObject<TrainingCoursePriorityDTO>, ITrainingCoursePriorityDTO
+    public class TrainingCoursePriorityDTO : welrobex.Common.Data.BaseObject<TrainingCoursePriorityDTO>, ITrainingCoursePriorityDTO
     {
         #region Properties
 

@@ -1,9 +1,8 @@
 using System;
 
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 namespace iTimeBusinessLayer.Data
@@ -14,7 +13,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("Training", null, null)]
     [Entity(typeof(Training))]
-    public class TrainingDTO : isys.Common.Data.BaseObject<TrainingDTO>, ITrainingDTO
+    public class TrainingDTO : welrobex.Common.Data.BaseObject<TrainingDTO>, ITrainingDTO
     {
         #region Properties
 

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 
@@ -14,7 +13,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("Training List", null, null)]
     [Entity(typeof(TrainingList))]
-    public class TrainingListDTO : isys.Common.Data.BaseObject<TrainingListDTO>, ITrainingListDTO
+    public class TrainingListDTO : welrobex.Common.Data.BaseObject<TrainingListDTO>, ITrainingListDTO
     {
         #region Properties
 

@@ -1,7 +1,6 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 
@@ -12,7 +11,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("Training Result", null, null)]
     [Entity(typeof(TrainingResult))]
-    public class TrainingResultDTO : isys.Common.Data.BaseObject<TrainingResultDTO>, ITrainingResultDTO
+    public class TrainingResultDTO : welrobex.Common.Data.BaseObject<TrainingResultDTO>, ITrainingResultDTO
     {
         #region Properties
         /// <summary>

@@ -1,8 +1,7 @@
 using System;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 
@@ -13,7 +12,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("Training Review Type", null, null)]
     [Entity(typeof(TrainingReviewType))]
-    public class TrainingReviewTypeDTO : isys.Common.Data.BaseObject<TrainingReviewTypeDTO>, ITrainingReviewTypeDTO
+    public class TrainingReviewTypeDTO : welrobex.Common.Data.BaseObject<TrainingReviewTypeDTO>, ITrainingReviewTypeDTO
     {
         #region Properties
         /// <summary>

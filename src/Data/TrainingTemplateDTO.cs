@@ -1,7 +1,6 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 
@@ -13,7 +12,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("Training Template", null, null)]
     [Entity(typeof(TrainingTemplate))]
-    public class TrainingTemplateDTO : isys.Common.Data.BaseObject<TrainingTemplateDTO>, ITrainingTemplateDTO
+    public class TrainingTemplateDTO : welrobex.Common.Data.BaseObject<TrainingTemplateDTO>, ITrainingTemplateDTO
     {
         #region Properties
 

@@ -1,8 +1,7 @@
 using System.Collections.Generic;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 
@@ -14,7 +13,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("Training Template List", null, null)]
     [Entity(typeof(TrainingTemplateList))]
-    public class TrainingTemplateListDTO : isys.Common.Data.BaseObject<TrainingTemplateListDTO>, ITrainingTemplateListDTO
+    public class TrainingTemplateListDTO : welrobex.Common.Data.BaseObject<TrainingTemplateListDTO>, ITrainingTemplateListDTO
     {
         #region Properties
 

@@ -1,7 +1,6 @@
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.DataAttributes;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
 using iTimeLanguage;

@@ -1,8 +1,7 @@
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.ISearchFactory;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
-using isys.Common.Data.Interfaces;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 
 namespace iTimeBusinessLayer.Data

@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer;
 using iTimeBusinessLayer.IData;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {
@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data
 	/// </summary>
 	[TableMappingAttribute("Users")]
 	[Entity(typeof(UsersCore))]
-	public class UsersCoreDTO : isys.Common.Data.BaseObject<UsersCoreDTO>, IUsersCoreDTO
+	public class UsersCoreDTO : welrobex.Common.Data.BaseObject<UsersCoreDTO>, IUsersCoreDTO
 	{
 		[DataMappingAttribute("USR_Name", true, false)]
 		public string USR_Name { get; set; }

@@ -1,3 +1,4 @@
+using welrobex.Common.Data;
 namespace iTimeBusinessLayer.Data;
 
 /// <summary>

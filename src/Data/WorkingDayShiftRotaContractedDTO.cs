@@ -1,6 +1,6 @@
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {
@@ -8,19 +8,19 @@ namespace iTimeBusinessLayer.Data
     /// Implements only the interface and does not derive from BaseObject, and no property carries
     /// TableUniqueKeyAttribute.
     /// </summary>
-    [isys.Common.Data.DataAttributes.TableMappingAttribute("WorkingDayShiftRotaContracted", (string)null, (object)null)]
+    [welrobex.Common.Data.DataAttributes.TableMappingAttribute("WorkingDayShiftRotaContracted", (string)null, (object)null)]
     [Entity(typeof(iTimeBusinessLayer.Business.WorkingDayShiftRotaContracted))]
     public class WorkingDayShiftRotaContractedDTO :
 iTimeBusinessLayer.IData.IWorkingDayShiftRotaContractedDTO
     {
         #region attributes
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("WDS_WKD_Code", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("WDS_WKD_Code", true, false, (string)null, (string)null)]
         public string WDS_WKD_Code
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("WDS_WRD_No", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("WDS_WRD_No", true, false, (string)null, (string)null)]
         public int WDS_WRD_No
         {
             get;
@@ -30,7 +30,7 @@ iTimeBusinessLayer.IData.IWorkingDayShiftRotaContractedDTO
         /// Contracted hours are held as a nullable DateTime, so the duration is read from its time
         /// of day; the column uses the WKD prefix, not WDS like the other two.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("WKD_Contracted_Hours", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("WKD_Contracted_Hours", true, false, (string)null, (string)null)]
         public DateTime? WKD_Contracted_Hours
         {
             get;

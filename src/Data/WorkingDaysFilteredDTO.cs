@@ -1,5 +1,5 @@
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using static iTimeBusinessLayer.ITimeConstants;
 using System;

@@ -1,5 +1,5 @@
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data
 {
@@ -7,7 +7,7 @@ namespace iTimeBusinessLayer.Data
     /// Working plan day header that sub working plan days point to through SWD_WPD_Code; it derives
     /// from BaseKeyWrite instead of BaseObject like the other records here.
     /// </summary>
-    [isys.Common.Data.DataAttributes.TableMappingAttribute("Working Plan Day", (string)null, (object)null)]
+    [welrobex.Common.Data.DataAttributes.TableMappingAttribute("Working Plan Day", (string)null, (object)null)]
     [Entity(typeof(iTimeBusinessLayer.Business.WorkingPlanDay))]
     public class WorkingPlanDayDTO :
 iTimeBusinessLayer.Helper.BaseKeyWrite<iTimeBusinessLayer.Data.WorkingPlanDayDTO>,
@@ -18,14 +18,14 @@ iTimeBusinessLayer.IData.IWorkingPlanDayDTO
         /// WPD_Code is a string key and is the value passed as parentKey when building
         /// SubWorkingPlanDayDTO.
         /// </summary>
-        [isys.Common.Data.DataAttributes.TableUniqueKeyAttribute]
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("WPD_Code", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.TableUniqueKeyAttribute]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("WPD_Code", true, false, (string)null, (string)null)]
         public string WPD_Code
         {
             get;
             set;
         }
-        [isys.Common.Data.DataAttributes.DataMappingAttribute("WPD_Description", true, false, (string)null, (string)null)]
+        [welrobex.Common.Data.DataAttributes.DataMappingAttribute("WPD_Description", true, false, (string)null, (string)null)]
         public string WPD_Description
         {
             get;

@@ -1,7 +1,6 @@
 using System;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.Refresh;
-using isys.Common.Enumeration;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;
@@ -15,7 +14,7 @@ namespace iTimeBusinessLayer.Data
     /// </summary>
     [TableMapping("XML_Heartbeat_Log", null)]
     [Entity(typeof(XML_Heartbeat_Log))]
-    public class XML_Heartbeat_LogDTO : isys.Common.Data.BaseObject<XML_Heartbeat_LogDTO>, IXML_Heartbeat_LogDTO
+    public class XML_Heartbeat_LogDTO : welrobex.Common.Data.BaseObject<XML_Heartbeat_LogDTO>, IXML_Heartbeat_LogDTO
     {
         #region Constructors
         /// <summary>

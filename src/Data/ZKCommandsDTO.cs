@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.IData;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
 
 namespace iTimeBusinessLayer.Data

@@ -2,9 +2,8 @@ using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
-using isys.Common.Data.Exceptions;
 
 namespace iTimeBusinessLayer.Data
 {

@@ -2,7 +2,7 @@
 // Proc Param - spl_it5_isys_itime_RSA2_ActiveSlotPayRate
 // ========================================================================
 
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using System;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;

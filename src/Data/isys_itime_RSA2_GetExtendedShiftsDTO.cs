@@ -2,7 +2,7 @@
 // Proc Result - spl_it5_isys_itime_RSA2_GetExtendedShifts
 // ========================================================================
 using System;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer;

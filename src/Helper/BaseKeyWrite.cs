@@ -1,6 +1,6 @@
 using ISYSLogging;
-using isys.Common.Data;
-using static isys.Common.Data.DataLayer;
+using welrobex.Common.Data;
+using static welrobex.Common.Data.DataLayer;
 using iTimeBusinessLayer.Helper;
 using System;
 using System.Collections.Generic;
@@ -69,7 +69,7 @@ namespace iTimeBusinessLayer.Helper
             // @key parameter.
             var whereClause = "WHERE " + keyProperty.FieldName + " = @key";
 
-            return (T)GetDataLayer.GetObject(typeof(T), (int?)null, (isys.Common.Data.ConnectionShuttle)null, (string)null, whereClause, (object)null, parameters.ToArray());
+            return (T)GetDataLayer.GetObject(typeof(T), (int?)null, (welrobex.Common.Data.ConnectionShuttle)null, (string)null, whereClause, (object)null, parameters.ToArray());
         }
 
     }

@@ -312,7 +312,7 @@ namespace iTimeBusinessLayer.Repository
                 List<JoinParameters> joins = new List<JoinParameters>();
                 if (type == "S")
                 {
-                    joins.Add(new JoinParameters("Absentee Records", "ABR_Code", "Sick Types", "SKT_Code", JoinParameters.JoinType.LEFT));
+                    joins.Add(new JoinParameters("Absentee Records", "ABR_Code", "Sick Types", "SKT_Code", JoinParameters.JoinType.LeftJoin));
 
                     if (gridId == 0)
                     {
@@ -321,7 +321,7 @@ namespace iTimeBusinessLayer.Repository
                 }
                 if (type == "Sp")
                 {
-                    joins.Add(new JoinParameters("Absentee Records", "ABR_Code", "Sick Paid", "SKP_Code", JoinParameters.JoinType.LEFT));
+                    joins.Add(new JoinParameters("Absentee Records", "ABR_Code", "Sick Paid", "SKP_Code", JoinParameters.JoinType.LeftJoin));
                     if (gridId == 0)
                     {
                         whereClause += " AND (SKP_Grid_Id IS NULL OR SKP_Grid_Id = 0)";
@@ -329,7 +329,7 @@ namespace iTimeBusinessLayer.Repository
                 }
                 if (type == "A")
                 {
-                    joins.Add(new JoinParameters("Absentee Records", "ABR_Code", "Absence Types", "ABT_Code", JoinParameters.JoinType.LEFT));
+                    joins.Add(new JoinParameters("Absentee Records", "ABR_Code", "Absence Types", "ABT_Code", JoinParameters.JoinType.LeftJoin));
                     if (gridId == 0)
                     {
                         whereClause += " AND (ABT_Grid_Id IS NULL OR ABT_Grid_Id = 0)";
@@ -337,7 +337,7 @@ namespace iTimeBusinessLayer.Repository
                 }
                 if (type == "Ap")
                 {
-                    joins.Add(new JoinParameters("Absentee Records", "ABR_Code", "Absence Paid", "ABP_Code", JoinParameters.JoinType.LEFT));
+                    joins.Add(new JoinParameters("Absentee Records", "ABR_Code", "Absence Paid", "ABP_Code", JoinParameters.JoinType.LeftJoin));
                     if (gridId == 0)
                     {
                         whereClause += " AND (ABP_Grid_Id IS NULL OR ABP_Grid_Id = 0)";

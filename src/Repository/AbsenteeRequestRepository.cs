@@ -52,9 +52,9 @@ namespace iTimeBusinessLayer.Repository
         {
             return ExtensionMethods.Wrap(DataLayer.GetDataLayer.GetObjectList<AbsenteeRequestDTO>(null, null, "WHERE ABQ_Clock_No = @ClockNo and ABQ_Shift_Date BETWEEN @FromDate AND @ToDate ORDER BY ABQ_Shift_Date,ABQ_Type,ABQ_Code,ABQ_Code2,ABQ_Period",
                 null,
-                 new DataParameter("ClockNo", ClockNo, DataParameter.ParamDirection.In),
-                 new DataParameter("FromDate", new DateTime(FromDate.Year, FromDate.Month, FromDate.Day), DataParameter.ParamDirection.In),
-                 new DataParameter("ToDate", new DateTime(ToDate.Year, ToDate.Month, ToDate.Day), DataParameter.ParamDirection.In)
+                 new DataParameter("ClockNo", ClockNo, DataParameter.ParamDirection.Input),
+                 new DataParameter("FromDate", new DateTime(FromDate.Year, FromDate.Month, FromDate.Day), DataParameter.ParamDirection.Input),
+                 new DataParameter("ToDate", new DateTime(ToDate.Year, ToDate.Month, ToDate.Day), DataParameter.ParamDirection.Input)
                 ));
         }
 
@@ -66,20 +66,20 @@ namespace iTimeBusinessLayer.Repository
         {
             return ExtensionMethods.Wrap(DataLayer.GetDataLayer.GetObjectList<AbsenteeRequestDTO>(null, null, @"WHERE ABQ_Clock_No = @ClockNo and ABQ_Shift_Date = @ShiftDate AND ABQ_Type = @Type AND ABQ_Code = @Code AND ABQ_Code2 = @Code2 AND ABQ_Period = @Period AND ABQ_Flag = @Flag AND ABQ_Days = @Days",
                 null,
-                new DataParameter("ClockNo", ClockNo, DataParameter.ParamDirection.In),
-                new DataParameter("ShiftDate", new DateTime(ShiftDate.Year, ShiftDate.Month, ShiftDate.Day), DataParameter.ParamDirection.In),
-                new DataParameter("Type", Type, DataParameter.ParamDirection.In),
-                new DataParameter("Code", Code, DataParameter.ParamDirection.In),
-                new DataParameter("Code2", Code2, DataParameter.ParamDirection.In),
-                new DataParameter("Period", Period, DataParameter.ParamDirection.In),
-                new DataParameter("Flag", flag, DataParameter.ParamDirection.In),
-                new DataParameter("Days", days, DataParameter.ParamDirection.In)
+                new DataParameter("ClockNo", ClockNo, DataParameter.ParamDirection.Input),
+                new DataParameter("ShiftDate", new DateTime(ShiftDate.Year, ShiftDate.Month, ShiftDate.Day), DataParameter.ParamDirection.Input),
+                new DataParameter("Type", Type, DataParameter.ParamDirection.Input),
+                new DataParameter("Code", Code, DataParameter.ParamDirection.Input),
+                new DataParameter("Code2", Code2, DataParameter.ParamDirection.Input),
+                new DataParameter("Period", Period, DataParameter.ParamDirection.Input),
+                new DataParameter("Flag", flag, DataParameter.ParamDirection.Input),
+                new DataParameter("Days", days, DataParameter.ParamDirection.Input)
                 ));
         }
 
         public Business.AbsenteeRequest FromKey(int id)
         {
-            return (Business.AbsenteeRequest)DataLayer.GetDataLayer.GetObject<AbsenteeRequestDTO>(null, null, null, "WHERE ABQ_Id = @Id", null, new DataParameter("Id", id, DataParameter.ParamDirection.In)).Wrap();
+            return (Business.AbsenteeRequest)DataLayer.GetDataLayer.GetObject<AbsenteeRequestDTO>(null, null, null, "WHERE ABQ_Id = @Id", null, new DataParameter("Id", id, DataParameter.ParamDirection.Input)).Wrap();
         }
 
         /// <summary>
@@ -129,8 +129,8 @@ namespace iTimeBusinessLayer.Repository
         {
             DataLayer.GetDataLayer.ExecuteStoredProcedure(
 "welrobex_ss__AbsenteeRequest_DELETE_ByClockNoAndShiftDate",
-new DataParameter("@ClockNo", ClockNo, DataParameter.ParamDirection.In),
-new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.In)
+new DataParameter("@ClockNo", ClockNo, DataParameter.ParamDirection.Input),
+new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.Input)
 );
         }
 
@@ -183,17 +183,17 @@ new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.In)
             if (WKD_Code=="")
                 return ExtensionMethods.Wrap(DataLayer.GetDataLayer.GetObjectList<AbsenteeRequestDTO>(null, null, "WHERE ABQ_Clock_No = @ClockNo and ABQ_Shift_Date BETWEEN @FromDate AND @ToDate ",
                 null,
-                 new DataParameter("ClockNo", ClockNo, DataParameter.ParamDirection.In),
-                 new DataParameter("FromDate", new DateTime(FromDate.Year, FromDate.Month, FromDate.Day), DataParameter.ParamDirection.In),
-                 new DataParameter("ToDate", new DateTime(ToDate.Year, ToDate.Month, ToDate.Day), DataParameter.ParamDirection.In)
+                 new DataParameter("ClockNo", ClockNo, DataParameter.ParamDirection.Input),
+                 new DataParameter("FromDate", new DateTime(FromDate.Year, FromDate.Month, FromDate.Day), DataParameter.ParamDirection.Input),
+                 new DataParameter("ToDate", new DateTime(ToDate.Year, ToDate.Month, ToDate.Day), DataParameter.ParamDirection.Input)
                 ));
             else
                 return ExtensionMethods.Wrap(DataLayer.GetDataLayer.GetObjectList<AbsenteeRequestDTO>(null, null, "WHERE ABQ_Clock_No = @ClockNo and ABQ_Shift_Date BETWEEN @FromDate AND @ToDate AND ABQ_WKD_Code =@WKD_Code",
                 null,
-                 new DataParameter("ClockNo", ClockNo, DataParameter.ParamDirection.In),
-                 new DataParameter("FromDate", new DateTime(FromDate.Year, FromDate.Month, FromDate.Day), DataParameter.ParamDirection.In),
-                 new DataParameter("ToDate", new DateTime(ToDate.Year, ToDate.Month, ToDate.Day), DataParameter.ParamDirection.In),
-                 new DataParameter("WKD_Code", WKD_Code, DataParameter.ParamDirection.In)
+                 new DataParameter("ClockNo", ClockNo, DataParameter.ParamDirection.Input),
+                 new DataParameter("FromDate", new DateTime(FromDate.Year, FromDate.Month, FromDate.Day), DataParameter.ParamDirection.Input),
+                 new DataParameter("ToDate", new DateTime(ToDate.Year, ToDate.Month, ToDate.Day), DataParameter.ParamDirection.Input),
+                 new DataParameter("WKD_Code", WKD_Code, DataParameter.ParamDirection.Input)
                 ));
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ISYS;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
@@ -67,7 +67,7 @@ namespace iTimeBusinessLayer.Repository
             List<JoinParameters> jParms = new List<JoinParameters>();
             // The left join to the company link table means only lists linked to the given company
             // survive the WHERE filter below.
-            jParms.Add(new JoinParameters("Appraisal List", "APL_Code", "Link_CMP2APL", "LC2APL_APL_Code", JoinParameters.JoinType.LEFT));
+            jParms.Add(new JoinParameters("Appraisal List", "APL_Code", "Link_CMP2APL", "LC2APL_APL_Code", JoinParameters.JoinType.LeftJoin));
 
             paraList = new List<DataParameter>();
             paraList.Add(new DataParameter("code", (object)code, DataParameter.ParamDirection.Input));

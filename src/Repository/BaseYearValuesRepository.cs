@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using ISYS;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;

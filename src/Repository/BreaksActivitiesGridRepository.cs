@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ISYS;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
@@ -44,7 +44,7 @@ namespace iTimeBusinessLayer.Repository
             string whereStr;
             jParams = new List<JoinParameters>();
             // The inner join drops any break whose activity code has no matching activity row.
-            jParams.Add(new JoinParameters("Breaks", "BRK_ACT_Code", "Activities", "ACT_Code", JoinParameters.JoinType.INNER));
+            jParams.Add(new JoinParameters("Breaks", "BRK_ACT_Code", "Activities", "ACT_Code", JoinParameters.JoinType.InnerJoin));
 
             paraList = new List<DataParameter>();
             paraList.Add(new DataParameter("code", (object)code, DataParameter.ParamDirection.Input));

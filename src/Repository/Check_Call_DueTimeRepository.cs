@@ -1,4 +1,4 @@
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using System;

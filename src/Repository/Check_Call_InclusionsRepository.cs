@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using ISYS;
 using System.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 using System.Data.SqlClient;
 using welrobex.Common.Data;
 

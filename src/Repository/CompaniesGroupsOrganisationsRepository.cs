@@ -64,14 +64,14 @@ namespace iTimeBusinessLayer.Repository
             // companies that have no group or organisation.
             List<JoinParameters> objJoinParameters = new List<JoinParameters>();
             objJoinParameters.Add(new JoinParameters("Companies", "CMP_Code", "Link_CMP2CGR", "LC2CGR_CMP_Code", 
-                JoinParameters.JoinType.Left));
+                JoinParameters.JoinType.LeftJoin));
             objJoinParameters.Add(new JoinParameters("Link_CMP2CGR", "LC2CGR_CGR_ID", "Link_ORG2CGR", "LO2C_CGR_ID", 
-                JoinParameters.JoinType.Left));
+                JoinParameters.JoinType.LeftJoin));
             objJoinParameters.Add(new JoinParameters("Link_ORG2CGR", "LO2C_CGR_ID", "Company_Group", "CGR_ID", 
-                JoinParameters.JoinType.Left));
+                JoinParameters.JoinType.LeftJoin));
 
             objJoinParameters.Add(new JoinParameters("Link_ORG2CGR", "LO2C_ORG_ID", "Organisation", "ORG_ID", 
-                JoinParameters.JoinType.Left));
+                JoinParameters.JoinType.LeftJoin));
 
             if (cl)
             {

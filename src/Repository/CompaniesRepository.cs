@@ -4,7 +4,7 @@ using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -115,7 +115,7 @@ namespace iTimeBusinessLayer.Repository
             {
                 List<JoinParameters> jParams = new List<JoinParameters>
                 {
-                    new JoinParameters("Companies", "CMP_Code", "Link_CMP2CGR", "LC2CGR_CMP_Code", JoinParameters.JoinType.innerJoin)
+                    new JoinParameters("Companies", "CMP_Code", "Link_CMP2CGR", "LC2CGR_CMP_Code", JoinParameters.JoinType.InnerJoin)
                 };
 
                 string order = "ORDER BY CMP_Name ASC";
@@ -170,8 +170,8 @@ namespace iTimeBusinessLayer.Repository
             // GetLiveCompaniesSQL.
             List<JoinParameters> jParams = new List<JoinParameters>
             {
-                new JoinParameters("Companies", "CMP_Code", "Link_CMP2CGR", "LC2CGR_CMP_Code", JoinParameters.JoinType.innerJoin),
-                new JoinParameters("Link_CMP2CGR", "LC2CGR_CGR_ID", "Link_ORG2CGR", "LO2C_CGR_ID", JoinParameters.JoinType.innerJoin)
+                new JoinParameters("Companies", "CMP_Code", "Link_CMP2CGR", "LC2CGR_CMP_Code", JoinParameters.JoinType.InnerJoin),
+                new JoinParameters("Link_CMP2CGR", "LC2CGR_CGR_ID", "Link_ORG2CGR", "LO2C_CGR_ID", JoinParameters.JoinType.InnerJoin)
             };
 
             return DataLayer.GetDataLayer.GetCountJoin<CompaniesDTO>("Companies", jParams);

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -82,7 +82,7 @@ namespace iTimeBusinessLayer.Repository
 
             List<JoinParameters> jParams = new List<JoinParameters>();
             // The inner join returns only condition lists that have a link row for a company.
-            jParams.Add(new JoinParameters("Condition List", "CNL_Code", "Link_CMP2CNL", "LC2CNL_CNL_Code", JoinParameters.JoinType.innerJoin));
+            jParams.Add(new JoinParameters("Condition List", "CNL_Code", "Link_CMP2CNL", "LC2CNL_CNL_Code", JoinParameters.JoinType.InnerJoin));
 
             // The WHERE clause is passed through the order argument so that it follows the join.
             // It keeps the links for the given company code.

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -333,7 +333,7 @@ namespace iTimeBusinessLayer.Repository
             const string where = "WHERE LC2CC_CMP_Code = @code ORDER BY CC_Name";
 
             List<JoinParameters> joins = new List<JoinParameters>();
-            joins.Add(new JoinParameters("Cost Centres", "CC_Code", "Link_CMP2CC", "LC2CC_CC_Code", JoinParameters.JoinType.INNERJOIN));
+            joins.Add(new JoinParameters("Cost Centres", "CC_Code", "Link_CMP2CC", "LC2CC_CC_Code", JoinParameters.JoinType.InnerJoin));
 
             return DataLayer.GetDataLayer.GetObjectListJoin<CostCentresDTO>(null, null, where, joins, null, parameters.ToArray()).Wrap();
         }
@@ -351,7 +351,7 @@ namespace iTimeBusinessLayer.Repository
             where += "ORDER BY CC_Name ASC";
 
             List<JoinParameters> joins = new List<JoinParameters>();
-            joins.Add(new JoinParameters("Cost Centres", "CC_Code", "Link_CMP2CC", "LC2CC_CC_Code", JoinParameters.JoinType.INNERJOIN));
+            joins.Add(new JoinParameters("Cost Centres", "CC_Code", "Link_CMP2CC", "LC2CC_CC_Code", JoinParameters.JoinType.InnerJoin));
 
             return DataLayer.GetDataLayer.GetObjectListJoin<CostCentresDTO>(null, null, where, joins, null, parameters.ToArray()).Wrap();
         }

@@ -5,8 +5,6 @@ using System.Linq;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
 using static welrobex.Common.Data.DataLayer;
-using welrobex.Common.Data.SQLBuilder;
-using welrobex.Common.Exceptions;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.Util;
 using iTimeBusinessLayer.Filtering;
@@ -113,7 +111,7 @@ namespace iTimeBusinessLayer.Repository
                 // The joins list is built but not passed to the query, so this branch returns
                 // every department ordered by name.
                 List<JoinParameters> joins = new List<JoinParameters>();
-                joins.Add(new JoinParameters("Departments", "DEP_CMP_Code", "Companies", "CMP_Code", JoinParameters.JoinType.Inner));
+                joins.Add(new JoinParameters("Departments", "DEP_CMP_Code", "Companies", "CMP_Code", JoinParameters.JoinType.InnerJoin));
                 string orderBy = "ORDER BY DEP_Name ASC";
                 var dtos = GetDataLayer.GetObjectListJoin<DepartmentsDTO>(null, null, orderBy, null, null);
                 return dtos.Wrap<Business.Departments>();

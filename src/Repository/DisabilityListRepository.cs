@@ -5,8 +5,6 @@ using System.Linq;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
 using static welrobex.Common.Data.DataLayer;
-using welrobex.Common.Data.SQLBuilder;
-using welrobex.Common.Exceptions;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.Util;
 using iTimeBusinessLayer.Filtering;
@@ -66,7 +64,7 @@ namespace iTimeBusinessLayer.Repository
         {
             string inList = CompaniesGroupsOrganisationsRepository.Instance.GetAuthorisedINListNoCMPForUserName();
             List<JoinParameters> joins = new List<JoinParameters>();
-            joins.Add(new JoinParameters("Disability List", "DBL_Code", "Link_CMP2DBL", "LC2DBL_DBL_code", JoinParameters.JoinType.Left));
+            joins.Add(new JoinParameters("Disability List", "DBL_Code", "Link_CMP2DBL", "LC2DBL_DBL_code", JoinParameters.JoinType.LeftJoin));
             // inList is pasted into the SQL text, so it must already be a well-formed
             // comma-separated list; an empty list gives invalid SQL.
             string condition = "WHERE LC2DBL_CMP_code IN (" + inList + ") ORDER BY DBL_Name ASC";
@@ -85,7 +83,7 @@ namespace iTimeBusinessLayer.Repository
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("code", code));
             List<JoinParameters> joins = new List<JoinParameters>();
-            joins.Add(new JoinParameters("Disability List", "DBL_Code", "Link_CMP2DBL", "LC2DBL_DBL_Code", JoinParameters.JoinType.Left));
+            joins.Add(new JoinParameters("Disability List", "DBL_Code", "Link_CMP2DBL", "LC2DBL_DBL_Code", JoinParameters.JoinType.LeftJoin));
             string condition = "WHERE LC2DBL_CMP_Code = @code ORDER BY DBL_Name";
             return GetDataLayer.GetObjectListJoin<DisabilityListDTO>(null, null, condition, joins, null, parameters.ToArray()).Wrap<Business.DisabilityList>();
         }

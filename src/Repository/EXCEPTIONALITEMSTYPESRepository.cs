@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Collections.Generic;
 
 namespace iTimeBusinessLayer.Repository
@@ -65,7 +65,7 @@ namespace iTimeBusinessLayer.Repository
         public List<EXCEPTIONALITEMSTYPES> GetListAllEXCEPTIONALITEMSTYPESForCompanyAndLocked(string company, bool locked)
         {
             List<JoinParameters> joinList = new List<JoinParameters>();
-            JoinParameters join = new JoinParameters("EXCEPTIONAL ITEMS TYPES", "EXI_Code", "Link_CMP2EXI", "LC2EXI_EXI_Code", JoinParameters.JoinType.INNER);
+            JoinParameters join = new JoinParameters("EXCEPTIONAL ITEMS TYPES", "EXI_Code", "Link_CMP2EXI", "LC2EXI_EXI_Code", JoinParameters.JoinType.InnerJoin);
             joinList.Add(join);
 
             // apply query
@@ -86,7 +86,7 @@ namespace iTimeBusinessLayer.Repository
         public List<EXCEPTIONALITEMSTYPES> GetListAllEXCEPTIONALITEMSTYPESForCompanyAndApportion(string company, bool apportion)
         {
             List<JoinParameters> joinList = new List<JoinParameters>();
-            JoinParameters join = new JoinParameters("EXCEPTIONAL ITEMS TYPES", "EXI_Code", "Link_CMP2EXI", "LC2EXI_EXI_Code", JoinParameters.JoinType.INNER);
+            JoinParameters join = new JoinParameters("EXCEPTIONAL ITEMS TYPES", "EXI_Code", "Link_CMP2EXI", "LC2EXI_EXI_Code", JoinParameters.JoinType.InnerJoin);
             joinList.Add(join);
 
             // apply query

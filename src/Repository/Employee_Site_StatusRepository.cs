@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Collections.Generic;
 
 namespace iTimeBusinessLayer.Repository

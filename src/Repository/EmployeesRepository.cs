@@ -307,7 +307,7 @@ namespace iTimeBusinessLayer.Repository
             // The right outer join keeps site status rows even when no employee row matches. The
             // IS NULL test in the WHERE lets those rows through. The <> test selects staff from
             // outside the given company, who are the ad hoc workers.
-            joinParameters.Add(new JoinParameters("Employees", "EMP_ClockNumber", "Employee_Site_Status", "ESS_Clock_No", JoinParameters.JoinType.RightOuter));
+            joinParameters.Add(new JoinParameters("Employees", "EMP_ClockNumber", "Employee_Site_Status", "ESS_Clock_No", JoinParameters.JoinType.RightJoin));
             List<DataParameter> parameterList = new List<DataParameter>();
             parameterList.Add(new DataParameter("company", company, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("status", status, DataParameter.ParamDirection.Input));
@@ -323,7 +323,7 @@ namespace iTimeBusinessLayer.Repository
             var joinParameters = new List<JoinParameters>();
             // Same right outer join as the company version. The <> test selects staff from other
             // departments, and IS NULL keeps site status rows without a department.
-            joinParameters.Add(new JoinParameters("Employees", "EMP_ClockNumber", "Employee_Site_Status", "ESS_Clock_No", JoinParameters.JoinType.RightOuter));
+            joinParameters.Add(new JoinParameters("Employees", "EMP_ClockNumber", "Employee_Site_Status", "ESS_Clock_No", JoinParameters.JoinType.RightJoin));
             List<DataParameter> parameterList = new List<DataParameter>();
             parameterList.Add(new DataParameter("department", department, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("status", status, DataParameter.ParamDirection.Input));
@@ -338,7 +338,7 @@ namespace iTimeBusinessLayer.Repository
             var joinParameters = new List<JoinParameters>();
             // Same right outer join as the company version. The <> test selects staff from other
             // sub departments, and IS NULL keeps site status rows without a sub department.
-            joinParameters.Add(new JoinParameters("Employees", "EMP_ClockNumber", "Employee_Site_Status", "ESS_Clock_No", JoinParameters.JoinType.RightOuter));
+            joinParameters.Add(new JoinParameters("Employees", "EMP_ClockNumber", "Employee_Site_Status", "ESS_Clock_No", JoinParameters.JoinType.RightJoin));
             List<DataParameter> parameterList = new List<DataParameter>();
             parameterList.Add(new DataParameter("subDepartment", subDepartment, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("status", status, DataParameter.ParamDirection.Input));

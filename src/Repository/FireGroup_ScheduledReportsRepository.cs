@@ -42,7 +42,7 @@ namespace iTimeBusinessLayer.Repository
         {
             List<DataParameter> dataParams = new List<DataParameter>();
 
-            dataParams.Add(new DataParameter("groupId", groupId, DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("groupId", groupId, DataParameter.ParamDirection.Input));
 
             string temp = "WHERE FGSR_FGD_Id = @groupId";
 
@@ -130,7 +130,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteFireGroup_ScheduledReports(int FGSR_Id)
         {
             List<DataParameter> dataParams = new List<DataParameter>();
-            dataParams.Add(new DataParameter("FGSR_Id", FGSR_Id, DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("FGSR_Id", FGSR_Id, DataParameter.ParamDirection.Input));
             string query = "DELETE FROM FireGroup_ScheduledReports WHERE FGSR_Id = @FGSR_Id ";
             DataLayer.GetDataLayer.ExecuteRawQuery(query, dataParams.ToArray());
         }
@@ -138,8 +138,8 @@ namespace iTimeBusinessLayer.Repository
         public void CreateRecord(int FGD_Id, int SCD_Id)
         {
             List<DataParameter> dataParams = new List<DataParameter>();
-            dataParams.Add(new DataParameter("FGD", FGD_Id, DataParameter.ParamDirection.In));
-            dataParams.Add(new DataParameter("SCD", SCD_Id, DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("FGD", FGD_Id, DataParameter.ParamDirection.Input));
+            dataParams.Add(new DataParameter("SCD", SCD_Id, DataParameter.ParamDirection.Input));
 
             string query = "INSERT INTO FireGroup_ScheduledReports (FGSR_FGD_Id ,FGSR_SCD_Id) " +
                 "VALUES(@FGD, @SCD)";
@@ -152,7 +152,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteAllForFireGroupID(int FGD_ID)
         {
             List<DataParameter> dataParams = new List<DataParameter>();
-            dataParams.Add(new DataParameter("ID", FGD_ID, DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("ID", FGD_ID, DataParameter.ParamDirection.Input));
             string query = "DELETE FROM FireGroup_ScheduledReports WHERE FGSR_FGD_Id = @ID ";
             DataLayer.GetDataLayer.ExecuteRawQuery(query, dataParams.ToArray());
         }

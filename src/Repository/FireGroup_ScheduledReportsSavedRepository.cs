@@ -42,7 +42,7 @@ namespace iTimeBusinessLayer.Repository
             {
                 List<DataParameter> dataParams = new List<DataParameter>();
 
-                dataParams.Add(new DataParameter("ID", ID, DataParameter.ParamDirection.In));
+                dataParams.Add(new DataParameter("ID", ID, DataParameter.ParamDirection.Input));
 
                 // The inner joins return only reports linked to this group whose scheduled report
                 // and saved report both exist.
@@ -65,7 +65,7 @@ namespace iTimeBusinessLayer.Repository
             {
                 List<DataParameter> dataParams = new List<DataParameter>();
 
-                dataParams.Add(new DataParameter("ID", ID, DataParameter.ParamDirection.In));
+                dataParams.Add(new DataParameter("ID", ID, DataParameter.ParamDirection.Input));
 
                 // TAKES ALL THE SAVED REPORTS AND IDENTIFIES IF THE FIRE GROUP CONTAINS THE SCHEDULED REPORT IF IT DOES IT IS CHECKED
                 string query = "Select FGSR_Id, FGSR_FGD_Id, FGSR_SCD_Id, SCD_Id, SCD_Email, SCD_Print,SCD_File, SCD_Time, SCD_To, SCD_FileType, SCD_Filename, SCD_Printer, SRP_Id, SRP_Description, SRP_Reportname FROM [Scheduled Reports] FULL OUTER JOIN (Select FGSR_Id, FGSR_FGD_Id, FGSR_SCD_Id FROM FireGroup_ScheduledReports WHERE FGSR_FGD_Id = @ID) FGSR ON FGSR_SCD_Id = SCD_Id JOIN [Saved Report Id] on SCD_SRP_Id = SRP_Id";

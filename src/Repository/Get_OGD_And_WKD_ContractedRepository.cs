@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using msdn = isys.Common;
-using isys.Common.Data;
+using msdn = welrobex.Common;
+using welrobex.Common.Data;
 
 
 namespace iTimeBusinessLayer.Repository

@@ -61,8 +61,8 @@ namespace iTimeBusinessLayer.Repository
             DeleteAuthorisedByCode(code);
             if (companies != null)
             {
-                var parameters = new List<isys.Common.Data.DataParameter>();
-                parameters.Add(new isys.Common.Data.DataParameter("code", code));
+                var parameters = new List<welrobex.Common.Data.DataParameter>();
+                parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
 
                 // With no filter, the SELECT covers all of Companies. Example: a list of zero
                 // companies with code 3 links code 3 to every company. Names not found in
@@ -72,29 +72,29 @@ namespace iTimeBusinessLayer.Repository
                 string query = "INSERT INTO Link_CMP2EMT (LC2EMT_CMP_Code, LC2EMT_EMT_Id) "
                     + "SELECT CMP_Code, @code FROM Companies " + whereCompanies;
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
 
         public void DeleteAuthorisedByCode(int code)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("code", code));
-            parameters.Add(new isys.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
+            parameters.Add(new welrobex.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
 
             // Only rows for companies returned by isys_UserCompanies for the current iTime user
             // are removed.
             string query = "WHERE LC2EMT_EMT_Id = @code AND LC2EMT_CMP_Code IN (SELECT CMP_Code FROM isys_UserCompanies(@username))";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EMTDTO>(null, null, null, query, null, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EMTDTO>(null, null, null, query, null, parameters.ToArray());
         }
 
         public List<Link_CMP2EMT> GetListAllForCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             // Results come back in ascending employment type id order.
             string query = "WHERE LC2EMT_CMP_Code = @company ORDER BY LC2EMT_EMT_Id ASC";
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2EMTDTO>(null, null, query, null, parameters.ToArray()).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2EMTDTO>(null, null, query, null, parameters.ToArray()).Wrap();
         }
 
         /// <summary>
@@ -108,8 +108,8 @@ namespace iTimeBusinessLayer.Repository
             DeleteByCompany(company);
             if (codes != null)
             {
-                var parameters = new List<isys.Common.Data.DataParameter>();
-                parameters.Add(new isys.Common.Data.DataParameter("company", company));
+                var parameters = new List<welrobex.Common.Data.DataParameter>();
+                parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
 
                 // Ids that are absent from Employment_Type are silently skipped because the insert
                 // is driven by a SELECT.
@@ -118,16 +118,16 @@ namespace iTimeBusinessLayer.Repository
                 string query = "INSERT INTO Link_CMP2EMT (LC2EMT_CMP_Code, LC2EMT_EMT_Id) "
                     + "SELECT @company, EMT_Id FROM Employment_Type " + whereCompanies;
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
 
         public void DeleteByCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             string query = "WHERE LC2EMT_CMP_Code = @company";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EMTDTO>(null, null, null, query, null, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EMTDTO>(null, null, null, query, null, parameters.ToArray());
         }
 
         /// <summary>
@@ -138,7 +138,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
         {
             string query = "WHERE LC2EMT_CMP_Code NOT IN (" + liveCompaniesSql + ")";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EMTDTO>(null, null, null, query, null);
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EMTDTO>(null, null, null, query, null);
         }
 
         #endregion

@@ -61,8 +61,8 @@ namespace iTimeBusinessLayer.Repository
             DeleteAuthorisedByCode(code);
             if (companies != null)
             {
-                var parameters = new List<isys.Common.Data.DataParameter>();
-                parameters.Add(new isys.Common.Data.DataParameter("code", code));
+                var parameters = new List<welrobex.Common.Data.DataParameter>();
+                parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
 
                 // With no filter, the SELECT covers all of Companies. Example: zero companies with
                 // code 5 inserts one row for code 5 per company. Unknown names are dropped.
@@ -71,20 +71,20 @@ namespace iTimeBusinessLayer.Repository
                 string query = "INSERT INTO Link_CMP2ETH (LC2ETH_CMP_Code, LC2ETH_ETH_Code) "
                     + "SELECT CMP_Code, @code FROM Companies " + whereCompanies;
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
 
         public void DeleteAuthorisedByCode(int code)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("code", code));
-            parameters.Add(new isys.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
+            parameters.Add(new welrobex.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
 
             // Only rows for companies returned by isys_UserCompanies for the current iTime user
             // are removed.
             string query = "WHERE LC2ETH_ETH_Code = @code AND LC2ETH_CMP_Code IN (SELECT CMP_Code FROM isys_UserCompanies(@username))";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2ETHDTO>(null, null, null, query, null, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2ETHDTO>(null, null, null, query, null, parameters.ToArray());
         }
 
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
@@ -92,16 +92,16 @@ namespace iTimeBusinessLayer.Repository
             // The caller's SQL text goes into NOT IN (...) as written. It must yield company
             // codes, and a NULL among them means nothing is deleted.
             string query = "WHERE LC2ETH_CMP_Code NOT IN (" + liveCompaniesSql + ")";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2ETHDTO>(null, null, null, query, null);
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2ETHDTO>(null, null, null, query, null);
         }
 
         public List<Link_CMP2ETH> GetListAllForCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             // Results come back in ascending ethnic code order.
             string query = "WHERE LC2ETH_CMP_Code = @company ORDER BY LC2ETH_ETH_Code ASC";
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2ETHDTO>(null, null, query, null, parameters.ToArray()).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2ETHDTO>(null, null, query, null, parameters.ToArray()).Wrap();
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace iTimeBusinessLayer.Repository
             DeleteByCompany(company);
             if (codes != null)
             {
-                var parameters = new List<isys.Common.Data.DataParameter>();
-                parameters.Add(new isys.Common.Data.DataParameter("company", company));
+                var parameters = new List<welrobex.Common.Data.DataParameter>();
+                parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
 
                 // Values are matched against ETH_Id and stored in LC2ETH_ETH_Code. Ids missing
                 // from Ethnic are skipped.
@@ -124,16 +124,16 @@ namespace iTimeBusinessLayer.Repository
                 string query = "INSERT INTO Link_CMP2ETH (LC2ETH_CMP_Code, LC2ETH_ETH_Code) "
                     + "SELECT @company, ETH_Id FROM Ethnic " + whereCompanies;
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
 
         public void DeleteByCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             string query = "WHERE LC2ETH_CMP_Code = @company";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2ETHDTO>(null, null, null, query, null, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2ETHDTO>(null, null, null, query, null, parameters.ToArray());
         }
 
         #endregion

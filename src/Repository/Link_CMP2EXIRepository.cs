@@ -61,8 +61,8 @@ namespace iTimeBusinessLayer.Repository
             DeleteAuthorisedByCode(code);
             if (companies != null)
             {
-                var parameters = new List<isys.Common.Data.DataParameter>();
-                parameters.Add(new isys.Common.Data.DataParameter("code", code));
+                var parameters = new List<welrobex.Common.Data.DataParameter>();
+                parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
 
                 // With no filter, every company is linked. Example: zero companies with code 7
                 // inserts code 7 once per company. Names not in Companies are dropped.
@@ -71,20 +71,20 @@ namespace iTimeBusinessLayer.Repository
                 string query = "INSERT INTO Link_CMP2EXI (LC2EXI_CMP_Code, LC2EXI_EXI_Code) "
                     + "SELECT CMP_Code, @code FROM Companies " + whereCompanies;
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
 
         public void DeleteAuthorisedByCode(int code)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("code", code));
-            parameters.Add(new isys.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
+            parameters.Add(new welrobex.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
 
             // Only rows for companies returned by isys_UserCompanies for the current iTime user
             // are removed.
             string query = "WHERE LC2EXI_EXI_Code = @code AND LC2EXI_CMP_Code IN (SELECT CMP_Code FROM isys_UserCompanies(@username))";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null, parameters.ToArray());
         }
 
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
@@ -92,16 +92,16 @@ namespace iTimeBusinessLayer.Repository
             // The caller's SQL text goes into NOT IN (...) as written. It must yield company
             // codes, and a NULL among them stops every deletion.
             string query = "WHERE LC2EXI_CMP_Code NOT IN (" + liveCompaniesSql + ")";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null);
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null);
         }
 
         public List<Link_CMP2EXI> GetListAllForCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             // Results come back in ascending exceptional item code order.
             string query = "WHERE LC2EXI_CMP_Code = @company ORDER BY LC2EXI_EXI_Code ASC";
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, query, null, parameters.ToArray()).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, query, null, parameters.ToArray()).Wrap();
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace iTimeBusinessLayer.Repository
             DeleteByCompany(company);
             if (codes != null)
             {
-                var parameters = new List<isys.Common.Data.DataParameter>();
-                parameters.Add(new isys.Common.Data.DataParameter("company", company));
+                var parameters = new List<welrobex.Common.Data.DataParameter>();
+                parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
 
                 // Codes that are absent from the lookup table are skipped because the insert is
                 // driven by a SELECT.
@@ -124,16 +124,16 @@ namespace iTimeBusinessLayer.Repository
                 string query = "INSERT INTO Link_CMP2EXI (LC2EXI_CMP_Code, LC2EXI_EXI_Code) "
                     + "SELECT @company, EXI_Code FROM [EXCEPTIONAL ITEMS TYPES] " + whereCompanies;
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
 
         public void DeleteByCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             string query = "WHERE LC2EXI_CMP_Code = @company";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXIDTO>(null, null, null, query, null, parameters.ToArray());
         }
 
         #endregion

@@ -56,16 +56,16 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
         {
             string query = "WHERE LC2EXT_CMP_Code NOT IN (" + liveCompaniesSql + ")";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXTDTO>(null, null, null, query, null);
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2EXTDTO>(null, null, null, query, null);
         }
 
         public List<Link_CMP2EXT> GetListAllForCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             // Results come back in ascending exception type code order.
             string query = "WHERE LC2EXT_CMP_Code = @company ORDER BY LC2EXT_EXT_Code ASC";
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2EXTDTO>(null, null, query, null, parameters.ToArray()).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2EXTDTO>(null, null, query, null, parameters.ToArray()).Wrap();
         }
 
         /// <summary>
@@ -74,19 +74,19 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public void UpdateFlags(string company, string code, bool raise, bool critical, bool ami, bool email)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
-            parameters.Add(new isys.Common.Data.DataParameter("code", code));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
+            parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
             // The three flags are stored as the char 'Y' when true and '\0' when false, not as a
             // bool.
-            parameters.Add(new isys.Common.Data.DataParameter("raise", raise ? 'Y' : '\0'));
-            parameters.Add(new isys.Common.Data.DataParameter("critical", critical ? 'Y' : '\0'));
-            parameters.Add(new isys.Common.Data.DataParameter("ami", ami ? 'Y' : '\0'));
+            parameters.Add(new welrobex.Common.Data.DataParameter("raise", raise ? 'Y' : '\0'));
+            parameters.Add(new welrobex.Common.Data.DataParameter("critical", critical ? 'Y' : '\0'));
+            parameters.Add(new welrobex.Common.Data.DataParameter("ami", ami ? 'Y' : '\0'));
             // The email setting is written as an integer, 1 or 0, unlike the char flags above.
-            parameters.Add(new isys.Common.Data.DataParameter("email", email ? 1 : 0));
+            parameters.Add(new welrobex.Common.Data.DataParameter("email", email ? 1 : 0));
             string query = "UPDATE Link_CMP2EXT SET LC2EXT_EXT_Raise = @raise,LC2EXT_EXT_Critical = @critical,LC2EXT_Ami_Untick = @ami,LC2EXT_EmailType = @email "
                 + "WHERE LC2EXT_CMP_Code = @company AND LC2EXT_EXT_Code = @code";
-            isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
         }
 
     }

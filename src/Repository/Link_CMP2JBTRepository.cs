@@ -61,8 +61,8 @@ namespace iTimeBusinessLayer.Repository
             DeleteAuthorisedByCode(code);
             if (companies != null)
             {
-                var parameters = new List<isys.Common.Data.DataParameter>();
-                parameters.Add(new isys.Common.Data.DataParameter("code", code));
+                var parameters = new List<welrobex.Common.Data.DataParameter>();
+                parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
 
                 // With no filter, every company is linked. Example: zero companies with code 4
                 // inserts code 4 once per company. Names not in Companies are dropped.
@@ -71,20 +71,20 @@ namespace iTimeBusinessLayer.Repository
                 string query = "INSERT INTO Link_CMP2JBT (LC2JBT_CMP_Code, LC2JBT_JBT_Code) "
                     + "SELECT CMP_Code, @code FROM Companies " + whereCompanies;
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
 
         public void DeleteAuthorisedByCode(int code)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("code", code));
-            parameters.Add(new isys.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("code", code));
+            parameters.Add(new welrobex.Common.Data.DataParameter("username", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()));
 
             // Only rows for companies returned by isys_UserCompanies for the current iTime user
             // are removed.
             string query = "WHERE LC2JBT_JBT_Code = @code AND LC2JBT_CMP_Code IN (SELECT CMP_Code FROM isys_UserCompanies(@username))";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2JBTDTO>(null, null, null, query, null, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2JBTDTO>(null, null, null, query, null, parameters.ToArray());
         }
 
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
@@ -92,16 +92,16 @@ namespace iTimeBusinessLayer.Repository
             // The caller's SQL text goes into NOT IN (...) as written. It must yield company
             // codes, and a NULL among them means nothing is deleted.
             string query = "WHERE LC2JBT_CMP_Code NOT IN (" + liveCompaniesSql + ")";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2JBTDTO>(null, null, null, query, null);
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2JBTDTO>(null, null, null, query, null);
         }
 
         public List<Link_CMP2JBT> GetListAllForCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             // Results come back in ascending job history type code order.
             string query = "WHERE LC2JBT_CMP_Code = @company ORDER BY LC2JBT_JBT_Code ASC";
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2JBTDTO>(null, null, query, null, parameters.ToArray()).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Link_CMP2JBTDTO>(null, null, query, null, parameters.ToArray()).Wrap();
         }
 
         /// <summary>
@@ -114,8 +114,8 @@ namespace iTimeBusinessLayer.Repository
             DeleteByCompany(company);
             if (codes != null)
             {
-                var parameters = new List<isys.Common.Data.DataParameter>();
-                parameters.Add(new isys.Common.Data.DataParameter("company", company));
+                var parameters = new List<welrobex.Common.Data.DataParameter>();
+                parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
 
                 // Codes that are absent from [JOB HISTORY TYPE] are skipped because the insert is
                 // driven by a SELECT.
@@ -124,16 +124,16 @@ namespace iTimeBusinessLayer.Repository
                 string query = "INSERT INTO Link_CMP2JBT (LC2JBT_CMP_Code, LC2JBT_JBT_Code) "
                     + "SELECT @company, JBT_Code FROM [JOB HISTORY TYPE] " + whereCompanies;
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
 
         public void DeleteByCompany(string company)
         {
-            var parameters = new List<isys.Common.Data.DataParameter>();
-            parameters.Add(new isys.Common.Data.DataParameter("company", company));
+            var parameters = new List<welrobex.Common.Data.DataParameter>();
+            parameters.Add(new welrobex.Common.Data.DataParameter("company", company));
             string query = "WHERE LC2JBT_CMP_Code = @company";
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2JBTDTO>(null, null, null, query, null, parameters.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<iTimeBusinessLayer.Data.Link_CMP2JBTDTO>(null, null, null, query, null, parameters.ToArray());
         }
 
         #endregion

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using welrobex.Common.Business;
 using welrobex.Common.Data;
 using WELROBEXLogging;
 using iTimeBusinessLayer.Business;

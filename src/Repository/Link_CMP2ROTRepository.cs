@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 
@@ -97,7 +97,7 @@ namespace iTimeBusinessLayer.Repository
             parameterList.Add(new DataParameter("code", code));
             string whereClause = "WHERE LC2R_ROT_Code IN (SELECT ROT_Code FROM Rotas WHERE ROT_RotationParentRota = @code AND ROT_Code <> @code)";
 
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<Link_CMP2ROTDTO>(null, null, null, whereClause, null, parameterList.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<Link_CMP2ROTDTO>(null, null, null, whereClause, null, parameterList.ToArray());
         }
         public List<Link_CMP2ROT> GetListLink_CMP2ROTForRotaCode(string code)
         {
@@ -115,7 +115,7 @@ namespace iTimeBusinessLayer.Repository
         {
             string whereClause = "WHERE LC2R_CMP_Code NOT IN (" + liveCompaniesSql +")";
 
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<Link_CMP2ROTDTO>(null, null, null, whereClause, null);
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<Link_CMP2ROTDTO>(null, null, null, whereClause, null);
         }
         /// <summary>
         /// Moves every company link from the old rota code to the new one in a single statement,

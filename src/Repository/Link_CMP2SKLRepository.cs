@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 
@@ -91,7 +91,7 @@ namespace iTimeBusinessLayer.Repository
         {
             string whereClause = "WHERE LC2SKL_CMP_Code NOT IN (" + liveCompaniesSql +")";
 
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<Link_CMP2SKLDTO>(null, null, null, whereClause, null);
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<Link_CMP2SKLDTO>(null, null, null, whereClause, null);
         }
 
         public List<Link_CMP2SKL> GetListAllForCompany(string company)

@@ -1,5 +1,5 @@
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 

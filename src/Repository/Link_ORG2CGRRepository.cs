@@ -1,4 +1,4 @@
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {

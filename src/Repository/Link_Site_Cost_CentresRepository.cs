@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 using System.Collections.Generic;
 using System.Linq;
 

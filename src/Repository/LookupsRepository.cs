@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -102,7 +102,7 @@ namespace iTimeBusinessLayer.Repository
                 "Look_Code",
                 "Link_CMP2LOOK",
                 "LC2LK_LOOK_Code",
-                JoinParameters.JoinType.LEFT));
+                JoinParameters.JoinType.LeftJoin));
 
             // Define the parameters
             List<DataParameter> parameters = new List<DataParameter>();
@@ -184,13 +184,13 @@ namespace iTimeBusinessLayer.Repository
                     "Look_Code",
                     "Training Template",
                     "TPT_JobType_Code",
-                    JoinParameters.JoinType.LEFT));
+                    JoinParameters.JoinType.LeftJoin));
             JoinParameter.Add(
                 new JoinParameters("Lookups",
                     "Look_Code",
                     "Link_CMP2LOOK",
                     "LC2LK_Look_Code",
-                    JoinParameters.JoinType.LEFT));
+                    JoinParameters.JoinType.LeftJoin));
 
             String whereClause = "WHERE LC2LK_CMP_Code = @companycode AND TPT_Code = @code";
 

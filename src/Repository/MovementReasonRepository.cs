@@ -46,7 +46,7 @@ namespace iTimeBusinessLayer.Repository
             List<DataParameter> dataParams = new List<DataParameter>();
             // A null search becomes an empty string, so the pattern is '%%' and every row matches.
             // Any % or _ in the input act as wildcards.
-            dataParams.Add(new DataParameter("partDesc", partDesc ?? "", DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("partDesc", partDesc ?? "", DataParameter.ParamDirection.Input));
             string query = "SELECT MVR_ID, MVR_Code, MVR_Description FROM Movement_Reason WHERE MVR_Description LIKE '%' + @partDesc + '%'";
             return (List<MovementReason>)DataLayer.GetDataLayer.GetObjectListFromSQL<MovementReasonDTO>(null, query, null, dataParams.ToArray()).Wrap();
         }
@@ -55,7 +55,7 @@ namespace iTimeBusinessLayer.Repository
         {
             string temp = "where MVR_Code = @Code";
             List<DataParameter> dataParams = new List<DataParameter>();
-            dataParams.Add(new DataParameter("Code", code, DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("Code", code, DataParameter.ParamDirection.Input));
 
             // If several rows share a code, which row's description is returned depends on the
             // data layer.

@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -57,7 +57,7 @@ namespace iTimeBusinessLayer.Repository
                     "MOV_TER_Code", 
                     "Terminals", 
                     "TER_Code",
-                    JoinParameters.JoinType.INNER));
+                    JoinParameters.JoinType.InnerJoin));
 
             //Add Zones to the join parameters.
             joinParameters.Add(
@@ -65,7 +65,7 @@ namespace iTimeBusinessLayer.Repository
                     "MOV_ZON_Code",
                     "Zones",
                     "ZON_Code",
-                    JoinParameters.JoinType.INNER));
+                    JoinParameters.JoinType.InnerJoin));
 
             // Define the parameters
             List<DataParameter> parameters = new List<DataParameter>();

@@ -3,7 +3,7 @@ using iTimeBusinessLayer.Business;
 using welrobex.Common.Data;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business.Utilities;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 using System.Web.UI;
 using iTimeLanguage;
 

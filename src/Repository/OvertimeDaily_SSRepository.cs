@@ -4,7 +4,6 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business.SelfService.Information;
 using iTimeBusinessLayer.Repository.SelfService.Information;
-using welrobex.Common.BusinessLayer;
 using welrobex.Common.Data;
 using System.Linq;
 

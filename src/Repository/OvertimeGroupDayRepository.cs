@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -70,8 +70,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckOvertimeGroupDayNameExists(string code, string name)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.input));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
             // Excluding the record's own code lets a record keep its current name on save, while a
             // duplicate on any other record is still reported.
             string sqlWhere = "WHERE OGD_Code <> @code AND OGD_Name = @name";
@@ -128,8 +128,8 @@ namespace iTimeBusinessLayer.Repository
         {
             List<DataParameter> lstParameter = new List<DataParameter>();
 
-            lstParameter.Add(new DataParameter("@ClockNo", ClockNumber, DataParameter.ParamDirection.input));
-            lstParameter.Add(new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.input));
+            lstParameter.Add(new DataParameter("@ClockNo", ClockNumber, DataParameter.ParamDirection.Input));
+            lstParameter.Add(new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.Input));
 
             string sql = "SELECT ogd.* FROM [Daily Records] INNER JOIN [OVERTIME GROUP DAY] ogd ON DYR_OGD_Code = OGD_Code " +
                 "WHERE DYR_Clock_No = @ClockNo AND DYR_Shift_Date = @ShiftDate";
@@ -155,10 +155,10 @@ namespace iTimeBusinessLayer.Repository
             // procedure's result. The value passed in is never read back.
             string sql = new string(' ', 8000);
             List<DataParameter> lstParameter = new List<DataParameter>();
-            lstParameter.Add(new DataParameter("@ClockNumber", ClockNumber, DataParameter.ParamDirection.input));
-            lstParameter.Add(new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.input));
-            lstParameter.Add(new DataParameter("@Wkdcode", Wkdcode, DataParameter.ParamDirection.input));
-            lstParameter.Add(new DataParameter("Sql", (object)sql, DataParameter.ParamDirection.output));
+            lstParameter.Add(new DataParameter("@ClockNumber", ClockNumber, DataParameter.ParamDirection.Input));
+            lstParameter.Add(new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.Input));
+            lstParameter.Add(new DataParameter("@Wkdcode", Wkdcode, DataParameter.ParamDirection.Input));
+            lstParameter.Add(new DataParameter("Sql", (object)sql, DataParameter.ParamDirection.Output));
             // Returns the first entry of the procedure's returned parameters as text, which
             // assumes that entry is the output value.
             return DataLayer.GetDataLayer.ExecuteStoredProcedure("GetOGDAndWKD_Contracted", lstParameter.ToArray())[0].Value.ToString();

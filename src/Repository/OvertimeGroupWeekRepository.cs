@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -54,8 +54,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckOvertimeGroupWeekNameExists(string code, string name)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.input));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
             // The record identified by @code is left out, so renaming it to its own current name
             // is not treated as a clash.
             string sqlWhere = "WHERE OGW_Code <> @code AND OGW_Name = @name";
@@ -78,7 +78,7 @@ namespace iTimeBusinessLayer.Repository
         public List<OvertimeGroupWeek> GetListAllOvertimeGroupWeekForUser()
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("userName", iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("userName", iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.Input));
             // Returns only week rules linked to a company that isys_UserCompanies grants to the
             // current iTime user. A rule with no company link is never returned.
             string sqlWeeklyOTWhere = "SELECT * FROM [Overtime Group Week] WHERE EXISTS (SELECT LC2O_OGW_Code FROM Link_CMP2OGW INNER JOIN dbo.isys_UserCompanies(@userName) CMP ON CMP.CMP_Code = Link_CMP2OGW.LC2O_CMP_Code WHERE LC2O_OGW_Code = [Overtime Group Week].OGW_Code) ORDER BY OGW_Name ASC";
@@ -106,7 +106,7 @@ namespace iTimeBusinessLayer.Repository
         {
             List<DataParameter> lstParameter = new List<DataParameter>();
 
-            lstParameter.Add(new DataParameter("@ClockNo", ClockNumber, DataParameter.ParamDirection.input));
+            lstParameter.Add(new DataParameter("@ClockNo", ClockNumber, DataParameter.ParamDirection.Input));
 
             // The week rule comes from the employee's rota, not directly from the employee. An
             // employee without a rota, or whose rota has no week rule, yields null.
@@ -127,7 +127,7 @@ namespace iTimeBusinessLayer.Repository
         public OvertimeGroupWeek GetOvertimeGroupWeekForWeeklyOT(string OgwCode)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("@OgwCode", OgwCode, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("@OgwCode", OgwCode, DataParameter.ParamDirection.Input));
             string sqlWhere = "WHERE OGW_Code = @OgwCode";
             var results = DataLayer.GetDataLayer.GetObject<OvertimeGroupWeekDTO>(null, null, null, sqlWhere, null, parameters.ToArray()).Wrap();
             return results;

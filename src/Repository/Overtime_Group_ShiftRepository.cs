@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -61,8 +61,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckOvertimeGroupDayNameExists(string code, string name)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.input));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
             // The current record's code is excluded so it does not clash with itself. Any other
             // row with the same name makes the result true.
             string sqlWhere = "WHERE OGS_Code <> @code AND OGS_Name = @name";
@@ -82,7 +82,7 @@ namespace iTimeBusinessLayer.Repository
             // The user name is read at call time, so the result depends on whoever the settings
             // helper reports as the current user.
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("userName", iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("userName", iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.Input));
             // Only shift rules linked through Link_CMP2OGS to one of the user's companies are
             // returned, ordered by name.
             string sqlOrderBy = @"SELECT * FROM Overtime_Group_Shift
@@ -116,9 +116,9 @@ namespace iTimeBusinessLayer.Repository
             // code. A clock number alone is not enough, because one day can hold several shifts.
             List<DataParameter> lstParameter = new List<DataParameter>();
 
-            lstParameter.Add(new DataParameter("@ClockNumber", ClockNumber, DataParameter.ParamDirection.input));
-            lstParameter.Add(new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.input));
-            lstParameter.Add(new DataParameter("@ShiftCode", ShiftCode, DataParameter.ParamDirection.input));
+            lstParameter.Add(new DataParameter("@ClockNumber", ClockNumber, DataParameter.ParamDirection.Input));
+            lstParameter.Add(new DataParameter("@ShiftDate", ShiftDate, DataParameter.ParamDirection.Input));
+            lstParameter.Add(new DataParameter("@ShiftCode", ShiftCode, DataParameter.ParamDirection.Input));
 
             // SELECT * brings shift record columns in with the rule's columns. Only the fields the
             // DTO maps are used.

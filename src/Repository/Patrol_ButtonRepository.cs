@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -63,8 +63,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckPatrol_ButtonNameExists(string code, string name)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.input));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
             // The button's name is held in PAB_Desc. Excluding its own code lets a button keep its
             // description on save.
             string sqlWhere = "WHERE PAB_Code <> @code AND PAB_Desc = @name";
@@ -83,7 +83,7 @@ namespace iTimeBusinessLayer.Repository
         public List<Patrol_Button> GetListPatrol_ButtonForType(int type)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("type", type, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("type", type, DataParameter.ParamDirection.Input));
 
             // ORDER BY is appended to the where text because this GetObjectList call is given no
             // separate order argument.
@@ -103,11 +103,11 @@ namespace iTimeBusinessLayer.Repository
             // are returned. An action with no links gives an empty list.
             List<JoinParameters> joins = new List<JoinParameters>
             {
-                new JoinParameters("Patrol_Button", "PAB_Code", "Patrol_Link_Action2Button", "PLA2B_PAB_Code", JoinParameters.JoinType.inner)
+                new JoinParameters("Patrol_Button", "PAB_Code", "Patrol_Link_Action2Button", "PLA2B_PAB_Code", JoinParameters.JoinType.InnerJoin)
             };
 
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("id", actionKey, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("id", actionKey, DataParameter.ParamDirection.Input));
 
             string sqlWhere = "WHERE PLA2B_PBA_ID = @id ORDER BY PAB_Desc ASC";
             var results = DataLayer.GetDataLayer.GetObjectListJoin<Patrol_ButtonDTO>(null,null, sqlWhere, joins, null, parameters.ToArray()).Wrap();
@@ -125,11 +125,11 @@ namespace iTimeBusinessLayer.Repository
             // appear.
             List<JoinParameters> joins = new List<JoinParameters>
             {
-                new JoinParameters("Patrol_Button", "PAB_Code", "Patrol_Link_Location2Button", "PLL2B_PAB_Code", JoinParameters.JoinType.inner)
+                new JoinParameters("Patrol_Button", "PAB_Code", "Patrol_Link_Location2Button", "PLL2B_PAB_Code", JoinParameters.JoinType.InnerJoin)
             };
 
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("id", locationKey, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("id", locationKey, DataParameter.ParamDirection.Input));
 
             string sqlWhere = "WHERE PLL2B_PAL_ID = @id ORDER BY PAB_Desc ASC";
             var results = DataLayer.GetDataLayer.GetObjectListJoin<Patrol_ButtonDTO>(null,null, sqlWhere, joins, null, parameters.ToArray()).Wrap();

@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -56,8 +56,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckPatrol_Button_ActionNameExists(int id, string name)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("id", id, DataParameter.ParamDirection.input));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("id", id, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
             // Leaving out the action's own ID lets an action be saved under its unchanged
             // description. Any other action with the same PBA_Desc returns true.
             string sqlWhere = "WHERE PBA_ID <> @id AND PBA_Desc = @name";

@@ -4,8 +4,8 @@ using iTimeBusinessLayer.Helper;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -66,7 +66,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteByAction(int id)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("id", id, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("id", id, DataParameter.ParamDirection.Input));
             string sqlWhere = "WHERE PLA2B_PBA_ID = @id";
             // Filtered only by action ID, so an ID with no links deletes nothing.
             DataLayer.GetDataLayer.DeleteObject<Patrol_Link_Action2ButtonDTO>(null,null, null, sqlWhere, null, parameters.ToArray());

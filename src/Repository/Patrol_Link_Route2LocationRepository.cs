@@ -5,8 +5,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
-using isys.Common.Data.DataLayer;
-using isys.Common.Data;
+using static welrobex.Common.Data.DataLayer;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -68,7 +68,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteByRoute(int id)
         {
             var parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("id", id, DataParameter.ParamDirection.input));
+            parameters.Add(new DataParameter("id", id, DataParameter.ParamDirection.Input));
             string sqlWhere = "WHERE PLR2L_PAR_ID = @id";
             DataLayer.GetDataLayer.DeleteObject<Patrol_Link_Route2LocationDTO>(null, null, null, sqlWhere, null, parameters.ToArray());
         }

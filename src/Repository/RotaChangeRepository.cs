@@ -9,7 +9,7 @@ using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
 
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System;
 
 namespace iTimeBusinessLayer.Repository
@@ -309,7 +309,7 @@ namespace iTimeBusinessLayer.Repository
             List<JoinParameters> joinParameters = new List<JoinParameters>();
             // The inner join limits results to rotas linked to the company through Link_CMP2ROT.
             joinParameters.Add(new JoinParameters("Rotas", "ROT_Code", "Link_CMP2ROT",
-                "LC2R_ROT_Code", JoinParameters.JoinType.INNER));
+                "LC2R_ROT_Code", JoinParameters.JoinType.InnerJoin));
 
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("company", company, DataParameter.ParamDirection.Input));
@@ -326,7 +326,7 @@ namespace iTimeBusinessLayer.Repository
         {
             List<JoinParameters> joinParameters = new List<JoinParameters>();
             joinParameters.Add(new JoinParameters("Rotas", "ROT_Code", "Link_CMP2ROT",
-                "LC2R_ROT_Code", JoinParameters.JoinType.INNER));
+                "LC2R_ROT_Code", JoinParameters.JoinType.InnerJoin));
 
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("company", company, DataParameter.ParamDirection.Input));
@@ -347,7 +347,7 @@ namespace iTimeBusinessLayer.Repository
         {
             List<JoinParameters> joinParameters = new List<JoinParameters>();
             joinParameters.Add(new JoinParameters("Rotas", "ROT_Code", "Link_CMP2ROT",
-                "LC2R_ROT_Code", JoinParameters.JoinType.INNER));
+                "LC2R_ROT_Code", JoinParameters.JoinType.InnerJoin));
 
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("company", company, DataParameter.ParamDirection.Input));

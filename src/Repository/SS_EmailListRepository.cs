@@ -4,7 +4,7 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -12,7 +12,7 @@ using iTimeBusinessLayer.Repository.SelfService;
 using iTimeBusinessLayer.Repository.SelfService.Absences;
 using iTimeBusinessLayer.Repository.SelfService.Employee;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Globalization;
 
 namespace iTimeBusinessLayer.Repository

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Helper;
 
 namespace iTimeBusinessLayer.Repository
@@ -71,7 +71,7 @@ namespace iTimeBusinessLayer.Repository
             // The table name contains spaces. The inner join keeps only lists linked to the
             // company through Link_CMP2SAL.
             joinParameters.Add(new JoinParameters("Safety Equipment List", "SAL_Code", "Link_CMP2SAL",
-                "LC2SAL_SAL_Code", JoinParameters.JoinType.INNER));
+                "LC2SAL_SAL_Code", JoinParameters.JoinType.InnerJoin));
 
             string criteria = "WHERE LC2SAL_CMP_Code = @code ORDER BY SAL_Name";
 

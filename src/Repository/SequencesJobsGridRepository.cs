@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 
@@ -51,8 +51,8 @@ namespace iTimeBusinessLayer.Repository
         public List<iTimeBusinessLayer.Business.SequencesJobsGrid> GetListSequencesJobsGridForJobId(int? id)
         {
             List<JoinParameters> joins = new List<JoinParameters>();
-            joins.Add(new JoinParameters("Sequences", "SEQ_SEL_Id", "Sequence List", "SEL_Id", JoinParameters.JoinType.Inner));
-            joins.Add(new JoinParameters("Sequences", "SEQ_CC_Code", "Cost Centres", "CC_Code", JoinParameters.JoinType.Inner));
+            joins.Add(new JoinParameters("Sequences", "SEQ_SEL_Id", "Sequence List", "SEL_Id", JoinParameters.JoinType.InnerJoin));
+            joins.Add(new JoinParameters("Sequences", "SEQ_CC_Code", "Cost Centres", "CC_Code", JoinParameters.JoinType.InnerJoin));
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("id", id));
             // The ORDER BY rides in the where text, so rows come back in sequence-number order for

@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Business.SelfService;
 using iTimeBusinessLayer.Data.SelfService;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -4,7 +4,7 @@ using System.Linq;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business;
 
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Common;
 
 namespace iTimeBusinessLayer.Repository
@@ -47,7 +47,7 @@ namespace iTimeBusinessLayer.Repository
 
         public List<Business.SickPaid> FromCompanyCode(string CMP_Code)
         {
-            JoinParameters objectJoins = new JoinParameters("Sick Paid", "SKP_Code", "Link_CMP2SKP", "LC2SKP_SKP_Code", JoinParameters.JoinType.Inner);
+            JoinParameters objectJoins = new JoinParameters("Sick Paid", "SKP_Code", "Link_CMP2SKP", "LC2SKP_SKP_Code", JoinParameters.JoinType.InnerJoin);
             // The company filter rides on the join's ON clause ahead of the WHERE; rows with an
             // empty name are left out and the order is by code, not by name as in the other list
             // methods.
@@ -108,7 +108,7 @@ namespace iTimeBusinessLayer.Repository
 
         public List<Business.SickPaid> GetListAllSickPaidForCompany(string company, bool excludeRequestHoliday)
         {
-            JoinParameters objectJoins = new JoinParameters("Sick Paid", "SKP_Code", "Link_CMP2SKP", "LC2SKP_SKP_Code", JoinParameters.JoinType.Inner);
+            JoinParameters objectJoins = new JoinParameters("Sick Paid", "SKP_Code", "Link_CMP2SKP", "LC2SKP_SKP_Code", JoinParameters.JoinType.InnerJoin);
 
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("company", company, DataParameter.ParamDirection.Static));
@@ -129,7 +129,7 @@ namespace iTimeBusinessLayer.Repository
         public List<Business.SickPaid> GetListAllSickPaidForCompanyAndApportionToil(string company, bool apportion, bool toil)
         {
             // Run through everything and always transpose from DTO to a Business Object as part of the return.
-            JoinParameters objectJoins = new JoinParameters("Sick Paid", "SKP_Code", "Link_CMP2SKP", "LC2SKP_SKP_Code", JoinParameters.JoinType.Inner);
+            JoinParameters objectJoins = new JoinParameters("Sick Paid", "SKP_Code", "Link_CMP2SKP", "LC2SKP_SKP_Code", JoinParameters.JoinType.InnerJoin);
 
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("company", company, DataParameter.ParamDirection.Static));

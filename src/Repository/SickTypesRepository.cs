@@ -4,7 +4,7 @@ using System.Linq;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business;
 
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Common;
 
 namespace iTimeBusinessLayer.Repository
@@ -99,7 +99,7 @@ namespace iTimeBusinessLayer.Repository
 
         public List<Business.SickTypes> GetListAllSickTypesForCompany(string company, bool excludeRequestHoliday)
         {
-            JoinParameters objectJoins = new JoinParameters("Sick Types", "SKT_Code", "Link_CMP2SKT", "LC2SKT_SKT_Code", JoinParameters.JoinType.Inner);
+            JoinParameters objectJoins = new JoinParameters("Sick Types", "SKT_Code", "Link_CMP2SKT", "LC2SKT_SKT_Code", JoinParameters.JoinType.InnerJoin);
 
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("company", company, DataParameter.ParamDirection.Static));
@@ -119,7 +119,7 @@ namespace iTimeBusinessLayer.Repository
 
         public List<Business.SickTypes> GetListAllSickTypesForCompanyAndApportionToil(string company, bool apportion, bool toil)
         {
-            JoinParameters objectJoins = new JoinParameters("Sick Types", "SKT_Code", "Link_CMP2SKT", "LC2SKT_SKT_Code", JoinParameters.JoinType.Inner);
+            JoinParameters objectJoins = new JoinParameters("Sick Types", "SKT_Code", "Link_CMP2SKT", "LC2SKT_SKT_Code", JoinParameters.JoinType.InnerJoin);
 
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("company", company, DataParameter.ParamDirection.Static));

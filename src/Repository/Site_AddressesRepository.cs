@@ -4,7 +4,7 @@ using System.Linq;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business;
 
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Common;
 
 namespace iTimeBusinessLayer.Repository

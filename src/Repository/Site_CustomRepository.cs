@@ -2,7 +2,7 @@ using System;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business;
 
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Common;
 
 namespace iTimeBusinessLayer.Repository

@@ -4,7 +4,7 @@ using System.Linq;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Common;
 
 namespace iTimeBusinessLayer.Repository
@@ -74,7 +74,7 @@ namespace iTimeBusinessLayer.Repository
 
         public List<Business.Sites> GetListSitesForNotSiteAndCompanyDepartmentSubDepartment(string siteCode, string company, string department, string subDepartment)
         {
-            JoinParameters objectJoins = new JoinParameters("Sites", "SIT_Code", "Link_Site_Structure", "LSST_SIT_Code", JoinParameters.JoinType.Inner);
+            JoinParameters objectJoins = new JoinParameters("Sites", "SIT_Code", "Link_Site_Structure", "LSST_SIT_Code", JoinParameters.JoinType.InnerJoin);
 
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("siteCode", siteCode, DataParameter.ParamDirection.Static));

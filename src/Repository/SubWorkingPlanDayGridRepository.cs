@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Collections.Generic;
 using System.Windows.Forms;
 

@@ -5,7 +5,7 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -4,8 +4,7 @@ using System;
 using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
-using isys.Common.Data.DTO;
+using welrobex.Common.Data;
 using Newtonsoft.Json;
 
 namespace iTimeBusinessLayer.Repository {

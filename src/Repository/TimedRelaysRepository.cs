@@ -47,7 +47,7 @@ namespace iTimeBusinessLayer.Repository
         public List<TimedRelays> GetListTimedRelaysByTerminalCode(string code)
         {
                   List<DataParameter> parameters = new List<DataParameter>();
-                  parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+                  parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
 
                   // The CASE maps day names to 0 (Mon) to 6 (Sun) so rows come back in week order
                   // rather than alphabetical; a REL_Day outside these seven names sorts as NULL.
@@ -60,8 +60,8 @@ namespace iTimeBusinessLayer.Repository
         public List<TimedRelays> GetListTimedRelaysByTerminalCode(string code, int relay)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("relay", relay, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("relay", relay, DataParameter.ParamDirection.Input));
 
             // Same Monday-first week ordering as the single-argument overload, limited to one
             // relay number.
@@ -77,8 +77,8 @@ namespace iTimeBusinessLayer.Repository
             if (code != null)
             {
                 List<DataParameter> parameters = new List<DataParameter>();
-                parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-                parameters.Add(new DataParameter("relay", relay, DataParameter.ParamDirection.In));
+                parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+                parameters.Add(new DataParameter("relay", relay, DataParameter.ParamDirection.Input));
 
                 string raw = "DELETE FROM [Timed Relays] WHERE REL_TER_Code = @code AND REL_Relay = @relay";
 
@@ -157,10 +157,10 @@ namespace iTimeBusinessLayer.Repository
             List<DataParameter> parameters = new List<DataParameter>();
             // REL_Time is matched on a 1900-01-01 date with seconds zeroed, so only a relay due in
             // this exact minute matches; e.g. 14:30:45 becomes 1900-01-01 14:30:00.
-            parameters.Add(new DataParameter("time", dtRelayDue.ToString("1900-01-01 HH:mm:00"), DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("time", dtRelayDue.ToString("1900-01-01 HH:mm:00"), DataParameter.ParamDirection.Input));
             // The en-US culture keeps the day abbreviation in the English form stored in REL_Day
             // whatever the machine culture.
-            parameters.Add(new DataParameter("day", dtRelayDue.ToString("ddd", CultureInfo.CreateSpecificCulture("en-US")), DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("day", dtRelayDue.ToString("ddd", CultureInfo.CreateSpecificCulture("en-US")), DataParameter.ParamDirection.Input));
 
             string strSQL = "Select REL_TER_Code, REL_Time, REL_Day From [Timed Relays] "
                           + "JOIN Terminals ON [Timed Relays].REL_TER_Code = Terminals.TER_Code " + strTermSearch
@@ -315,7 +315,7 @@ namespace iTimeBusinessLayer.Repository
             int intStatus = -1;
 
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", terminalCode, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", terminalCode, DataParameter.ParamDirection.Input));
 
             // Dates are anchored six days back, so each weekday maps into the last seven days up
             // to today and the newest past event sorts first. relay is an int, so concatenating it

@@ -49,8 +49,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckTrainingCoursePriorityNameExists(int code, string name)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
 
             string strWhere = "WHERE TCP_Code <> @code AND TCP_Name = @name";
 
@@ -76,7 +76,7 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingCoursePriority> GetTrainingCoursePriorityByCode(int code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
 
             string strWhere = "WHERE TCP_Code = @code";
             return (DataLayer.GetDataLayer.GetObjectList<TrainingCoursePriorityDTO>((ConnectionShuttle)null, (string)null, strWhere, (object)null, parameters.ToArray())).Wrap();

@@ -50,8 +50,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckTrainingListNameExists(int code, string name)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
 
             string strWhere = "WHERE TRL_Code <> @code AND TRL_Name = @name";
 
@@ -68,11 +68,11 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingList> GetListTrainingForCompany(string code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
             List<JoinParameters> joins = new List<JoinParameters>();
             // Although this is a LEFT JOIN, the WHERE filter on LC2TRL_CMP_Code drops lists with
             // no company link, so it returns only linked lists.
-            joins.Add(new JoinParameters("Training List", "TRL_Code", "Link_CMP2TRL", "LC2TRL_TRL_Code", JoinParameters.JoinType.LEFTJOIN));
+            joins.Add(new JoinParameters("Training List", "TRL_Code", "Link_CMP2TRL", "LC2TRL_TRL_Code", JoinParameters.JoinType.LeftJoin));
 
             string strWhere = "WHERE LC2TRL_CMP_Code = @code ORDER BY TRL_Name";
             return (DataLayer.GetDataLayer.GetObjectListJoin<TrainingListDTO>((ConnectionShuttle)null, (string)null, strWhere, joins, (object)null, parameters.ToArray())).Wrap();
@@ -92,7 +92,7 @@ namespace iTimeBusinessLayer.Repository
             Users objuser = new Users(iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName());
 
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("userName", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("userName", iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.Input));
             string strWhere = "WHERE TRL_Code IN ( SELECT LC2TRL_TRL_Code"
                  + " FROM Link_CMP2TRL INNER JOIN dbo.welrobex_UserCompanies(@userName) U ON U.CMP_Code = LC2TRL_CMP_Code) ORDER BY TRL_Name";
 

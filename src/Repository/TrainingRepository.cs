@@ -48,7 +48,7 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckTrainingSubTrainingExists(int code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
 
             string strWhere = "WHERE TRN_STR_Code = @code";
 
@@ -69,10 +69,10 @@ namespace iTimeBusinessLayer.Repository
         public List<Training> GetListTrainingForEmployeeAndType(int clockno, int type, int subtype, int reviewtype)
         {
                     List<DataParameter> parameters = new List<DataParameter>();
-                    parameters.Add(new DataParameter("clockno", clockno, DataParameter.ParamDirection.In));
-                    parameters.Add(new DataParameter("type", type, DataParameter.ParamDirection.In));
-                    parameters.Add(new DataParameter("subtype", subtype, DataParameter.ParamDirection.In));
-                    parameters.Add(new DataParameter("reviewtype", reviewtype, DataParameter.ParamDirection.In));
+                    parameters.Add(new DataParameter("clockno", clockno, DataParameter.ParamDirection.Input));
+                    parameters.Add(new DataParameter("type", type, DataParameter.ParamDirection.Input));
+                    parameters.Add(new DataParameter("subtype", subtype, DataParameter.ParamDirection.Input));
+                    parameters.Add(new DataParameter("reviewtype", reviewtype, DataParameter.ParamDirection.Input));
 
                     string strWhere = "WHERE TRN_Clock_No = @clockno AND TRN_Review IS NOT NULL AND TRN_Code = @type AND TRN_Reviewed = 'N'";
                     strWhere += subtype == 0 ? " AND TRN_STR_Code IS NULL" : " AND TRN_STR_Code = @subtype";
@@ -88,9 +88,9 @@ namespace iTimeBusinessLayer.Repository
         {
             return (DataLayer.GetDataLayer.GetListUsingStoredProcedure<AccessTrainingDTO>("welrobex_itime_fms_CheckAccessTraining", new DataParameter[]
             {
-                new DataParameter("@TER_Code", TER_Code, DataParameter.ParamDirection.In),
-                new DataParameter("@ClockNo", clockNo, DataParameter.ParamDirection.In),
-                new DataParameter("TimeStamp", date, DataParameter.ParamDirection.In)
+                new DataParameter("@TER_Code", TER_Code, DataParameter.ParamDirection.Input),
+                new DataParameter("@ClockNo", clockNo, DataParameter.ParamDirection.Input),
+                new DataParameter("TimeStamp", date, DataParameter.ParamDirection.Input)
             })).Wrap();
         }
     }

@@ -49,8 +49,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckTrainingResultNameExists(int code, string name)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
 
             string strWhere = "WHERE TRR_Code <> @code AND TRR_Name = @name";
 

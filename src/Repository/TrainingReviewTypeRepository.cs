@@ -49,8 +49,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckTrainingReviewTypeNameExists(int code, string name)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
 
             string strWhere = "WHERE TRT_Code <> @code AND TRT_Name = @name";
 

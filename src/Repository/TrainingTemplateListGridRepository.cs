@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using static isys.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -47,7 +47,7 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingTemplateListGrid> GetListForTrainingTemplateCode(int code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
             string command = "SELECT *, 0 AS TrainingExists " +
                              "FROM [Training Template List] " +
                              "INNER JOIN [Training List] ON [Training List].TRL_Code = [Training Template List].TPL_TRL_Code " +
@@ -62,8 +62,8 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingTemplateListGrid> GetListForEmployeeTrainingTemplateCode(int code, int clockno)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("clockno", clockno, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("clockno", clockno, DataParameter.ParamDirection.Input));
             string command = "SELECT TTL.TPL_Code, " +
                              "TL.TRL_Name, " +
                              "STL.STR_Name, " +
@@ -86,8 +86,8 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingTemplateListGrid> GetListForEmployeeTrainingTemplateDetails(int code, int clockno, int newstarter)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("clockno", clockno, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("clockno", clockno, DataParameter.ParamDirection.Input));
             string command = "SELECT TTL.TPL_TPT_Code, " +
                              "TL.TRL_Code, " +
                              "ISNULL(TL.TRL_TCP_Code, '0') TRL_TCP_Code, " +

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using static isys.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -47,7 +47,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteTrainingTemplateListBySubTraining(int code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
             string where = "WHERE TPL_STR_Code = @code";
             GetDataLayer.DeleteObject<TrainingTemplateListDTO>(null, null, null, where, null, parameters.ToArray());
         }
@@ -55,7 +55,7 @@ namespace iTimeBusinessLayer.Repository
         public void ClearTrainingTemplateListAccessControlByTrainingTemplate(int code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
             var command = "UPDATE [Training Template List] " +
                           "SET TPL_AccessControl = 0, " +
                           "TPL_Expired = 0, " +
@@ -71,7 +71,7 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingTemplateList> GetListTrainingTemplateListByTrainingTemplate(int code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
             string where = "WHERE TPL_TPT_Code = @code";
             return GetDataLayer.GetObjectList<TrainingTemplateListDTO>(null, null, where, null, parameters.ToArray()).Wrap();
         }

@@ -1,10 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using static isys.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -47,8 +47,8 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckTrainingTemplateNameExists(int code, string name)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("name", name, DataParameter.ParamDirection.Input));
             string where = "WHERE TPT_Code <> @code AND TPT_Name = @name";
             if (GetDataLayer.GetCount<TrainingTemplateDTO>(null, where, null, parameters.ToArray()) != 0)
             {
@@ -91,7 +91,7 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingTemplate> GetListAllTrainingTemplateForAccessControl(int accessControl)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("accessControl", accessControl, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("accessControl", accessControl, DataParameter.ParamDirection.Input));
             string where = "WHERE TPT_AccessControl = @accessControl ORDER BY TPT_Name ASC";
             return GetDataLayer.GetObjectList<TrainingTemplateDTO>(null, null, where, null, parameters.ToArray()).Wrap();
         }
@@ -99,11 +99,11 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingTemplate> GetListAllTrainingTemplateForCompany(string code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
 
             List<JoinParameters> joins = new List<JoinParameters>();
-            joins.Add(new JoinParameters("Training Template", "TPT_JobType_Code", "Lookups", "Look_Code", JoinParameters.JoinType.LeftOuterJoin));
-            joins.Add(new JoinParameters("Lookups", "Look_Code", "Link_CMP2LOOK", "LC2LK_Look_Code", JoinParameters.JoinType.LeftOuterJoin));
+            joins.Add(new JoinParameters("Training Template", "TPT_JobType_Code", "Lookups", "Look_Code", JoinParameters.JoinType.LeftJoin));
+            joins.Add(new JoinParameters("Lookups", "Look_Code", "Link_CMP2LOOK", "LC2LK_Look_Code", JoinParameters.JoinType.LeftJoin));
             string where = "WHERE LC2LK_CMP_Code = @code ORDER BY TPT_Name";
 
             return GetDataLayer.GetObjectListJoin<TrainingTemplateDTO>(null, null, where, joins, null, parameters.ToArray()).Wrap();
@@ -112,7 +112,7 @@ namespace iTimeBusinessLayer.Repository
         public List<TrainingTemplate> GetTemplateAccessControl(int code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
             string where = "WHERE TPT_Code = @code";
             return GetDataLayer.GetObjectList<TrainingTemplateDTO>(null, null, where, null, parameters.ToArray()).Wrap();
         }
@@ -120,7 +120,7 @@ namespace iTimeBusinessLayer.Repository
         public bool IsTemplateAccessControl(int code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("code", code, DataParameter.ParamDirection.Input));
             string where = "WHERE TPT_Code = @code";
             return GetDataLayer.GetObject<TrainingTemplateDTO>(null, null, null, where, null, parameters.ToArray()).TPT_AccessControl > 0;
         }

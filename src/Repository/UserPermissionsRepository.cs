@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using static iTimeBusinessLayer.Helper.GeneralHelper;
-using static isys.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -61,12 +61,12 @@ namespace iTimeBusinessLayer.Repository
         public List<UserPermissionsDescription> GetListAllUserPermissionsWithDescriptionByUser(string userName)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("typeCompany", LanguageHelper.Get("Company"), DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("typeDepartment", LanguageHelper.Get("Department"), DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("typeSubDepartment", LanguageHelper.Get("Sub Department"), DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("typeEmployee", LanguageHelper.Get("An Employee"), DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("typeCostCentre", LanguageHelper.Get("Cost Centre"), DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("typeCompany", LanguageHelper.Get("Company"), DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("typeDepartment", LanguageHelper.Get("Department"), DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("typeSubDepartment", LanguageHelper.Get("Sub Department"), DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("typeEmployee", LanguageHelper.Get("An Employee"), DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("typeCostCentre", LanguageHelper.Get("Cost Centre"), DataParameter.ParamDirection.Input));
             string command = "SELECT USP_Name, " +
                              "USP_Type, " +
                              "USP_Code, " +
@@ -104,7 +104,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteAllByUser(string userName)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.Input));
             string command = "DELETE FROM [User Permissions] WHERE USP_Name = @userName";
             GetDataLayer.ExecuteRawQuery(command, parameters.ToArray());
         }
@@ -122,8 +122,8 @@ namespace iTimeBusinessLayer.Repository
             foreach (KeyValuePair<string, string> kvp in list)
             {
                 count++;
-                parameters.Add(new DataParameter("key" + count, kvp.Key, DataParameter.ParamDirection.In));
-                parameters.Add(new DataParameter("value" + count, kvp.Value, DataParameter.ParamDirection.In));
+                parameters.Add(new DataParameter("key" + count, kvp.Key, DataParameter.ParamDirection.Input));
+                parameters.Add(new DataParameter("value" + count, kvp.Value, DataParameter.ParamDirection.Input));
                 command = command + "INSERT INTO [User Permissions] (USP_Name, USP_Type, USP_Code) VALUES (@userName, @key" + count + ", @value" + count + ");";
 
                 if (count % 500 == 0)
@@ -137,10 +137,10 @@ namespace iTimeBusinessLayer.Repository
         public int getPermissionsCount(string userName, string p_CMP, string p_DEP, string p_SDP)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("p_CMP", p_CMP, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("p_DEP", p_DEP, DataParameter.ParamDirection.In));
-            parameters.Add(new DataParameter("p_SDP", p_SDP, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("p_CMP", p_CMP, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("p_DEP", p_DEP, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("p_SDP", p_SDP, DataParameter.ParamDirection.Input));
             string command = "SELECT count(*) as Count FROM [User Permissions] WHERE USP_Name = @userName AND (USP_Type = 'CMP' OR USP_Type = 'DEP' OR USP_Type = 'SDP') AND (USP_Code = @p_CMP OR USP_Code = @p_DEP OR USP_Code = @p_SDP)";
             return GetDataLayer.GetObjectListFromSQL<CountDTO>(null, command, null, parameters.ToArray()).Wrap().Count;
         }

@@ -2,14 +2,11 @@ using ProjectBase.BusinessLayer.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ps.DataLayer.Extensions;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using welrobex.Common.Data;
 using WELROBEX_Logging;
-using ps.DataLayer.DataModel;
-using ps.DataLayer.Sessions;
 using static welrobex.Common.Data.DataParameter;
 
 namespace iTimeBusinessLayer.Repository

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using static isys.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -132,7 +132,7 @@ namespace iTimeBusinessLayer.Repository
         public void SetSQLUserContextInfo()
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("username", iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("username", iTimeSettingsHelper.GetiTimeUserName(), DataParameter.ParamDirection.Input));
             string command = "DECLARE @VB_Parameter_Of_UserName VARCHAR(100) = @username;" +
                 "DECLARE @CIBag VARBINARY(100) = CAST('USR_Name:' + @VB_Parameter_Of_UserName AS VARBINARY(100));" +
                 "SET CONTEXT_INFO @CIBag";
@@ -148,7 +148,7 @@ namespace iTimeBusinessLayer.Repository
         public bool CheckUserNameExists(string userName)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.Input));
             string where = "WHERE USR_Name = @userName";
             if (GetDataLayer.GetCount<UsersDTO>(null, where, null, parameters.ToArray()) != 0)
             {
@@ -211,7 +211,7 @@ namespace iTimeBusinessLayer.Repository
         public Users GetUserDetails(string userName)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.In));
+            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.Input));
             string command = "WHERE USR_Name = @userName";
             return GetDataLayer.GetObject<UsersDTO>(null, null, null, command, null, parameters.ToArray()).Wrap();
         }

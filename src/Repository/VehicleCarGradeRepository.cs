@@ -3,8 +3,6 @@ using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using welrobex.Common.Data;
 using WELROBEX_Logging;
-using ps.DataLayer.DataModel;
-using ps.DataLayer.Sessions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

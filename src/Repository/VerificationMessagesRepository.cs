@@ -1,10 +1,10 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using msdn = isys.Common;
+using msdn = welrobex.Common;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -1,7 +1,6 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
-using welrobex.Common.BusinessLayer;
 using System.Collections.Generic;
 using System.Linq;
 

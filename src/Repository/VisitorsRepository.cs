@@ -1,5 +1,5 @@
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;
 using iTimeBusinessLayer.Business;

@@ -44,7 +44,7 @@ namespace iTimeBusinessLayer.Repository
         {
             // The procedure returns its answer through the output parameter; the 0 passed in is
             // only its initial value.
-            DataParameter result = DataLayer.GetDataLayer.ExecuteStoredProcedure("SP_TCUDoVoiceMessagesExist", new DataParameter[] { new DataParameter("@Emp_ClockNumber", iClockNumber, DataParameter.ParamDirection.In), new DataParameter("@VoiceMessagesExist", 0, DataParameter.ParamDirection.Out) }).FirstOrDefault((p => p.Name == "@VoiceMessagesExist"));
+            DataParameter result = DataLayer.GetDataLayer.ExecuteStoredProcedure("SP_TCUDoVoiceMessagesExist", new DataParameter[] { new DataParameter("@Emp_ClockNumber", iClockNumber, DataParameter.ParamDirection.Input), new DataParameter("@VoiceMessagesExist", 0, DataParameter.ParamDirection.Output) }).FirstOrDefault((p => p.Name == "@VoiceMessagesExist"));
             // When the output parameter is missing from the results, this reports 0 rather than
             // throwing.
             if (result == null)
@@ -57,7 +57,7 @@ namespace iTimeBusinessLayer.Repository
         public List<VoiceMessages> GetListVoiceMessagesForClockNumber(int clockNo)
         {
             List<DataParameter> dataParams = new List<DataParameter>();
-            dataParams.Add(new DataParameter("clockNo", clockNo, DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("clockNo", clockNo, DataParameter.ParamDirection.Input));
             string query = "SELECT * FROM [Voice Messages] WHERE EMP_ClockNumber = @clockNo ORDER BY MessageID DESC";
             // Newest messages come first because rows are ordered by MessageID descending.
             return (List<VoiceMessages>)DataLayer.GetDataLayer.GetObjectListFromSQL<VoiceMessagesDTO>(null, query, null, dataParams.ToArray()).Wrap();
@@ -70,7 +70,7 @@ namespace iTimeBusinessLayer.Repository
         public List<VoiceMessages> IsVoiceMessagesFileShared(string sFilename)
         {
             List<DataParameter> dataParams = new List<DataParameter>();
-            dataParams.Add(new DataParameter("sFilename", sFilename, DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("sFilename", sFilename, DataParameter.ParamDirection.Input));
             string query = "SELECT * FROM [Voice Messages] WHERE filename = @sFilename ";
             return (List<VoiceMessages>)DataLayer.GetDataLayer.GetObjectListFromSQL<VoiceMessagesDTO>(null, query, null, dataParams.ToArray()).Wrap();
         }
@@ -79,8 +79,8 @@ namespace iTimeBusinessLayer.Repository
         {
             List<DataParameter> dataParams = new List<DataParameter>()
             {
-                new DataParameter("MessageID", MessageID, DataParameter.ParamDirection.In),
-                new DataParameter("sFirstListenedDate", sFirstListenedDate, DataParameter.ParamDirection.In)
+                new DataParameter("MessageID", MessageID, DataParameter.ParamDirection.Input),
+                new DataParameter("sFirstListenedDate", sFirstListenedDate, DataParameter.ParamDirection.Input)
             };
             // The date is passed as a string, so its format must be one the database can convert
             // to the FirstListened column type.
@@ -91,7 +91,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteVoiceMessage(int iMessageID)
         {
             List<DataParameter> dataParams = new List<DataParameter>();
-            dataParams.Add(new DataParameter("@iMessageID", iMessageID, DataParameter.ParamDirection.In));
+            dataParams.Add(new DataParameter("@iMessageID", iMessageID, DataParameter.ParamDirection.Input));
             string sql = "DELETE FROM [Voice Messages] WHERE MessageID = @iMessageID";
             DataLayer.GetDataLayer.ExecuteRawQuery(sql, dataParams.ToArray());
         }
@@ -100,7 +100,7 @@ namespace iTimeBusinessLayer.Repository
         {
             // Same pattern as DoVoiceMessagesExist: 0 is returned when the output parameter is
             // absent.
-            DataParameter result = DataLayer.GetDataLayer.ExecuteStoredProcedure("SP_TCUGetVerificationPromptID", new DataParameter[] { new DataParameter("@Emp_ClockNumber", iClockNumber, DataParameter.ParamDirection.In), new DataParameter("@VerificationPromptID", 0, DataParameter.ParamDirection.Out) }).FirstOrDefault((p => p.Name == "@VerificationPromptID"));
+            DataParameter result = DataLayer.GetDataLayer.ExecuteStoredProcedure("SP_TCUGetVerificationPromptID", new DataParameter[] { new DataParameter("@Emp_ClockNumber", iClockNumber, DataParameter.ParamDirection.Input), new DataParameter("@VerificationPromptID", 0, DataParameter.ParamDirection.Output) }).FirstOrDefault((p => p.Name == "@VerificationPromptID"));
             if (result == null)
             {
                 return 0;

@@ -2,8 +2,6 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
 using WELROBEX_Logging;
-using ps.DataLayer.DataModel;
-using ps.DataLayer.Sessions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,7 +5,7 @@ using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using System;
 using System.Collections.Generic;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Data;
 using System.Linq;
 
@@ -78,7 +78,7 @@ namespace iTimeBusinessLayer.Repository
 
             List<JoinParameters> joinparams = new List<JoinParameters>()
             {
-                new JoinParameters("Working Days", "WKD_Code", "Working Day Companies", "WDC_WKD_Code", JoinParameters.JoinType.INNER),
+                new JoinParameters("Working Days", "WKD_Code", "Working Day Companies", "WDC_WKD_Code", JoinParameters.JoinType.InnerJoin),
             };
 
             string extraParams = "WHERE [Working Day Companies].WDC_CMP_Code = @compCode "
@@ -308,7 +308,7 @@ namespace iTimeBusinessLayer.Repository
 
             List<JoinParameters> joinparams = new List<JoinParameters>()
             {
-                new JoinParameters("Working Days", "WKD_Code", "Working Day Companies", "WDC_WKD_Code", JoinParameters.JoinType.RIGHT)
+                new JoinParameters("Working Days", "WKD_Code", "Working Day Companies", "WDC_WKD_Code", JoinParameters.JoinType.RightJoin)
             };
 
             string extraParams = "WHERE [Working Day Companies].WDC_CMP_Code = @cmpCode";

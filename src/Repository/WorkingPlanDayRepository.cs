@@ -5,7 +5,7 @@ using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using System;
 using System.Collections.Generic;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Linq;
 
 #endregion Workings
@@ -115,7 +115,7 @@ namespace iTimeBusinessLayer.Repository
 
             List<JoinParameters> joinparams = new List<JoinParameters>()
             {
-                new JoinParameters("Working Plan Day", "WPD_Code", "Working Plan Records", "WPR_WPD_Code", JoinParameters.JoinType.RIGHT)
+                new JoinParameters("Working Plan Day", "WPD_Code", "Working Plan Records", "WPR_WPD_Code", JoinParameters.JoinType.RightJoin)
             };
 
             var parameters = new List<DataParameter>()
@@ -135,8 +135,8 @@ namespace iTimeBusinessLayer.Repository
             {
                 joinparams = new List<JoinParameters>()
                 {
-                    new JoinParameters("Working Plan Day", "WPD_Code", "Working Plan Days", "WOD_WPD_Code", JoinParameters.JoinType.RIGHT),
-                    new JoinParameters("Working Plan Days", "WOD_WOP_Code", "Working Plan", "WOP_Code", JoinParameters.JoinType.RIGHT)
+                    new JoinParameters("Working Plan Day", "WPD_Code", "Working Plan Days", "WOD_WPD_Code", JoinParameters.JoinType.RightJoin),
+                    new JoinParameters("Working Plan Days", "WOD_WOP_Code", "Working Plan", "WOP_Code", JoinParameters.JoinType.RightJoin)
                 };
                 // Works out the slot in the plan cycle. Dates before the plan start map to slot 0,
                 // which is not a real slot, so nothing is found. A zero-length plan always uses

@@ -5,7 +5,7 @@ using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using System;
 using System.Collections.Generic;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Linq;
 
 #endregion Workings
@@ -67,7 +67,7 @@ namespace iTimeBusinessLayer.Repository
         {
             List<JoinParameters> joinparams = new List<JoinParameters>()
             {
-                new JoinParameters("Working Plan Days", "WOD_WPD_Code", "Working Plan Day", "WPD_Code", JoinParameters.JoinType.INNER)
+                new JoinParameters("Working Plan Days", "WOD_WPD_Code", "Working Plan Day", "WPD_Code", JoinParameters.JoinType.InnerJoin)
             };
 
             var parameters = new List<DataParameter>()

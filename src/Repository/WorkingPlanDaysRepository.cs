@@ -5,7 +5,7 @@ using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using System;
 using System.Collections.Generic;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System.Linq;
 
 #endregion Workings

@@ -61,13 +61,13 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public bool CheckWorkingPlanNameExists(string code, string name)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("code", code, isys.Common.Data.DataParameter.ParamDirection.Input));
-            ldp.Add(new isys.Common.Data.DataParameter("name", name, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("code", code, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            ldp.Add(new welrobex.Common.Data.DataParameter("name", name, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             string where = @"WHERE WOP_Code <> @code AND WOP_Name = @name";
 
-            int count = isys.Common.Data.DataLayer.GetDataLayer.GetCount<Data.WorkingPlanDTO>(null, where, null, ldp.ToArray());
+            int count = welrobex.Common.Data.DataLayer.GetDataLayer.GetCount<Data.WorkingPlanDTO>(null, where, null, ldp.ToArray());
             if (count != 0)
             {
                 return true;
@@ -83,7 +83,7 @@ namespace iTimeBusinessLayer.Repository
         {
             string query = @"ORDER BY WOP_Name ASC";
 
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectList<Data.WorkingPlanDTO>(null, null, query).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<Data.WorkingPlanDTO>(null, null, query).Wrap();
         }
     }
 }

@@ -42,8 +42,8 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public List<Business.WorkingRotaDaysGrid> GetListWorkingRotaDaysWorkingDayForRota(string rotaCode)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             // The LEFT JOIN keeps days whose WRD_Shift is empty or has no Working Days match;
             // their working-day columns come back null.
@@ -51,7 +51,7 @@ namespace iTimeBusinessLayer.Repository
                 "AND WDS_WRD_No = [Working Rota Days].WRD_No) AS WDS_SHIFT_COUNT FROM [Working Rota Days] LEFT JOIN [Working Days] ON [Working Days].WKD_Code = [Working Rota Days].WRD_Shift " +
                 "WHERE WRD_ROT_Code = @rotaCode ORDER BY WRD_No ASC";
 
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectListFromSQL<Data.WorkingRotaDaysGridDTO>(null, query, null, ldp.ToArray()).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectListFromSQL<Data.WorkingRotaDaysGridDTO>(null, query, null, ldp.ToArray()).Wrap();
         }
     }
 }

@@ -42,20 +42,20 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public List<Business.WorkingRotaDays> ForCodeBetweenDates(string RotaCode, DateTime StartDate, DateTime FinishDate)
         {
-            return isys.Common.Data.DataLayer.GetDataLayer.GetListUsingStoredProcedure<Data.WorkingRotaDaysDTO>("isys_ss_itime_RotaDays",
-                new isys.Common.Data.DataParameter("@ROT_Code", RotaCode, isys.Common.Data.DataParameter.ParamDirection.Input),
-                new isys.Common.Data.DataParameter("@DateFrom", StartDate, isys.Common.Data.DataParameter.ParamDirection.Input),
-                new isys.Common.Data.DataParameter("@DateTo", FinishDate, isys.Common.Data.DataParameter.ParamDirection.Input)).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetListUsingStoredProcedure<Data.WorkingRotaDaysDTO>("isys_ss_itime_RotaDays",
+                new welrobex.Common.Data.DataParameter("@ROT_Code", RotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input),
+                new welrobex.Common.Data.DataParameter("@DateFrom", StartDate, welrobex.Common.Data.DataParameter.ParamDirection.Input),
+                new welrobex.Common.Data.DataParameter("@DateTo", FinishDate, welrobex.Common.Data.DataParameter.ParamDirection.Input)).Wrap();
         }
 
         public List<Business.WorkingRotaDays> GetWorkingRotaDaysListForRota(string RotaCode)
         {
-            isys.Common.Data.DataParameter param = new isys.Common.Data.DataParameter("@RotaCode", RotaCode, isys.Common.Data.DataParameter.ParamDirection.Input);
+            welrobex.Common.Data.DataParameter param = new welrobex.Common.Data.DataParameter("@RotaCode", RotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input);
             // Outer join so that rota days without a matching working day are still listed,
             // ordered by day number.
             string query = @"LEFT OUTER JOIN [Working Days] ON [Working Rota Days].WRD_Shift = [Working Days].WKD_Code WHERE [Working Rota Days].WRD_ROT_Code = @RotaCode ORDER BY WRD_No";
 
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectList<Data.WorkingRotaDaysDTO>(null, null, query, null, param).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<Data.WorkingRotaDaysDTO>(null, null, query, null, param).Wrap();
         }
 
         /// <summary>
@@ -92,17 +92,17 @@ namespace iTimeBusinessLayer.Repository
                     }
                     //now apply change
 
-                    List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-                    ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rot.data.ROT_Code, isys.Common.Data.DataParameter.ParamDirection.Input));
-                    ldp.Add(new isys.Common.Data.DataParameter("day", day, isys.Common.Data.DataParameter.ParamDirection.Input));
-                    ldp.Add(new isys.Common.Data.DataParameter("newShift", newShift, isys.Common.Data.DataParameter.ParamDirection.Input));
-                    ldp.Add(new isys.Common.Data.DataParameter("newOvertime", newOvertime, isys.Common.Data.DataParameter.ParamDirection.Input));
+                    List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+                    ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rot.data.ROT_Code, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                    ldp.Add(new welrobex.Common.Data.DataParameter("day", day, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                    ldp.Add(new welrobex.Common.Data.DataParameter("newShift", newShift, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                    ldp.Add(new welrobex.Common.Data.DataParameter("newOvertime", newOvertime, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
                     // Falling back to the column itself keeps the current value when the argument
                     // is null, while the statement stays a single UPDATE.
                     string sql = "UPDATE [Working Rota Days] SET WRD_Shift = " + ((newShift != null) ? "@newShift" : "WRD_Shift") + ", WRD_OGD_Code = " + ((newOvertime != null) ? "@newOvertime" : "WRD_OGD_Code") + " WHERE WRD_ROT_Code = @rotaCode AND WRD_No = @day";
 
-                    isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(sql, ldp.ToArray());
+                    welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(sql, ldp.ToArray());
 
                     // Rewrites the shift rows of this translated day so they follow the new
                     // WRD_Shift.
@@ -143,17 +143,17 @@ namespace iTimeBusinessLayer.Repository
                     }
                     //now apply change
 
-                    List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-                    ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rot.data.ROT_Code, isys.Common.Data.DataParameter.ParamDirection.Input));
-                    ldp.Add(new isys.Common.Data.DataParameter("day", day, isys.Common.Data.DataParameter.ParamDirection.Input));
-                    ldp.Add(new isys.Common.Data.DataParameter("newShift", newShifts[0], isys.Common.Data.DataParameter.ParamDirection.Input));
-                    ldp.Add(new isys.Common.Data.DataParameter("newOvertime", newOvertime, isys.Common.Data.DataParameter.ParamDirection.Input));
-                    ldp.Add(new isys.Common.Data.DataParameter("newAssignment", newAssignment, isys.Common.Data.DataParameter.ParamDirection.Input));
-                    ldp.Add(new isys.Common.Data.DataParameter("newNextDayBegins", newNextDayBegins, isys.Common.Data.DataParameter.ParamDirection.Input));
+                    List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+                    ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rot.data.ROT_Code, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                    ldp.Add(new welrobex.Common.Data.DataParameter("day", day, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                    ldp.Add(new welrobex.Common.Data.DataParameter("newShift", newShifts[0], welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                    ldp.Add(new welrobex.Common.Data.DataParameter("newOvertime", newOvertime, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                    ldp.Add(new welrobex.Common.Data.DataParameter("newAssignment", newAssignment, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                    ldp.Add(new welrobex.Common.Data.DataParameter("newNextDayBegins", newNextDayBegins, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
                     string sql = "UPDATE [Working Rota Days] SET WRD_Shift = @newShift, WRD_OGD_Code = @newOvertime, WRD_Shift_Assignment_Type = @newAssignment, WRD_NextDayBeginsAt = @newNextDayBegins WHERE WRD_ROT_Code = @rotaCode AND WRD_No = @day";
 
-                    isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(sql, ldp.ToArray());
+                    welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(sql, ldp.ToArray());
 
                     // Only the first insert clears the existing shift rows of the day, so the
                     // later shifts are appended with sequence numbers 2, 3 and so on instead of
@@ -175,13 +175,13 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public void UpdateWorkingRotaDaysChangeRotaCode(string oldRotaCode, string newRotaCode)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("oldRotaCode", oldRotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
-            ldp.Add(new isys.Common.Data.DataParameter("newRotaCode", newRotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("oldRotaCode", oldRotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            ldp.Add(new welrobex.Common.Data.DataParameter("newRotaCode", newRotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             string query = @"UPDATE [Working Rota Days] SET WRD_ROT_Code = @newRotaCode WHERE WRD_ROT_Code = @oldRotaCode";
 
-            isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, ldp.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(query, ldp.ToArray());
         }
 
         /// <summary>
@@ -213,12 +213,12 @@ namespace iTimeBusinessLayer.Repository
 
         public void DeleteWorkingRotaDaysForAllRota(string rotaCode)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
             // Covers the rota itself and every rota whose ROT_RotationParentRota is this code.
             string where = @"WHERE WRD_ROT_Code IN (SELECT ROT_Code FROM Rotas WHERE (ROT_Code = @rotaCode OR ROT_RotationParentRota = @rotaCode))";
 
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<Data.WorkingRotaDaysDTO>(null, null, null, where, null, ldp.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<Data.WorkingRotaDaysDTO>(null, null, null, where, null, ldp.ToArray());
         }
 
         /// <summary>
@@ -226,11 +226,11 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public int CountDeleteWorkingRotaDaysForRota(string rotaCode)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
             string where = @"WHERE WRD_ROT_Code = @rotaCode";
 
-            int count = isys.Common.Data.DataLayer.GetDataLayer.GetCount<Data.WorkingRotaDaysDTO>(null, where, null, ldp.ToArray());
+            int count = welrobex.Common.Data.DataLayer.GetDataLayer.GetCount<Data.WorkingRotaDaysDTO>(null, where, null, ldp.ToArray());
 
             return count;
         }
@@ -294,13 +294,13 @@ namespace iTimeBusinessLayer.Repository
             foreColor = System.Drawing.Color.FromArgb(0, 0, 0);
             backColor = System.Drawing.Color.FromArgb(255, 255, 255);
 
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotCode", rotCode, isys.Common.Data.DataParameter.ParamDirection.Input));
-            ldp.Add(new isys.Common.Data.DataParameter("number", number, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotCode", rotCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            ldp.Add(new welrobex.Common.Data.DataParameter("number", number, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             string query = @"WHERE WRD_ROT_Code = @rotCode AND WRD_No = @number";
 
-            Business.WorkingRotaDays day = isys.Common.Data.DataLayer.GetDataLayer.GetObject<Data.WorkingRotaDaysDTO>(null, null, null, query, null, ldp.ToArray()).Wrap();
+            Business.WorkingRotaDays day = welrobex.Common.Data.DataLayer.GetDataLayer.GetObject<Data.WorkingRotaDaysDTO>(null, null, null, query, null, ldp.ToArray()).Wrap();
 
             if (day.data != null)
             {

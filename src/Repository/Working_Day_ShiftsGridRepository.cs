@@ -42,17 +42,17 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public List<Business.Working_Day_ShiftsGrid> GetListWorking_Day_ShiftsGridForRotaCodeAndNumber(string rotaCode, int number)
         {
-            List<isys.Common.Data.JoinParameters> joins = new List<isys.Common.Data.JoinParameters>();
-            joins.Add(new isys.Common.Data.JoinParameters("Working_Day_Shifts", "WDS_WKD_Code", "Working Days", "WKD_Code", isys.Common.Data.JoinParameters.JoinType.innerJoin));
+            List<welrobex.Common.Data.JoinParameters> joins = new List<welrobex.Common.Data.JoinParameters>();
+            joins.Add(new welrobex.Common.Data.JoinParameters("Working_Day_Shifts", "WDS_WKD_Code", "Working Days", "WKD_Code", welrobex.Common.Data.JoinParameters.JoinType.InnerJoin));
 
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
-            ldp.Add(new isys.Common.Data.DataParameter("number", number, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            ldp.Add(new welrobex.Common.Data.DataParameter("number", number, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             // The ORDER BY clause is placed after the WHERE filter inside the same clause string.
             string where = @"WHERE WDS_WRD_ROT_Code = @rotaCode AND WDS_WRD_No = @number ORDER BY WDS_SeqNo ASC";
 
-            return isys.Common.Data.DataLayer.GetDataLayer.GetObjectListJoin<Data.Working_Day_ShiftsGridDTO>(null, null, where, joins, null, ldp.ToArray()).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectListJoin<Data.Working_Day_ShiftsGridDTO>(null, null, where, joins, null, ldp.ToArray()).Wrap();
         }
 
     }

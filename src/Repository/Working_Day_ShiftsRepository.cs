@@ -50,13 +50,13 @@ namespace iTimeBusinessLayer.Repository
 
             if(!string.IsNullOrWhiteSpace(newShift))
             {
-                List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-                ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
-                ldp.Add(new isys.Common.Data.DataParameter("number", number, isys.Common.Data.DataParameter.ParamDirection.Input));
-                ldp.Add(new isys.Common.Data.DataParameter("newShift", newShift, isys.Common.Data.DataParameter.ParamDirection.Input));
-                ldp.Add(new isys.Common.Data.DataParameter("newSequence", newSequence, isys.Common.Data.DataParameter.ParamDirection.Input));
-                ldp.Add(new isys.Common.Data.DataParameter("newBefore", newBefore, isys.Common.Data.DataParameter.ParamDirection.Input));
-                ldp.Add(new isys.Common.Data.DataParameter("newAfter", newAfter, isys.Common.Data.DataParameter.ParamDirection.Input));
+                List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+                ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                ldp.Add(new welrobex.Common.Data.DataParameter("number", number, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                ldp.Add(new welrobex.Common.Data.DataParameter("newShift", newShift, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                ldp.Add(new welrobex.Common.Data.DataParameter("newSequence", newSequence, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                ldp.Add(new welrobex.Common.Data.DataParameter("newBefore", newBefore, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+                ldp.Add(new welrobex.Common.Data.DataParameter("newAfter", newAfter, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
                 // Selecting from Rotas makes the insert a no-op when rotaCode is not an existing
                 // rota.
@@ -65,30 +65,30 @@ namespace iTimeBusinessLayer.Repository
                     "SELECT ROT_Code, @number, @newShift, @newSequence, @newBefore, @newAfter " +
                     "FROM [Rotas] WHERE ROT_Code = @rotaCode";
 
-                isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(sql, ldp.ToArray());
+                welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(sql, ldp.ToArray());
             }
         }
 
         public void DeleteWorking_Day_ShiftsForRotaAndNumber(string rotaCode, int number)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
-            ldp.Add(new isys.Common.Data.DataParameter("number", number, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            ldp.Add(new welrobex.Common.Data.DataParameter("number", number, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             string where = @"WHERE WDS_WRD_ROT_Code = @rotaCode AND WDS_WRD_No = @number";
 
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<Data.Working_Day_ShiftsDTO>(null, null, null, where, null, ldp.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<Data.Working_Day_ShiftsDTO>(null, null, null, where, null, ldp.ToArray());
         }
 
         public void DeleteWorking_Day_ShiftsForRota(string rotaCode)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             // Clears shifts for the rota and every rota whose rotation parent is this code.
             string where = @"WHERE WDS_WRD_ROT_Code IN (SELECT ROT_Code FROM Rotas WHERE (ROT_Code = @rotaCode OR ROT_RotationParentRota = @rotaCode))";
 
-            isys.Common.Data.DataLayer.GetDataLayer.DeleteObject<Data.Working_Day_ShiftsDTO>(null, null, null, where, null, ldp.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.DeleteObject<Data.Working_Day_ShiftsDTO>(null, null, null, where, null, ldp.ToArray());
         }
 
         /// <summary>
@@ -97,27 +97,27 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public void DuplicateWorking_Day_ShiftsForRota(string rotaCode, string newRotaCode)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
-            ldp.Add(new isys.Common.Data.DataParameter("newRotaCode", newRotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            ldp.Add(new welrobex.Common.Data.DataParameter("newRotaCode", newRotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             string sql =
             "INSERT INTO [Working_Day_Shifts] (WDS_WRD_ROT_Code, WDS_WRD_No, WDS_WKD_Code, WDS_SeqNo, WDS_Tolerance_Before, WDS_Tolerance_After) " +
             "SELECT @newRotaCode, WDS_WRD_No, WDS_WKD_Code, WDS_SeqNo, WDS_Tolerance_Before, WDS_Tolerance_After " +
             "FROM [Working_Day_Shifts] WHERE WDS_WRD_ROT_Code = @rotaCode";
 
-            isys.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(sql, ldp.ToArray());
+            welrobex.Common.Data.DataLayer.GetDataLayer.ExecuteRawQuery(sql, ldp.ToArray());
         }
 
         public int GetShiftCount(string rotaCode, int number)
         {
-            List<isys.Common.Data.DataParameter> ldp = new List<isys.Common.Data.DataParameter>();
-            ldp.Add(new isys.Common.Data.DataParameter("rotaCode", rotaCode, isys.Common.Data.DataParameter.ParamDirection.Input));
-            ldp.Add(new isys.Common.Data.DataParameter("number", number, isys.Common.Data.DataParameter.ParamDirection.Input));
+            List<welrobex.Common.Data.DataParameter> ldp = new List<welrobex.Common.Data.DataParameter>();
+            ldp.Add(new welrobex.Common.Data.DataParameter("rotaCode", rotaCode, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            ldp.Add(new welrobex.Common.Data.DataParameter("number", number, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             string where = @"WHERE WDS_WRD_ROT_Code = @rotaCode AND WDS_WRD_No = @number";
 
-            return isys.Common.Data.DataLayer.GetDataLayer.GetCount<Data.Working_Day_ShiftsDTO>(null, where, null, ldp.ToArray());
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetCount<Data.Working_Day_ShiftsDTO>(null, where, null, ldp.ToArray());
         }
     }
 }

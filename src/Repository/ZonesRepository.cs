@@ -1,8 +1,8 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Service.Communication;
-using isys.Common.Data;
-using static isys.Common.Data.DataLayer;
+using welrobex.Common.Data;
+using static welrobex.Common.Data.DataLayer;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,8 +45,8 @@ namespace iTimeBusinessLayer.Repository
 
         public bool CheckZonesCodeExists(string code)
         {
-            List<isys.Common.Data.DataParameter> Params = new List<isys.Common.Data.DataParameter>();
-            Params.Add(new isys.Common.Data.DataParameter("code", code, isys.Common.Data.DataParameter.ParamDirection.INPUT));
+            List<welrobex.Common.Data.DataParameter> Params = new List<welrobex.Common.Data.DataParameter>();
+            Params.Add(new welrobex.Common.Data.DataParameter("code", code, welrobex.Common.Data.DataParameter.ParamDirection.Input));
             string where = "WHERE ZON_Code = @code";
             if (GetDataLayer.GetCount<ZonesDTO>(null, where, null, Params.ToArray()) != 0)
             { return true; }
@@ -59,9 +59,9 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         public bool CheckZonesNameExists(string code, string name)
         {
-            List<isys.Common.Data.DataParameter> Params = new List<isys.Common.Data.DataParameter>();
-            Params.Add(new isys.Common.Data.DataParameter("code", code, isys.Common.Data.DataParameter.ParamDirection.INPUT));
-            Params.Add(new isys.Common.Data.DataParameter("name", name, isys.Common.Data.DataParameter.ParamDirection.INPUT));
+            List<welrobex.Common.Data.DataParameter> Params = new List<welrobex.Common.Data.DataParameter>();
+            Params.Add(new welrobex.Common.Data.DataParameter("code", code, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            Params.Add(new welrobex.Common.Data.DataParameter("name", name, welrobex.Common.Data.DataParameter.ParamDirection.Input));
             string where = "WHERE ZON_Code <> @code AND ZON_Name = @name";
             if (GetDataLayer.GetCount<ZonesDTO>(null, where, null, Params.ToArray()) != 0)
             { return true; }

@@ -1,3 +1,4 @@
+using welrobex.Common.Data;
 using System;
 
 namespace iTimeBusinessLayer.Data.SelfService;

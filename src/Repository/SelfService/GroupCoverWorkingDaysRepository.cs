@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business.SelfService;
 using iTimeBusinessLayer.Data.SelfService;
 using iTimeBusinessLayer.Service.Communication;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;
 
@@ -44,8 +44,8 @@ namespace iTimeBusinessLayer.Repository.SelfService
         /// Filters on GCW_GPC_Id through a parameter rather than a where clause; a group with no
         /// rows gives the wrapped result of an empty list.
         /// </summary>
-        public List<GroupCoverWorkingDays> GetForGroup(int groupId) => DataLayer.GetDataLayer.GetObjectList<GroupCoverWorkingDaysDTO>(null, null, null, null, new isys.Common.Data.DataParameter[] {
-            new isys.Common.Data.DataParameter("GCW_GPC_Id", groupId, isys.Common.Data.DataParameter.ParamDirection.INPUT)
+        public List<GroupCoverWorkingDays> GetForGroup(int groupId) => DataLayer.GetDataLayer.GetObjectList<GroupCoverWorkingDaysDTO>(null, null, null, null, new welrobex.Common.Data.DataParameter[] {
+            new welrobex.Common.Data.DataParameter("GCW_GPC_Id", groupId, welrobex.Common.Data.DataParameter.ParamDirection.Input)
         }).Wrap();
     }
 }

@@ -3,7 +3,7 @@ using iTimeBusinessLayer.Business.SelfService;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Data.SelfService;
 using iTimeBusinessLayer.Service.Communication;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -50,11 +50,11 @@ namespace iTimeBusinessLayer.Repository.SelfService
         /// </summary>
         public List<SSClockingRecords> FromClockNumberForDates(int ClockNo, DateTime FromDate, DateTime ToDate)
         {
-            List<isys.Common.Data.DataParameter> Params = new List<isys.Common.Data.DataParameter>();
+            List<welrobex.Common.Data.DataParameter> Params = new List<welrobex.Common.Data.DataParameter>();
 
-            Params.Add(new isys.Common.Data.DataParameter("@clockno", ClockNo, isys.Common.Data.DataParameter.ParamDirection.INPUT));
-            Params.Add(new isys.Common.Data.DataParameter("@fromDate", FromDate, isys.Common.Data.DataParameter.ParamDirection.INPUT));
-            Params.Add(new isys.Common.Data.DataParameter("@toDate", ToDate, isys.Common.Data.DataParameter.ParamDirection.INPUT));
+            Params.Add(new welrobex.Common.Data.DataParameter("@clockno", ClockNo, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            Params.Add(new welrobex.Common.Data.DataParameter("@fromDate", FromDate, welrobex.Common.Data.DataParameter.ParamDirection.Input));
+            Params.Add(new welrobex.Common.Data.DataParameter("@toDate", ToDate, welrobex.Common.Data.DataParameter.ParamDirection.Input));
 
             return DataLayer.GetDataLayer.GetListUsingStoredProcedure<SSClockingRecordsDTO>("isys_ss_get_Clocking_byClockNo_DateRange", Params.ToArray()).Wrap();
         }

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using iTimeBusinessLayer.Data;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Repository;
 using RSA2CheckCallsLibrary;
 using System.Linq;

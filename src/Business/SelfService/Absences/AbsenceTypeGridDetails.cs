@@ -1,4 +1,4 @@
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Data.SelfService.Absences;
 
 namespace iTimeBusinessLayer.Business.SelfService.Absences

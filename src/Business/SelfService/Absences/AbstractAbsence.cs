@@ -1,8 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
-using isys.Common.Data;
-using isys.Common.Data.Global;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Data.Libraries;
 using iTimeBusinessLayer.Business.SelfService.BusinessHours;
 using iTimeBusinessLayer.Business.SelfService.Rotas;

@@ -1,11 +1,10 @@
 using System.Linq.Expressions;
 using System.Data.SqlClient;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Data.SelfService.Absences;
 using iTimeBusinessLayer.Business.SelfService.Rotas;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
-using isys.Common.Data.Global;
-using isys.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Business.SelfService.Absences
 {

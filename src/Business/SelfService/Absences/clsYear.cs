@@ -1,4 +1,4 @@
-using isys.Common.Data;
+using welrobex.Common.Data;
 using Newtonsoft.Json.Linq;
 using System;
 using iTimeBusinessLayer.Repository;

@@ -1,4 +1,4 @@
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer.Business.SelfService;
 using iTimeBusinessLayer.Business.SelfService.Absences;
 using iTimeBusinessLayer.Data.SelfService.Calendar;

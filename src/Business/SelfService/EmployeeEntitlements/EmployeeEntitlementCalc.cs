@@ -1,6 +1,6 @@
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
-using isys.Common.Data.DataLayer;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
+using static welrobex.Common.Data.DataLayer;
 using iTimeBusinessLayer.Business.SelfService.Absences;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Repository.SelfService.Absences;  

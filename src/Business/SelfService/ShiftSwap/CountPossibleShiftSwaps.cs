@@ -1,5 +1,5 @@
 using System;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 using iTimeBusinessLayer.Data.SelfService.ShiftSwap;
 namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
 {

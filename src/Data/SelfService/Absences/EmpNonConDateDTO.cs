@@ -1,8 +1,8 @@
 using iTimeBusinessLayer.Business.SelfService.Absences;
 using iTimeBusinessLayer.IData.SelfService.Absences;
 using System;
-using isys.Common.Data.DataAttributes;
-using isys.Common.Data;
+using welrobex.Common.Data.DataAttributes;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Data.SelfService.Absences
 {
@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data.SelfService.Absences
     /// the kind of date as a string.
     /// </summary>
     [Entity(typeof(EmpNonConDate))]    
-    public class EmpNonConDateDTO : isys.Common.Data.BaseObject<EmpNonConDateDTO>, IEmpNonConDateDTO
+    public class EmpNonConDateDTO : welrobex.Common.Data.BaseObject<EmpNonConDateDTO>, IEmpNonConDateDTO
     {
         [DataMapping("ClockNo", true, false)]
         public int ClockNo { get; set; }

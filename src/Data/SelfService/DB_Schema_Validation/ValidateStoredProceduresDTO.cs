@@ -1,5 +1,5 @@
 using iTimeBusinessLayer.IData.SelfService.DB_Schema_Validation;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business.SelfService;
 
 namespace iTimeBusinessLayer.Data.SelfService.DB_Schema_Validation

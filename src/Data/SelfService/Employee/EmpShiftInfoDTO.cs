@@ -9,7 +9,7 @@ namespace iTimeBusinessLayer.Data.SelfService.Employee
     /// EmpShiftInfo business type.
     /// </summary>
     [Entity(typeof(EmpShiftInfo))]
-    public class EmpShiftInfoDTO : isys.Common.Data.BaseObject<EmpShiftInfoDTO>, IEmpShiftInfoDTO
+    public class EmpShiftInfoDTO : welrobex.Common.Data.BaseObject<EmpShiftInfoDTO>, IEmpShiftInfoDTO
     {
         #region Class Attributes / Properties
 
@@ -17,23 +17,23 @@ namespace iTimeBusinessLayer.Data.SelfService.Employee
         /// ClockNumber is the table's unique key and is read from column ClockNo. The mapping flag
         /// here is false, while every other field passes true.
         /// </summary>
-        [isys.Common.Data.DataAttributes.TableUniqueKey()]
-        [isys.Common.Data.DataAttributes.DataMapping("ClockNo", false)]
+        [welrobex.Common.Data.DataAttributes.TableUniqueKey()]
+        [welrobex.Common.Data.DataAttributes.DataMapping("ClockNo", false)]
         public Int32 ClockNumber { get; set; }
     
-        [isys.Common.Data.DataAttributes.DataMapping("ShiftDate", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("ShiftDate", true)]
         public DateTime ShiftDate { get; set; }
     
-        [isys.Common.Data.DataAttributes.DataMapping("Rota_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Rota_Code", true)]
         public String RotaCode { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Code", true)]
         public String ShiftCode { get; set; }
         
         /// <summary>
         /// Held as whole minutes in an Int32.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMapping("Contracted_Minutes", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Contracted_Minutes", true)]
         public Int32 ContractedMinutes { get; set; }
         #endregion
     }   

@@ -1,7 +1,6 @@
 using System;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.Refresh;
-using isys.Common.Enumeration;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;
@@ -16,7 +15,7 @@ namespace iTimeBusinessLayer.Data.SelfService.Information
     /// </summary>
     [TableMapping("Overtime Daily", null)]
     [Entity(typeof(OvertimeDaily_SS))]
-    public class OvertimeDailyDTO_SS : isys.Common.Data.BaseObject<OvertimeDailyDTO_SS>, IOvertimeDailyDTO_SS
+    public class OvertimeDailyDTO_SS : welrobex.Common.Data.BaseObject<OvertimeDailyDTO_SS>, IOvertimeDailyDTO_SS
     {
         #region Constructors
         /// <summary>

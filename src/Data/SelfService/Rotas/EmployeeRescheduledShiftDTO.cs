@@ -9,21 +9,21 @@ namespace iTimeBusinessLayer.Data.SelfService.Rotas
     /// EmployeeShiftRescheduled.
     /// </summary>
     [Entity(typeof(EmployeeShiftRescheduled))]
-    public class EmployeeRescheduledShiftDTO : isys.Common.Data.BaseObject<EmployeeRescheduledShiftDTO>, IEmployeeRescheduledShiftDTO
+    public class EmployeeRescheduledShiftDTO : welrobex.Common.Data.BaseObject<EmployeeRescheduledShiftDTO>, IEmployeeRescheduledShiftDTO
     {
         #region Class Attributes / Properties
 
-        [isys.Common.Data.DataAttributes.DataMapping("ClockNo", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("ClockNo", true)]
         public Int32 ClockNo { get; set; }
     
-        [isys.Common.Data.DataAttributes.DataMapping("ShiftDate", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("ShiftDate", true)]
         public DateTime ShiftDate { get; set; }
 
         /// <summary>
         /// Typed Int32 here, whereas Shift_WasRescheduled in the shift records is a String, so
         /// values are not interchangeable without conversion.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMapping("Was_Rescheduled", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Was_Rescheduled", true)]
         public Int32 Was_Rescheduled { get; set; }
 
         #endregion

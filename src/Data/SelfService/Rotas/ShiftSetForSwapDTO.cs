@@ -9,69 +9,69 @@ namespace iTimeBusinessLayer.Data.SelfService.Rotas
     /// ShiftSetsDTO lacks.
     /// </summary>
     [Entity(typeof(ShiftSetForSwap))]
-    public class ShiftSetForSwapDTO : isys.Common.Data.BaseObject<ShiftSetForSwapDTO>, IShiftSetForSwapDTO
+    public class ShiftSetForSwapDTO : welrobex.Common.Data.BaseObject<ShiftSetForSwapDTO>, IShiftSetForSwapDTO
     {       
         #region Class Attributes / Properties
 
-        [isys.Common.Data.DataAttributes.DataMapping("Source", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Source", true)]
         public String Source { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("ClockNo", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("ClockNo", true)]
         public Int32 ClockNo { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("ShiftDate", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("ShiftDate", true)]
         public DateTime ShiftDate { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Rota_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Rota_Code", true)]
         public String Rota_Code { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Code", true)]
         public String Shift_Code { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Name", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Name", true)]
         public String Shift_Name { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Contracted_Minutes", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Contracted_Minutes", true)]
         public Int32 Contracted_Minutes { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_SeqNo", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_SeqNo", true)]
         public Int32 Shift_SeqNo { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_StartTime", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_StartTime", true)]
         public DateTime Shift_StartTime { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_FinishTime", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_FinishTime", true)]
         public DateTime Shift_FinishTime { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Minutes", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Minutes", true)]
         public Int32 Shift_Minutes { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Day_OT_Group_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Day_OT_Group_Code", true)]
         public String Day_OT_Group_Code { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Day_Assignment_Type", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Day_Assignment_Type", true)]
         public char Day_Assignment_Type { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Predefined_Slot_Id", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Predefined_Slot_Id", true)]
         public Int32 Predefined_Slot_Id { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Schedule_Position_Id", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Schedule_Position_Id", true)]
         public Int32 Schedule_Position_Id { get; set; }
 
         /// <summary>
         /// Nullable, because a shift need not belong to a group cover.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMapping("Group_Cover_Id", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Group_Cover_Id", true)]
         public Nullable<Int32> Group_Cover_Id { get; set; }
 
         /// <summary>
         /// Allow_Swap and Send_Email are Booleans, unlike the String flags used on the other shift
         /// records.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMapping("Allow_Swap", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Allow_Swap", true)]
         public Boolean Allow_Swap { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Send_Email", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Send_Email", true)]
         public Boolean Send_Email { get; set; }
 
         #endregion

@@ -9,89 +9,89 @@ namespace iTimeBusinessLayer.Data.SelfService.Rotas
     /// table mapping attribute, unlike EmployeeShiftsDTO.
     /// </summary>
     [Entity(typeof(ShiftSets))]
-    public class ShiftSetsDTO : isys.Common.Data.BaseObject<ShiftSetsDTO>, IShiftSetsDTO
+    public class ShiftSetsDTO : welrobex.Common.Data.BaseObject<ShiftSetsDTO>, IShiftSetsDTO
     {       
         #region Class Attributes / Properties
 
-        [isys.Common.Data.DataAttributes.DataMapping("Source", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Source", true)]
         public String Source { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("ClockNo", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("ClockNo", true)]
         public Int32 ClockNo { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("ShiftDate", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("ShiftDate", true)]
         public DateTime ShiftDate { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Rota_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Rota_Code", true)]
         public String Rota_Code { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Code", true)]
         public String Shift_Code { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Name", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Name", true)]
         public String Shift_Name { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Contracted_Minutes", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Contracted_Minutes", true)]
         public Int32 Contracted_Minutes { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_SeqNo", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_SeqNo", true)]
         public Int32 Shift_SeqNo { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_StartTime", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_StartTime", true)]
         public DateTime Shift_StartTime { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_FinishTime", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_FinishTime", true)]
         public DateTime Shift_FinishTime { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_WasWorked", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_WasWorked", true)]
         public String Shift_WasWorked { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Minutes", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Minutes", true)]
         public Int32 Shift_Minutes { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_WasRescheduled", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_WasRescheduled", true)]
         public String Shift_WasRescheduled { get; set; }
 
         /// <summary>
         /// Nullable, so a missing tolerance stays null rather than becoming a default DateTime.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Tolerance_Before", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Tolerance_Before", true)]
         public Nullable<DateTime> Shift_Tolerance_Before { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Tolerance_After", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Tolerance_After", true)]
         public Nullable<DateTime> Shift_Tolerance_After { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_OT_Group_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_OT_Group_Code", true)]
         public String Shift_OT_Group_Code { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Day_OT_Group_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Day_OT_Group_Code", true)]
         public String Day_OT_Group_Code { get; set; }
 
         /// <summary>
         /// Typed as a single char, as in the other shift records.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMapping("Day_Assignment_Type", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Day_Assignment_Type", true)]
         public char Day_Assignment_Type { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_WasClocked", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_WasClocked", true)]
         public String Shift_WasClocked { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Predefined_Slot_Id", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Predefined_Slot_Id", true)]
         public Int32 Predefined_Slot_Id { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Schedule_Position_Id", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Schedule_Position_Id", true)]
         public Int32 Schedule_Position_Id { get; set; }
 
         /// <summary>
         /// Double here and Int64 in EmployeeShiftsDTO for the same column name.
         /// </summary>
-        [isys.Common.Data.DataAttributes.DataMapping("Shift_Date_Rota_Count", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Shift_Date_Rota_Count", true)]
         public Double Shift_Date_Rota_Count { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Site_Code", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Site_Code", true)]
         public String Site_Code { get; set; }
 
-        [isys.Common.Data.DataAttributes.DataMapping("Site_Name", true)]
+        [welrobex.Common.Data.DataAttributes.DataMapping("Site_Name", true)]
         public String Site_Name { get; set; }
         #endregion
     }

@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using iTimeBusinessLayer.IData.SelfService.ShiftSwap;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
 {
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
     /// count result.
     /// </summary>
     [TableMapping("PossibleShiftSwaps")]
-    public class CountPossibleShiftSwapsDTO : isys.Common.Data.BaseObject<CountPossibleShiftSwapsDTO>, ICountPossibleShiftSwapsDTO
+    public class CountPossibleShiftSwapsDTO : welrobex.Common.Data.BaseObject<CountPossibleShiftSwapsDTO>, ICountPossibleShiftSwapsDTO
     {
         [DataMapping("PossibleShiftSwaps", false)]
         [TableUniqueKey]

@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.SelfService.ShiftSwap;
 
 
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
     /// Same shape as CountPossibleShiftSwapsDTO. The one count column is also the unique key.
     /// </summary>
     [TableMapping("ShiftSwaps")]
-    public class CountShiftSwapsDTO : isys.Common.Data.BaseObject<CountShiftSwapsDTO>, ICountShiftSwapsDTO
+    public class CountShiftSwapsDTO : welrobex.Common.Data.BaseObject<CountShiftSwapsDTO>, ICountShiftSwapsDTO
     {
         [DataMapping("ShiftSwaps", false)]
         [TableUniqueKey]

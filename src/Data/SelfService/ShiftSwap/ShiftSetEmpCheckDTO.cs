@@ -1,5 +1,5 @@
 using System;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.SelfService.ShiftSwap;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
     /// callers should check both before sending.
     /// </summary>
     [Entity(typeof(ShiftSetEmpCheck))]
-    public class ShiftSetEmpCheckDTO : isys.Common.Data.BaseObject<ShiftSetEmpCheckDTO>, IShiftSetEmpCheckDTO
+    public class ShiftSetEmpCheckDTO : welrobex.Common.Data.BaseObject<ShiftSetEmpCheckDTO>, IShiftSetEmpCheckDTO
     {
         [DataMapping("EMP_ClockNumber", true, false)]
         public int EMP_ClockNumber { get; set; }

@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.SelfService.ShiftSwap;
 
 namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
@@ -9,7 +9,7 @@ namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
     /// Settings of one cover group, identified by GPC_Id.
     /// </summary>
     [Entity(typeof(ShiftSwapCoverGroupCheck))]
-    public class ShiftSwapCoverGroupCheckDTO : isys.Common.Data.BaseObject<ShiftSwapCoverGroupCheckDTO>, IShiftSwapCoverGroupCheckDTO
+    public class ShiftSwapCoverGroupCheckDTO : welrobex.Common.Data.BaseObject<ShiftSwapCoverGroupCheckDTO>, IShiftSwapCoverGroupCheckDTO
     {
 
         [DataMapping("GPC_Id", true, false)]

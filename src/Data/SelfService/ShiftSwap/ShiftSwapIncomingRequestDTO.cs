@@ -1,5 +1,5 @@
 using System;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.SelfService.ShiftSwap;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 

@@ -1,8 +1,8 @@
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using iTimeBusinessLayer.IData.SelfService.ShiftSwap;
 using System;
-using isys.Common.Data;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data;
+using welrobex.Common.Data.DataAttributes;
 
 namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
 {
@@ -11,7 +11,7 @@ namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
     /// strings, not DateTime as in the other request types.
     /// </summary>
     [Entity(typeof(ShiftSwapRequestGeneral))]
-    public class ShiftSwapRequestGeneralDTO : isys.Common.Data.BaseObject<ShiftSwapRequestGeneralDTO>, IShiftSwapRequestGeneralDTO
+    public class ShiftSwapRequestGeneralDTO : welrobex.Common.Data.BaseObject<ShiftSwapRequestGeneralDTO>, IShiftSwapRequestGeneralDTO
     {
         [DataMapping("Requestor_Clock_No", true, false)]
         public int RequestorClockNo { get; set; }

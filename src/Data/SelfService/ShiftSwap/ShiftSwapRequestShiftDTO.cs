@@ -1,5 +1,5 @@
 using System;
-using isys.Common.Data.DataAttributes;
+using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.SelfService.ShiftSwap;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 
@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
     /// </summary>
     [TableMapping("Shift_Swap_Request_Shift")]
     [Entity(typeof(ShiftSwapRequestShift))]
-    public class ShiftSwapRequestShiftDTO : isys.Common.Data.BaseObject<ShiftSwapRequestShiftDTO>, IShiftSwapRequestShift
+    public class ShiftSwapRequestShiftDTO : welrobex.Common.Data.BaseObject<ShiftSwapRequestShiftDTO>, IShiftSwapRequestShift
     {
         /// <summary>
         /// The timestamp is set from local time at construction. An object built now and saved
@@ -25,7 +25,7 @@ namespace iTimeBusinessLayer.Data.SelfService.ShiftSwap
         /// SWS_ID is the unique key, and unlike the other columns its first mapping flag is false.
         /// </summary>
         [DataMapping("SWS_ID", false, false)]
-        [isys.Common.Data.DataAttributes.TableUniqueKey]
+        [welrobex.Common.Data.DataAttributes.TableUniqueKey]
         public int SWS_ID { get; set; }
         [DataMapping("SWS_SWR_Id", true, false)]
         public int SWS_SWR_Id { get; set; }

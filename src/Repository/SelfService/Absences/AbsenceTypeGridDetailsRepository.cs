@@ -1,5 +1,5 @@
 using System.Dynamic;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;
 

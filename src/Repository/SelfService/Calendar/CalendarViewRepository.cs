@@ -1,6 +1,6 @@
 using System;
 using System.Dynamic;
-using isys.Common.Data;
+using welrobex.Common.Data;
 using iTimeBusinessLayer;
 
 namespace iTimeBusinessLayer.Repository.SelfService.Calendar

@@ -1,7 +1,7 @@
 using System;
 using iTimeBusinessLayer.Business.SelfService.Employee;
 using iTimeBusinessLayer.Data.SelfService.Employee;
-using isys.Common.Data;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository.SelfService.Employee
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Business.SelfService.Employee;
 using iTimeBusinessLayer.Data.SelfService.Employee;
-using isys.Common.Data;
+using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository.SelfService.Employee
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Data.SelfService.Information;
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 using FluentValidation;
 using iTimeBusinessLayer.Business.SelfService.Information;
 using iTimeBusinessLayer.Helper;

@@ -1,7 +1,7 @@
 using System;
 using iTimeBusinessLayer.Data.SelfService.Personal;
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 using FluentValidation;
 using iTimeBusinessLayer.Business.SelfService.Personal;
 using iTimeBusinessLayer.Helper;

@@ -7,7 +7,7 @@ using iTimeBusinessLayer.Enums;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Utility;
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 using FluentValidation;
 using iTimeBusinessLayer.Business.SelfService.Rotas;
 using iTimeBusinessLayer.Helper;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using welrobex.Common.Data;
-using welrobex.Common.Data.Extensions;
 
 
 namespace iTimeBusinessLayer.Repository.SelfService.ShiftSwap

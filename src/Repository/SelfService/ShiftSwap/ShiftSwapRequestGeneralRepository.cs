@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using welrobex.Common.Data;
-using welrobex.Common.Data.Extensions;
 
 namespace iTimeBusinessLayer.Repository.SelfService.ShiftSwap
 {

@@ -1,7 +1,6 @@
 using iTimeBusinessLayer.Business.SelfService;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using welrobex.Common.Data;
-using welrobex.Common.Data.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;

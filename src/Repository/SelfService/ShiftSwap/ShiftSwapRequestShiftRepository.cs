@@ -1,6 +1,5 @@
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using welrobex.Common.Data;
-using welrobex.Common.Data.Roundtrip.Shared;
 using System;
 using System.Collections.Generic;
 using System.Linq;

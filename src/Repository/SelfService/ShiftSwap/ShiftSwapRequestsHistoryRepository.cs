@@ -5,7 +5,7 @@ using System.Linq;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
-using welrobex.Common.Data.DataLayer;
+using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository.SelfService.ShiftSwap
 {

@@ -1,0 +1,238 @@
+-- iTime database schema for the SQLite stand-in: every table the DTOs map, with the columns of their DataMapping attributes.
+CREATE TABLE [AbsenceTypeGridDetails] (
+  [GridID] INTEGER,
+  [Description] TEXT
+);
+CREATE TABLE [CalendarView] (
+  [c_CLOCKNO] INTEGER,
+  [c_DATE] TEXT,
+  [c_TEXT] TEXT,
+  [c_COLOUR] TEXT,
+  [c_IMAGE] TEXT,
+  [c_BOLD] INTEGER
+);
+CREATE TABLE [EmployeeDeptSDeptDetails] (
+  [EMP_CLOCKNUMBER] INTEGER,
+  [EMP_CMP_Code] TEXT,
+  [EMP_DEP_Code] TEXT,
+  [EMP_SUB_DEP_Code] TEXT,
+  [Employee] TEXT,
+  [Department_Name] TEXT,
+  [Sub_Department_Name] TEXT
+);
+CREATE TABLE [Fc_Tasks] (
+  [FCT_ID] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [FCT_EMP_ClockNo] INTEGER,
+  [FCT_Status] TEXT,
+  [FCT_DateTimeUpdated] TEXT,
+  [FCT_Person_Type] TEXT,
+  [FCT_Badge_ID] TEXT,
+  [FCT_ACS_Code] TEXT,
+  [FCT_Task_Type] TEXT,
+  [FCT_TEG_Code] TEXT
+);
+CREATE TABLE [FMS_Services] (
+  [FSM_Task_ID] INTEGER,
+  [FSM_Service] TEXT,
+  [FSM_Status] TEXT,
+  [FSM_Version] TEXT,
+  [FSM_DateSet] TEXT,
+  PRIMARY KEY ([FSM_Task_ID])
+);
+CREATE TABLE [FMS_Tasks] (
+  [FMS_Task_ID] INTEGER,
+  [FMS_Target] TEXT,
+  [FMS_Task] TEXT,
+  [FMS_TER_Key] INTEGER,
+  [FMS_Data] TEXT,
+  [FMS_Status] TEXT,
+  [FMS_DateSet] TEXT,
+  [FMS_Outcome] TEXT,
+  [FMS_USR_Name] TEXT,
+  [FMS_Source] TEXT,
+  PRIMARY KEY ([FMS_Task_ID])
+);
+CREATE TABLE [GeoLocation] (
+  [GEO_ID] INTEGER,
+  [GEO_TxnType] TEXT,
+  [GEO_Latitude] REAL,
+  [GEO_Longitude] REAL
+);
+CREATE TABLE [Link_CMP2ABP] (
+  [LC2ABP_CMP_Code] TEXT,
+  [LC2ABP_ABP_Code] INTEGER,
+  PRIMARY KEY ([LC2ABP_CMP_Code], [LC2ABP_ABP_Code])
+);
+CREATE TABLE [Link_CMP2ABT] (
+  [LC2ABT_CMP_Code] TEXT,
+  [LC2ABT_ABT_Code] INTEGER,
+  PRIMARY KEY ([LC2ABT_CMP_Code], [LC2ABT_ABT_Code])
+);
+CREATE TABLE [Link_CMP2ACT] (
+  [LC2ACT_CMP_Code] TEXT,
+  [LC2ACT_ACT_ID] INTEGER,
+  PRIMARY KEY ([LC2ACT_CMP_Code], [LC2ACT_ACT_ID])
+);
+CREATE TABLE [Link_CMP2AGL] (
+  [LC2AGL_CMP_Code] TEXT,
+  [LC2AGL_AGL_Code] INTEGER,
+  PRIMARY KEY ([LC2AGL_CMP_Code], [LC2AGL_AGL_Code])
+);
+CREATE TABLE [Link_CMP2APL] (
+  [LC2APL_CMP_Code] TEXT,
+  [LC2APL_APL_Code] INTEGER,
+  PRIMARY KEY ([LC2APL_CMP_Code], [LC2APL_APL_Code])
+);
+CREATE TABLE [Link_CMP2CC] (
+  [LC2CC_CMP_Code] TEXT,
+  [LC2CC_CC_Code] TEXT,
+  PRIMARY KEY ([LC2CC_CMP_Code], [LC2CC_CC_Code])
+);
+CREATE TABLE [Link_CMP2CGR] (
+  [LC2CGR_CMP_Code] TEXT,
+  [LC2CGR_CGR_ID] INTEGER,
+  PRIMARY KEY ([LC2CGR_CMP_Code], [LC2CGR_CGR_ID])
+);
+CREATE TABLE [Link_CMP2CNL] (
+  [LC2CNL_CMP_Code] TEXT,
+  [LC2CNL_CNL_Code] INTEGER,
+  PRIMARY KEY ([LC2CNL_CMP_Code], [LC2CNL_CNL_Code])
+);
+CREATE TABLE [Link_CMP2CNT] (
+  [LC2CNT_CMP_Code] TEXT,
+  [LC2CNT_CNT_Id] INTEGER,
+  PRIMARY KEY ([LC2CNT_CMP_Code], [LC2CNT_CNT_Id])
+);
+CREATE TABLE [Link_CMP2DBL] (
+  [LC2DBL_CMP_Code] TEXT,
+  [LC2DBL_DBL_Code] INTEGER,
+  PRIMARY KEY ([LC2DBL_CMP_Code], [LC2DBL_DBL_Code])
+);
+CREATE TABLE [Link_CMP2DIL] (
+  [LC2DIL_CMP_Code] TEXT,
+  [LC2DIL_DIL_Code] INTEGER,
+  PRIMARY KEY ([LC2DIL_CMP_Code], [LC2DIL_DIL_Code])
+);
+CREATE TABLE [Link_CMP2DOC] (
+  [LC2DOC_CMP_Code] TEXT,
+  [LC2DOC_DOC_Code] INTEGER,
+  PRIMARY KEY ([LC2DOC_CMP_Code], [LC2DOC_DOC_Code])
+);
+CREATE TABLE [Link_CMP2EMT] (
+  [LC2EMT_CMP_Code] TEXT,
+  [LC2EMT_EMT_Id] INTEGER,
+  PRIMARY KEY ([LC2EMT_CMP_Code], [LC2EMT_EMT_Id])
+);
+CREATE TABLE [Link_CMP2ETH] (
+  [LC2ETH_CMP_Code] TEXT,
+  [LC2ETH_ETH_Code] INTEGER,
+  PRIMARY KEY ([LC2ETH_CMP_Code], [LC2ETH_ETH_Code])
+);
+CREATE TABLE [Link_CMP2EXI] (
+  [LC2EXI_CMP_Code] TEXT,
+  [LC2EXI_EXI_Code] INTEGER,
+  PRIMARY KEY ([LC2EXI_CMP_Code], [LC2EXI_EXI_Code])
+);
+CREATE TABLE [Link_CMP2EXT] (
+  [LC2EXT_CMP_Code] TEXT,
+  [LC2EXT_EXT_Code] TEXT,
+  [LC2EXT_EXT_Email] TEXT,
+  [LC2EXT_EXT_Authorise] TEXT,
+  [LC2EXT_EXT_Raise] TEXT,
+  [LC2EXT_EXT_Critical] TEXT,
+  [LC2EXT_Ami_Untick] TEXT,
+  [LC2EXT_EmailType] INTEGER,
+  PRIMARY KEY ([LC2EXT_CMP_Code], [LC2EXT_EXT_Code])
+);
+CREATE TABLE [Link_CMP2HLT] (
+  [LC2HLT_CMP_Code] TEXT,
+  [LC2HLT_HLT_Code] INTEGER,
+  PRIMARY KEY ([LC2HLT_CMP_Code], [LC2HLT_HLT_Code])
+);
+CREATE TABLE [Link_CMP2JBT] (
+  [LC2JBT_CMP_Code] TEXT,
+  [LC2JBT_JBT_Code] INTEGER,
+  PRIMARY KEY ([LC2JBT_CMP_Code], [LC2JBT_JBT_Code])
+);
+CREATE TABLE [Link_CMP2JOB] (
+  [LC2JOB_CMP_Code] TEXT,
+  [LC2JOB_JOB_ID] INTEGER,
+  PRIMARY KEY ([LC2JOB_CMP_Code], [LC2JOB_JOB_ID])
+);
+CREATE TABLE [Link_CMP2LAN] (
+  [LC2LAN_CMP_Code] TEXT,
+  [LC2LAN_LAN_Code] INTEGER,
+  PRIMARY KEY ([LC2LAN_CMP_Code], [LC2LAN_LAN_Code])
+);
+CREATE TABLE [Link_CMP2LOOK] (
+  [LC2LK_CMP_Code] TEXT,
+  [LC2LK_Look_Code] INTEGER,
+  PRIMARY KEY ([LC2LK_CMP_Code], [LC2LK_Look_Code])
+);
+CREATE TABLE [Link_CMP2MED] (
+  [LC2MED_CMP_Code] TEXT,
+  [LC2MED_MED_Code] INTEGER,
+  PRIMARY KEY ([LC2MED_CMP_Code], [LC2MED_MED_Code])
+);
+CREATE TABLE [Link_CMP2OGD] (
+  [LC2O_CMP_Code] TEXT,
+  [LC2O_OGD_Code] TEXT,
+  PRIMARY KEY ([LC2O_CMP_Code], [LC2O_OGD_Code])
+);
+CREATE TABLE [Link_CMP2OGS] (
+  [LC2O_CMP_Code] TEXT,
+  [LC2O_OGS_Code] TEXT,
+  PRIMARY KEY ([LC2O_CMP_Code], [LC2O_OGS_Code])
+);
+CREATE TABLE [Link_CMP2OGW] (
+  [LC2O_CMP_Code] TEXT,
+  [LC2O_OGW_Code] TEXT,
+  PRIMARY KEY ([LC2O_CMP_Code], [LC2O_OGW_Code])
+);
+CREATE TABLE [Link_CMP2OVC] (
+  [LC2OVC_CMP_Code] TEXT,
+  [LC2OVC_OVC_Code] TEXT,
+  PRIMARY KEY ([LC2OVC_CMP_Code], [LC2OVC_OVC_Code])
+);
+CREATE TABLE [Link_CMP2RAL] (
+  [LC2RAL_CMP_Code] TEXT,
+  [LC2RAL_RAL_Code] INTEGER,
+  PRIMARY KEY ([LC2RAL_CMP_Code], [LC2RAL_RAL_Code])
+);
+CREATE TABLE [Link_CMP2REL] (
+  [LC2REL_CMP_Code] TEXT,
+  [LC2REL_REL_Code] INTEGER,
+  PRIMARY KEY ([LC2REL_CMP_Code], [LC2REL_REL_Code])
+);
+CREATE TABLE [Link_SS2HLT] (
+  [LS2HLT_SSR_Id] INTEGER,
+  [LS2HLT_HLT_Code] INTEGER,
+  PRIMARY KEY ([LS2HLT_SSR_Id], [LS2HLT_HLT_Code])
+);
+CREATE TABLE [OIPT_BuildInterface_Errors] (
+  [ExceptionType] TEXT,
+  [Ex_Description] TEXT,
+  [Ex_Value] TEXT
+);
+CREATE TABLE [Poll] (
+  [PLL_Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [PLL_TER_Code] TEXT,
+  [PLL_Clock_No] INTEGER,
+  [PLL_Badge_Id] TEXT,
+  [PLL_Swipe] TEXT,
+  [PLL_Function] TEXT,
+  [PLL_Data] TEXT,
+  [PLL_Clocked_Date] TEXT,
+  [PLL_Clocked_Time] TEXT,
+  [PLL_Logged_Date] TEXT,
+  [PLL_Logged_Time] TEXT,
+  [PLL_Reference] TEXT,
+  [PLL_CLI_Number] TEXT,
+  [PLL_KVP] TEXT
+);
+CREATE TABLE [PossibleShiftSwaps] (
+  [PossibleShiftSwaps] INTEGER PRIMARY KEY AUTOINCREMENT
+);
+CREATE TABLE [ShiftSwaps] (
+  [ShiftSwaps] INTEGER PRIMARY KEY AUTOINCREMENT
+);

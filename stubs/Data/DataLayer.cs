@@ -1,0 +1,480 @@
+// Stand-in for the maker's data framework: the data layer, doing its work on SQLite
+// (Mono.Data.Sqlite) in place of SQL Server. SQL is built from the DTOs' mapping attributes;
+// given T-SQL passes through SqlDialect on its way to SQLite.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Mono.Data.Sqlite;
+using welrobex.Common.Data.DataAttributes;
+
+namespace welrobex.Common.Data
+{
+    /// <summary>A connection shared by several calls; the stand-in opens one a call.</summary>
+    public class ConnectionShuttle
+    {
+    }
+
+    /// <summary>A mapped member of a DTO: its property and its column.</summary>
+    public class FieldProperty
+    {
+        public PropertyInfo Property { get; set; }
+        public string FieldName { get; set; }
+        public DataMappingAttribute Mapping { get; set; }
+        public bool IsKey { get; set; }
+    }
+
+    public class DataLayer
+    {
+        private static readonly DataLayer instance = new DataLayer();
+
+        public static ConnectionDetails ConnectionDetails { get; set; }
+
+        public static DataLayer GetDataLayer { get { return instance; } }
+
+        /// <summary>Folder of the stored procedures' SQL files (db/procedures beside the schema).</summary>
+        public static string ProceduresFolder { get; set; }
+
+        #region Connection and commands
+
+        private static SqliteConnection Open()
+        {
+            if (ConnectionDetails == null)
+                throw new InvalidOperationException("ConnectionDetails are not set: call ConnectionSettings.SetConnectionDetails first.");
+            SqlDialect.RegisterFunctions();
+            var connection = new SqliteConnection(ConnectionDetails.ConnectionString);
+            connection.Open();
+            return connection;
+        }
+
+        private static SqliteCommand Command(SqliteConnection connection, string sql, IEnumerable<DataParameter> parameters)
+        {
+            var command = connection.CreateCommand();
+            command.CommandText = SqlDialect.Translate(sql);
+            foreach (var p in parameters ?? Enumerable.Empty<DataParameter>())
+            {
+                string name = ParameterName(p.Name);
+                if (!command.Parameters.Contains(name))
+                    command.Parameters.Add(new SqliteParameter(name, SqlDialect.ToDb(p.Value)));
+            }
+            return command;
+        }
+
+        private static string ParameterName(string name)
+        {
+            return "@" + (name ?? "").TrimStart('@');
+        }
+
+        private static List<T> Query<T>(string sql, IEnumerable<DataParameter> parameters)
+        {
+            using (var connection = Open())
+            using (var command = Command(connection, sql, parameters))
+            using (var reader = command.ExecuteReader())
+                return ReadAll(typeof(T), reader).Cast<T>().ToList();
+        }
+
+        private static object Scalar(string sql, IEnumerable<DataParameter> parameters)
+        {
+            using (var connection = Open())
+            using (var command = Command(connection, sql, parameters))
+                return command.ExecuteScalar();
+        }
+
+        private static int NonQuery(string sql, IEnumerable<DataParameter> parameters)
+        {
+            using (var connection = Open())
+            using (var command = Command(connection, sql, parameters))
+                return command.ExecuteNonQuery();
+        }
+
+        #endregion
+
+        #region Mapping
+
+        private static string TableName(Type type, string tableName = null)
+        {
+            if (!string.IsNullOrEmpty(tableName))
+                return Quote(tableName);
+            var mapping = type.GetCustomAttributes(typeof(TableMappingAttribute), true).FirstOrDefault() as TableMappingAttribute;
+            if (mapping == null)
+                throw new InvalidOperationException(type.Name + " has no TableMapping.");
+            return Quote(mapping.TableName);
+        }
+
+        private static string Quote(string name)
+        {
+            name = name.Trim();
+            return name.StartsWith("[") ? (name.EndsWith("]") ? name : name + "]") : "[" + name + "]";
+        }
+
+        public List<FieldProperty> GetKeyFieldProperties(MemberInfo[] members, object instance)
+        {
+            return Fields(members).Where(f => f.IsKey).ToList();
+        }
+
+        private static List<FieldProperty> Fields(Type type)
+        {
+            return Fields(type.GetMembers());
+        }
+
+        private static List<FieldProperty> Fields(MemberInfo[] members)
+        {
+            var fields = new List<FieldProperty>();
+            foreach (var property in members.OfType<PropertyInfo>())
+            {
+                var mapping = property.GetCustomAttributes(typeof(DataMappingAttribute), true).FirstOrDefault() as DataMappingAttribute;
+                if (mapping == null)
+                    continue;
+                fields.Add(new FieldProperty
+                {
+                    Property = property,
+                    Mapping = mapping,
+                    FieldName = string.IsNullOrEmpty(mapping.FieldName) ? property.Name : mapping.FieldName,
+                    IsKey = property.GetCustomAttributes(typeof(TableUniqueKeyAttribute), true).Any()
+                });
+            }
+            return fields;
+        }
+
+        /// <summary>Columns that Save writes: mapped to this table and written to the database.</summary>
+        private static List<FieldProperty> WrittenFields(Type type)
+        {
+            string table = TableName(type);
+            return Fields(type).Where(f => ((f.Mapping.WriteToDatabase && !f.Mapping.ReadOnly) || (f.IsKey && !IsNumbered(f)))
+                && (string.IsNullOrEmpty(f.Mapping.DbTableName) || Quote(f.Mapping.DbTableName).Equals(table, StringComparison.OrdinalIgnoreCase))).ToList();
+        }
+
+        private static IList ReadAll(Type type, IDataReader reader)
+        {
+            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(type));
+            var columns = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+            for (int i = reader.FieldCount - 1; i >= 0; i--)
+                columns[reader.GetName(i)] = i;
+            if (IsScalar(type))
+            {
+                while (reader.Read())
+                    list.Add(SqlDialect.FromDb(reader.GetValue(0), type));
+                return list;
+            }
+            var fields = Fields(type);
+            if (fields.Count == 0)
+                fields = type.GetProperties().Where(p => p.CanWrite).Select(p => new FieldProperty { Property = p, FieldName = p.Name }).ToList();
+            while (reader.Read())
+            {
+                object item = Activator.CreateInstance(type, true);
+                foreach (var field in fields)
+                {
+                    int index;
+                    if (field.Property.CanWrite && columns.TryGetValue(field.FieldName, out index))
+                        field.Property.SetValue(item, SqlDialect.FromDb(reader.GetValue(index), field.Property.PropertyType), null);
+                }
+                list.Add(item);
+            }
+            return list;
+        }
+
+        private static bool IsScalar(Type type)
+        {
+            type = Nullable.GetUnderlyingType(type) ?? type;
+            return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime);
+        }
+
+        private static string Joins(string table, IEnumerable<JoinParameters> joins)
+        {
+            string sql = "";
+            var joined = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { table };
+            foreach (var join in joins ?? Enumerable.Empty<JoinParameters>())
+            {
+                string left = Quote(join.LeftTable), right = Quote(join.RightTable);
+                // The join brings in whichever of its two tables the query does not hold yet.
+                string added = joined.Contains(right) && !joined.Contains(left) ? left : right;
+                joined.Add(added);
+                sql += " " + JoinKeyword(join.Type) + " " + added + " ON " + left + ".[" + join.LeftField + "] = " + right + ".[" + join.RightField + "]";
+            }
+            return sql;
+        }
+
+        private static string JoinKeyword(JoinParameters.JoinType type)
+        {
+            switch (type)
+            {
+                case JoinParameters.JoinType.LeftJoin: return "LEFT JOIN";
+                case JoinParameters.JoinType.RightJoin: return "RIGHT JOIN";
+                case JoinParameters.JoinType.FULL_OUTER_JOIN: return "FULL OUTER JOIN";
+                default: return "INNER JOIN";
+            }
+        }
+
+        /// <summary>
+        /// The caller's clause as it stands; with no clause, the parameters name the columns to
+        /// match, each equal to its value.
+        /// </summary>
+        private static string Clause(string customSQLString, DataParameter[] parameters)
+        {
+            if (!string.IsNullOrWhiteSpace(customSQLString))
+                return " " + customSQLString;
+            if (parameters == null || parameters.Length == 0)
+                return "";
+            return " WHERE " + string.Join(" AND ", parameters.Select(p => "[" + p.Name.TrimStart('@') + "] = " + ParameterName(p.Name)));
+        }
+
+        private static string Select(Type type, string tableName, string customSQLString, IEnumerable<JoinParameters> joins, DataParameter[] parameters, int? top = null)
+        {
+            string table = TableName(type, tableName);
+            string sql = "SELECT " + table + ".*" + ExtraColumns(type, table, joins) + " FROM " + table + Joins(table, joins) + Clause(customSQLString, parameters);
+            return top.HasValue ? "SELECT * FROM (" + sql + ") LIMIT " + top.Value : sql;
+        }
+
+        /// <summary>Columns the DTO maps from joined tables, read after the main table's.</summary>
+        private static string ExtraColumns(Type type, string table, IEnumerable<JoinParameters> joins)
+        {
+            if (joins == null || !joins.Any())
+                return "";
+            return ", " + string.Join(", ", joins.SelectMany(j => new[] { j.LeftTable, j.RightTable }).Select(Quote)
+                .Where(t => !t.Equals(table, StringComparison.OrdinalIgnoreCase)).Distinct(StringComparer.OrdinalIgnoreCase).Select(t => t + ".*"));
+        }
+
+        #endregion
+
+        #region Reads
+
+        public T GetObject<T>(object key)
+        {
+            var keyField = Fields(typeof(T)).FirstOrDefault(f => f.IsKey);
+            if (keyField == null)
+                throw new InvalidOperationException(typeof(T).Name + " has no TableUniqueKey.");
+            return GetObject<T>(null, null, null, "WHERE [" + keyField.FieldName + "] = @key", null, new DataParameter("key", key));
+        }
+
+        public T GetObject<T>(int? id = null, ConnectionShuttle shuttle = null, string tableName = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
+        {
+            return (T)GetObject(typeof(T), id, shuttle, tableName, customSQLString, customParams, parameters);
+        }
+
+        public object GetObject(Type type, int? id, ConnectionShuttle shuttle, string tableName, string customSQLString, object customParams, params DataParameter[] parameters)
+        {
+            if (id.HasValue)
+            {
+                var keyField = Fields(type).First(f => f.IsKey);
+                customSQLString = "WHERE " + TableName(type, tableName) + ".[" + keyField.FieldName + "] = @id";
+                parameters = new[] { new DataParameter("id", id.Value) };
+            }
+            return First(type, Select(type, tableName, customSQLString, null, parameters, 1), parameters);
+        }
+
+        public T GetObjectJoin<T>(ConnectionShuttle shuttle = null, string tableName = null, List<JoinParameters> joinTables = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
+        {
+            return (T)First(typeof(T), Select(typeof(T), tableName, customSQLString, joinTables, parameters, 1), parameters);
+        }
+
+        private static object First(Type type, string sql, DataParameter[] parameters)
+        {
+            using (var connection = Open())
+            using (var command = Command(connection, sql, parameters))
+            using (var reader = command.ExecuteReader())
+            {
+                var list = ReadAll(type, reader);
+                return list.Count > 0 ? list[0] : null;
+            }
+        }
+
+        public List<T> GetObjectList<T>(ConnectionShuttle shuttle = null, string tableName = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
+        {
+            return Query<T>(Select(typeof(T), tableName, customSQLString, null, parameters), parameters);
+        }
+
+        public List<T> GetObjectListJoin<T>(ConnectionShuttle shuttle = null, string tableName = null, string customSQLString = null, List<JoinParameters> joinTables = null, object customParams = null, params DataParameter[] parameters)
+        {
+            return Query<T>(Select(typeof(T), tableName, customSQLString, joinTables, parameters), parameters);
+        }
+
+        public List<T> GetTop<T>(int count, string tableName = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
+        {
+            return Query<T>(Select(typeof(T), tableName, customSQLString, null, parameters, count), parameters);
+        }
+
+        public List<T> GetObjectListFromSQL<T>(ConnectionShuttle shuttle = null, string selectSQL = null, object customParams = null, params DataParameter[] parameters)
+        {
+            return Query<T>(selectSQL, parameters);
+        }
+
+        public List<T> GetUsingRawQuery<T>(string sql, params DataParameter[] parameters)
+        {
+            return Query<T>(sql, parameters);
+        }
+
+        public int GetCount<T>(string tableName = null, string customSQLString = null, ConnectionShuttle shuttle = null, params DataParameter[] parameters)
+        {
+            string table = TableName(typeof(T), tableName);
+            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + table + Clause(customSQLString, parameters), parameters));
+        }
+
+        public int GetCountJoin<T>(string tableName, List<JoinParameters> joinTables, string customSQLString = null, ConnectionShuttle shuttle = null, object customParams = null, params DataParameter[] parameters)
+        {
+            string table = TableName(typeof(T), tableName);
+            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + table + Joins(table, joinTables) + Clause(customSQLString, parameters), parameters));
+        }
+
+        #endregion
+
+        #region Writes
+
+        /// <summary>
+        /// Inserts a record whose key the database numbers while that key is unset, else updates
+        /// the record with its key, or inserts it where there is none yet.
+        /// </summary>
+        public void SaveObject(object item)
+        {
+            Type type = item.GetType();
+            var keys = Fields(type).Where(f => f.IsKey).ToList();
+            var numbered = keys.Where(IsNumbered).ToList();
+            bool isNew = numbered.Count > 0
+                ? numbered.Any(k => IsUnset(k.Property.GetValue(item, null)))
+                : keys.Count == 0 || Count(type, keys, item) == 0;
+            if (isNew)
+                Insert(item, type, numbered.FirstOrDefault());
+            else
+                UpdateObject(item);
+        }
+
+        /// <summary>An integer key whose mapping is not written: the database numbers it.</summary>
+        private static bool IsNumbered(FieldProperty key)
+        {
+            Type type = Nullable.GetUnderlyingType(key.Property.PropertyType) ?? key.Property.PropertyType;
+            return key.IsKey && !key.Mapping.WriteToDatabase && (type == typeof(int) || type == typeof(long) || type == typeof(short));
+        }
+
+        private static bool IsUnset(object value)
+        {
+            return value == null || (value is IConvertible && !(value is string) && Convert.ToDecimal(value) <= 0) || (value is string && ((string)value).Length == 0);
+        }
+
+        private static int Count(Type type, List<FieldProperty> keys, object item)
+        {
+            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + TableName(type) + KeyClause(keys), KeyParameters(keys, item)));
+        }
+
+        private static string KeyClause(List<FieldProperty> keys)
+        {
+            if (keys.Count == 0)
+                throw new InvalidOperationException("The record has no TableUniqueKey.");
+            return " WHERE " + string.Join(" AND ", keys.Select(k => "[" + k.FieldName + "] = @k_" + k.FieldName));
+        }
+
+        private static List<DataParameter> KeyParameters(List<FieldProperty> keys, object item)
+        {
+            return keys.Select(k => new DataParameter("k_" + k.FieldName, k.Property.GetValue(item, null))).ToList();
+        }
+
+        private static void Insert(object item, Type type, FieldProperty numberedKey)
+        {
+            var fields = WrittenFields(type).Where(f => f != numberedKey && f.Property.CanRead).ToList();
+            string sql = "INSERT INTO " + TableName(type) + " (" + string.Join(", ", fields.Select(f => "[" + f.FieldName + "]")) + ") VALUES ("
+                + string.Join(", ", fields.Select(f => "@v_" + f.FieldName)) + ")";
+            if (fields.Count == 0)
+                sql = "INSERT INTO " + TableName(type) + " DEFAULT VALUES";
+            var parameters = fields.Select(f => new DataParameter("v_" + f.FieldName, f.Property.GetValue(item, null))).ToList();
+            using (var connection = Open())
+            {
+                using (var command = Command(connection, sql, parameters))
+                    command.ExecuteNonQuery();
+                if (numberedKey != null)
+                    using (var command = Command(connection, "SELECT last_insert_rowid()", null))
+                        numberedKey.Property.SetValue(item, SqlDialect.FromDb(command.ExecuteScalar(), numberedKey.Property.PropertyType), null);
+            }
+        }
+
+        public void UpdateObject(object item)
+        {
+            Type type = item.GetType();
+            var keys = Fields(type).Where(f => f.IsKey).ToList();
+            var fields = WrittenFields(type).Where(f => !f.IsKey && f.Property.CanRead).ToList();
+            if (fields.Count == 0)
+                return;
+            var parameters = KeyParameters(keys, item);
+            parameters.AddRange(fields.Select(f => new DataParameter("v_" + f.FieldName, f.Property.GetValue(item, null))));
+            NonQuery("UPDATE " + TableName(type) + " SET " + string.Join(", ", fields.Select(f => "[" + f.FieldName + "] = @v_" + f.FieldName)) + KeyClause(keys), parameters);
+        }
+
+        /// <summary>Sets one column of the records the clause picks to the member's value in item.</summary>
+        public int UpdateObjectMember<T>(T item, ConnectionShuttle shuttle, string tableName, string memberName, string customSQLString, params DataParameter[] parameters)
+        {
+            var field = Fields(typeof(T)).First(f => f.Property.Name == memberName || f.FieldName == memberName);
+            var all = (parameters ?? new DataParameter[0]).ToList();
+            all.Add(new DataParameter("v_" + field.FieldName, field.Property.GetValue(item, null)));
+            return NonQuery("UPDATE " + TableName(typeof(T), tableName) + " SET [" + field.FieldName + "] = @v_" + field.FieldName + Clause(customSQLString, parameters), all);
+        }
+
+        public void DeleteObject(object item)
+        {
+            Type type = item.GetType();
+            var keys = Fields(type).Where(f => f.IsKey).ToList();
+            NonQuery("DELETE FROM " + TableName(type) + KeyClause(keys), KeyParameters(keys, item));
+        }
+
+        public int DeleteObject<T>(ConnectionShuttle shuttle = null, IDbTransaction transaction = null, string tableName = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
+        {
+            return NonQuery("DELETE FROM " + TableName(typeof(T), tableName) + Clause(customSQLString, parameters), parameters);
+        }
+
+        public int ExecuteRawQuery(string sql, params DataParameter[] parameters)
+        {
+            return NonQuery(sql, parameters);
+        }
+
+        #endregion
+
+        #region Stored procedures
+
+        /// <summary>
+        /// Runs procedure name as the SQL of its file in ProceduresFolder, binding the parameters
+        /// by name; a procedure without a file fails with its name.
+        /// </summary>
+        private static string ProcedureSql(string name)
+        {
+            string folder = ProceduresFolder ?? Environment.GetEnvironmentVariable("ITIME_PROCEDURES")
+                ?? Path.Combine(Path.GetDirectoryName(typeof(DataLayer).Assembly.Location), "db", "procedures");
+            string file = Path.Combine(folder, name + ".sql");
+            if (!File.Exists(file))
+                throw new InvalidOperationException("Could not find stored procedure '" + name + "'.");
+            return File.ReadAllText(file);
+        }
+
+        public List<T> GetListUsingStoredProcedure<T>(string name, params DataParameter[] parameters)
+        {
+            return Query<T>(ProcedureSql(name), parameters);
+        }
+
+        public T GetUsingStoredProcedure<T>(string name, params DataParameter[] parameters)
+        {
+            return GetListUsingStoredProcedure<T>(name, parameters).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// Returns the output parameters, each set from the column of its name in the last row
+        /// that the procedure's SQL returns.
+        /// </summary>
+        public List<DataParameter> ExecuteStoredProcedure(string name, params DataParameter[] parameters)
+        {
+            var outputs = (parameters ?? new DataParameter[0]).Where(p => p.Direction == DataParameter.ParamDirection.Output || p.Direction == DataParameter.ParamDirection.InputOutput).ToList();
+            using (var connection = Open())
+            using (var command = Command(connection, ProcedureSql(name), parameters))
+            using (var reader = command.ExecuteReader())
+            {
+                do
+                {
+                    while (reader.Read())
+                        for (int i = 0; i < reader.FieldCount; i++)
+                            foreach (var p in outputs.Where(o => o.Name.TrimStart('@').Equals(reader.GetName(i), StringComparison.OrdinalIgnoreCase)))
+                                p.Value = reader.IsDBNull(i) ? null : reader.GetValue(i);
+                } while (reader.NextResult());
+            }
+            return outputs;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,203 @@
+// Stand-in for the maker's data framework: carries the given T-SQL over to SQLite, and values
+// to and from SQLite's storage (dates as 'yyyy-MM-dd HH:mm:ss' text, bools as 0/1).
+using System;
+using System.Globalization;
+using System.Text.RegularExpressions;
+using Mono.Data.Sqlite;
+
+namespace welrobex.Common.Data
+{
+    public static class SqlDialect
+    {
+        public const string DateFormat = "yyyy-MM-dd HH:mm:ss";
+        private static bool registered;
+
+        private static readonly (Regex, string)[] Rules =
+        {
+            (new Regex(@"\bdbo\.", RegexOptions.IgnoreCase), ""),
+            (new Regex(@"\bWITH\s*\(\s*NOLOCK\s*\)", RegexOptions.IgnoreCase), ""),
+            (new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase), "IFNULL("),
+            (new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase), "datetime('now','localtime')"),
+            (new Regex(@"\bLEN\s*\(", RegexOptions.IgnoreCase), "LENGTH("),
+            (new Regex(@"\bSUBSTRING\s*\(", RegexOptions.IgnoreCase), "substr("),
+            (new Regex(@"\b(DATEDIFF|DATEADD|DATEPART)\s*\(\s*(\w+)\s*,", RegexOptions.IgnoreCase), "$1('$2',"),
+            (new Regex(@"\bCONVERT\s*\(\s*(?:DATE|DATETIME)\s*,", RegexOptions.IgnoreCase), "TODATE("),
+            (new Regex(@"\bCAST\s*\(([^()]*(?:\([^()]*\)[^()]*)*)\s+AS\s+DATE\s*\)", RegexOptions.IgnoreCase), "TODATE($1)"),
+            (new Regex(@"\bDELETE\s+(?!FROM\b)(\[[^\]]+\]|\w+)\s+WHERE\b", RegexOptions.IgnoreCase), "DELETE FROM $1 WHERE"),
+            (new Regex(@"(?<![\w@])N'", RegexOptions.None), "'"),
+            (new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY", RegexOptions.IgnoreCase), "last_insert_rowid()"),
+        };
+
+        private static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+)\s*\)?\s+", RegexOptions.IgnoreCase);
+        private static readonly Regex Literal = new Regex(@"'(?:[^']|'')*'");
+
+        public static string Translate(string sql)
+        {
+            if (sql == null)
+                return null;
+            foreach (var (pattern, replacement) in Rules)
+                sql = pattern.Replace(sql, replacement);
+            // + beside a string literal joins strings in T-SQL: || in SQLite.
+            sql = Literal.Replace(sql, m => "\u0001" + m.Value + "\u0001");
+            sql = Regex.Replace(sql, @"\+\s*\u0001|\u0001\s*\+", m => m.Value.Replace("+", "||")).Replace("\u0001", "");
+            var top = Top.Match(sql);
+            if (top.Success)
+                sql = "SELECT " + top.Groups[1].Value + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[2].Value;
+            return sql;
+        }
+
+        public static object ToDb(object value)
+        {
+            if (value == null || value == DBNull.Value)
+                return DBNull.Value;
+            if (value is DateTime)
+                return ((DateTime)value).ToString(DateFormat, CultureInfo.InvariantCulture);
+            if (value is bool)
+                return (bool)value ? 1L : 0L;
+            if (value is char)
+                return value.ToString();
+            if (value is decimal)
+                return (double)(decimal)value;
+            if (value is Enum)
+                return Convert.ToInt64(value);
+            if (value is TimeSpan || value is Guid)
+                return value.ToString();
+            return value;
+        }
+
+        public static object FromDb(object value, Type type)
+        {
+            Type target = Nullable.GetUnderlyingType(type) ?? type;
+            if (value == null || value == DBNull.Value)
+                return type.IsValueType && Nullable.GetUnderlyingType(type) == null ? Activator.CreateInstance(type) : null;
+            if (target.IsInstanceOfType(value))
+                return value;
+            if (target == typeof(DateTime))
+                return value is string ? DateTime.Parse((string)value, CultureInfo.InvariantCulture) : Convert.ToDateTime(value);
+            if (target == typeof(char))
+            {
+                string text = Convert.ToString(value, CultureInfo.InvariantCulture);
+                return text.Length > 0 ? text[0] : '\0';
+            }
+            if (target == typeof(bool))
+                return value is string ? ((string)value == "1" || ((string)value).Equals("true", StringComparison.OrdinalIgnoreCase)) : Convert.ToInt64(value) != 0;
+            if (target == typeof(TimeSpan))
+                return TimeSpan.Parse(Convert.ToString(value, CultureInfo.InvariantCulture));
+            if (target == typeof(Guid))
+                return new Guid(Convert.ToString(value, CultureInfo.InvariantCulture));
+            if (target.IsEnum)
+                return Enum.ToObject(target, Convert.ToInt64(value));
+            if (target == typeof(string) && value is byte[])
+                return System.Text.Encoding.UTF8.GetString((byte[])value);
+            return Convert.ChangeType(value, target, CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Registers the SQL Server functions that the given SQL uses and SQLite lacks.</summary>
+        public static void RegisterFunctions()
+        {
+            if (registered)
+                return;
+            registered = true;
+            SqliteFunction.RegisterFunction(typeof(DateDiffFunction));
+            SqliteFunction.RegisterFunction(typeof(DateAddFunction));
+            SqliteFunction.RegisterFunction(typeof(DatePartFunction));
+            SqliteFunction.RegisterFunction(typeof(ToDateFunction));
+        }
+
+        private static DateTime? Date(object value)
+        {
+            return value == null || value == DBNull.Value ? (DateTime?)null : (DateTime)FromDb(value, typeof(DateTime));
+        }
+
+        private static string Unit(object unit)
+        {
+            switch (Convert.ToString(unit).ToLowerInvariant())
+            {
+                case "yy": case "yyyy": case "year": return "year";
+                case "mm": case "m": case "month": return "month";
+                case "wk": case "ww": case "week": return "week";
+                case "hh": case "hour": return "hour";
+                case "mi": case "n": case "minute": return "minute";
+                case "ss": case "s": case "second": return "second";
+                case "dw": case "weekday": return "weekday";
+                default: return "day";
+            }
+        }
+
+        [SqliteFunction(Name = "DATEDIFF", Arguments = 3, FuncType = FunctionType.Scalar)]
+        private class DateDiffFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                DateTime? from = Date(args[1]), to = Date(args[2]);
+                if (from == null || to == null)
+                    return null;
+                switch (Unit(args[0]))
+                {
+                    case "year": return (long)(to.Value.Year - from.Value.Year);
+                    case "month": return (long)((to.Value.Year - from.Value.Year) * 12 + to.Value.Month - from.Value.Month);
+                    case "week": return (long)Math.Floor((to.Value.Date - from.Value.Date).TotalDays / 7);
+                    case "hour": return (long)Math.Floor((to.Value - from.Value).TotalHours);
+                    case "minute": return (long)Math.Floor((to.Value - from.Value).TotalMinutes);
+                    case "second": return (long)(to.Value - from.Value).TotalSeconds;
+                    default: return (long)(to.Value.Date - from.Value.Date).TotalDays;
+                }
+            }
+        }
+
+        [SqliteFunction(Name = "DATEADD", Arguments = 3, FuncType = FunctionType.Scalar)]
+        private class DateAddFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                DateTime? date = Date(args[2]);
+                if (date == null || args[1] == null || args[1] == DBNull.Value)
+                    return null;
+                double n = Convert.ToDouble(args[1]);
+                DateTime result;
+                switch (Unit(args[0]))
+                {
+                    case "year": result = date.Value.AddYears((int)n); break;
+                    case "month": result = date.Value.AddMonths((int)n); break;
+                    case "week": result = date.Value.AddDays(7 * n); break;
+                    case "hour": result = date.Value.AddHours(n); break;
+                    case "minute": result = date.Value.AddMinutes(n); break;
+                    case "second": result = date.Value.AddSeconds(n); break;
+                    default: result = date.Value.AddDays(n); break;
+                }
+                return result.ToString(DateFormat, CultureInfo.InvariantCulture);
+            }
+        }
+
+        [SqliteFunction(Name = "DATEPART", Arguments = 2, FuncType = FunctionType.Scalar)]
+        private class DatePartFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                DateTime? date = Date(args[1]);
+                if (date == null)
+                    return null;
+                switch (Unit(args[0]))
+                {
+                    case "year": return (long)date.Value.Year;
+                    case "month": return (long)date.Value.Month;
+                    case "weekday": return (long)date.Value.DayOfWeek + 1;
+                    case "hour": return (long)date.Value.Hour;
+                    case "minute": return (long)date.Value.Minute;
+                    default: return (long)date.Value.Day;
+                }
+            }
+        }
+
+        /// <summary>CONVERT(date, x) and CAST(x AS DATE): the day of x, stored as dates are.</summary>
+        [SqliteFunction(Name = "TODATE", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class ToDateFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                DateTime? date = Date(args[0]);
+                return date == null ? null : date.Value.Date.ToString(DateFormat, CultureInfo.InvariantCulture);
+            }
+        }
+    }
+}
