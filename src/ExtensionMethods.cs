@@ -19,7 +19,7 @@ namespace iTimeBusinessLayer
         }
 
 
-        public static IEntity<TDTO> Wrap<TDTO>(this TDTO obj)
+        public static dynamic Wrap<TDTO>(this TDTO obj)
         {
             if (obj == null)
                 return null;                
@@ -29,7 +29,7 @@ namespace iTimeBusinessLayer
             return attr != null ? GetEntityWithData(attr.EntityType, obj) : null;
         }
 
-        public static IList Wrap<TDTO>(this List<TDTO> objList)
+        public static dynamic Wrap<TDTO>(this List<TDTO> objList)
         {
             EntityAttribute attr = GetEntityClass(typeof(TDTO));
             if(attr == null)

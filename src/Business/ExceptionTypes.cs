@@ -24,7 +24,7 @@ namespace iTimeBusinessLayer.Business
         /// </summary>
         public ExceptionTypes(string code)
         {
-            MainDataLayer dl = DataLayer.GetDataLayer;
+            DataLayer dl = DataLayer.GetDataLayer;
             DataParameter p1 = new DataParameter("code", code, DataParameter.ParamDirection.Input);
             
             data = dl.GetObject<ExceptionTypesDTO>(null, null, null, "WHERE EXT_Code = @code", null, p1);

@@ -25,7 +25,7 @@ namespace iTimeBusinessLayer.Business
         /// </summary>
         public irmConfig(string key)
         {
-            MainDataLayer dl = DataLayer.GetDataLayer;
+            DataLayer dl = DataLayer.GetDataLayer;
             DataParameter p1 = new DataParameter("key", key, DataParameter.ParamDirection.Input);
             data = dl.GetObject<irmConfigDTO>(null, null, null, "WHERE IRM_ItimeCompanyCode = @key", null, p1);
         }

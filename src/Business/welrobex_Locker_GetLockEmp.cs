@@ -1,5 +1,4 @@
 using iTimeBusinessLayer.Data;
-using iTimeBusinessLayer.Base;
 
 
 namespace iTimeBusinessLayer.Business {

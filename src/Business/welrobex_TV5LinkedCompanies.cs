@@ -6,7 +6,7 @@ namespace iTimeBusinessLayer.Business
     /// <summary>
     /// welrobex_TV5LinkedCompanies class
     /// </summary>
-	public class welrobex_TV5LinkedCompanies : IEntity<welrobex_TV5LinkedCompaniesDTO>
+	public class welrobex_TV5LinkedCompanies : IEntity<isys_TV5LinkedCompaniesDTO>
     {
         #region Constructors
         /// <summary>
@@ -14,15 +14,15 @@ namespace iTimeBusinessLayer.Business
         /// </summary>
         public welrobex_TV5LinkedCompanies()
         {
-            data = new welrobex_TV5LinkedCompaniesDTO();
+            data = new isys_TV5LinkedCompaniesDTO();
         }
-        public welrobex_TV5LinkedCompanies(welrobex_TV5LinkedCompaniesDTO dto)
+        public welrobex_TV5LinkedCompanies(isys_TV5LinkedCompaniesDTO dto)
         {
             data = dto;
         }
         #endregion
         #region Properties
-        public welrobex_TV5LinkedCompaniesDTO data { get; set; }
+        public isys_TV5LinkedCompaniesDTO data { get; set; }
 
         #endregion
         #region Methods

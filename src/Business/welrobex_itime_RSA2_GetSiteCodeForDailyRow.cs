@@ -1,7 +1,6 @@
 using welrobex.Common.Data;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Repository;
-using iTimeBusinessLayer.Base;
 
 namespace iTimeBusinessLayer.Business
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Data.Common;
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.BLFacades;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
-using iTimeBusinessLayer.Resources;
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 

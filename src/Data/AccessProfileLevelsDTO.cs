@@ -1,9 +1,7 @@
 using System.Data.Common;
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.BLFacades;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
-using iTimeBusinessLayer.Resources;
 using welrobex.Common.Data.DataAttributes;
 using welrobex.Common.Data;
 

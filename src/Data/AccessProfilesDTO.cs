@@ -3,10 +3,8 @@ using System.Data.Common;
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Data.BLFacades;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
-using iTimeBusinessLayer.Resources;
 
 namespace iTimeBusinessLayer.Data
 {

@@ -1,9 +1,7 @@
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Configuration;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.IData;
-using iTimeBusinessLayer.Utility;
 using System;
 
 namespace iTimeBusinessLayer.Data

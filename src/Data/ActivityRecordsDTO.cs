@@ -1,6 +1,5 @@
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Configuration;
 using iTimeBusinessLayer.IData;
 using System;
 

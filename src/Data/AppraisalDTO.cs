@@ -1,5 +1,4 @@
 using welrobex.Common.Data.DataAttributes;
-using iTimeBusinessLayer.Configuration;
 using iTimeBusinessLayer.IData;
 using System;
 

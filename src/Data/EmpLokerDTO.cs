@@ -8,7 +8,7 @@ namespace iTimeBusinessLayer.Data
 	/// <summary>
 	/// Maps the employee and date returned by the locker lookup; neither field is nullable.
 	/// </summary>
-	[Entity(typeof(isys_Locker_GetLockEmp))]
+	[Entity(typeof(welrobex_Locker_GetLockEmp))]
 	public class EmpLokerDTO
 	{
 		[DataMapping("EMP_ClockNumber", true)]

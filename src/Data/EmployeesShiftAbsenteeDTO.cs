@@ -1,6 +1,5 @@
 using System;
 using welrobex.Common.Data.DataAttributes;
-using iTimeBusinessLayer.IData.Refresh;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;

@@ -1,5 +1,4 @@
 using welrobex.Common.Data.DataAttributes;
-using iTimeBusinessLayer.IData.Refresh;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;

@@ -1,12 +1,9 @@
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
-using RSA2CheckCallsLibrary;
 using iTimeBusinessLayer.Business;
-using static iTimeBusinessLayer.ITimeConstants;
 using System;
 using System.Linq.Expressions;
 using System.Transactions;
-using TalentManagementServices.Helper;
 
 namespace iTimeBusinessLayer.Data
 {

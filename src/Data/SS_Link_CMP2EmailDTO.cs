@@ -4,10 +4,7 @@ using iTimeBusinessLayer.IData;
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Helper;
-using RSA2CheckCallsLibrary;
 using iTimeBusinessLayer.Business;
-using static iTimeBusinessLayer.ITimeConstants;
-using TalentManagementServices.Helper;
 using System.Net.Mail;
 
 namespace iTimeBusinessLayer.Data

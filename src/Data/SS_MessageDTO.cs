@@ -1,13 +1,10 @@
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business.SelfService;
-using RSA2CheckCallsLibrary;
 using iTimeBusinessLayer.Business;
-using static iTimeBusinessLayer.ITimeConstants;
 using System;
 using System.Linq.Expressions;
 using System.Transactions;
-using TalentManagementServices.Helper;
 
 namespace iTimeBusinessLayer.Data
 {

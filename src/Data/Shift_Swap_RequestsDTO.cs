@@ -2,7 +2,6 @@ using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
-using static iTimeBusinessLayer.ITimeConstants;
 using System;
 
 namespace iTimeBusinessLayer.Data

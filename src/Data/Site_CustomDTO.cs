@@ -1,14 +1,11 @@
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;
-using RSA2CheckCallsLibrary;
 using iTimeBusinessLayer.Business;
-using static iTimeBusinessLayer.ITimeConstants;
 using System;
 using System.Linq.Expressions;
 using System.Net.Mail;
 using System.Transactions;
-using TalentManagementServices.Helper;
 
 namespace iTimeBusinessLayer.Data
 {

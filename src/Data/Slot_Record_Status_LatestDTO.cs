@@ -1,12 +1,9 @@
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData.SelfService.RSA2;
-using RSA2CheckCallsLibrary;
 using iTimeBusinessLayer.Business;
-using static iTimeBusinessLayer.ITimeConstants;
 using System.Linq.Expressions;
 using System.Transactions;
-using TalentManagementServices.Helper;
 
 namespace iTimeBusinessLayer.Data
 {
@@ -15,7 +12,7 @@ namespace iTimeBusinessLayer.Data
     /// from a plain table.
     /// </summary>
     [TableMapping("[isys_itime_RSA2_GetLatestStatusForSLRID]", null, null)]
-    [Entity(typeof(Slot_Record_Status))]
+    [Entity(typeof(Business.SelfService.Rotas.Slot_Record_Status_Latest))]
     public class Slot_Record_Status_LatestDTO : BaseObject<Slot_Record_Status_LatestDTO>, ISlot_Record_Status_LatestDTO
   {		
 		[DataMapping("SRS_USR_Name", true, false, null, null)]

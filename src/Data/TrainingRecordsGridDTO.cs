@@ -1,7 +1,6 @@
 using System;
 using welrobex.Common.Data.DataAttributes;
 using System.Collections.Generic;
-using iTimeBusinessLayer.IData.Refresh;
 using iTimeBusinessLayer.Helper;
 using Newtonsoft.Json;
 using iTimeBusinessLayer;

@@ -1,5 +1,4 @@
 using iTimeBusinessLayer.Helper;
-using iTimeBusinessLayer.ISearchFactory;
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.IData;

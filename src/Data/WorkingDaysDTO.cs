@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using welrobexDataAccess;
-using Utilities;
 using iTimeBusinessLayer.IData;
 using iTimeBusinessLayer.Helper;
 

@@ -1,7 +1,6 @@
 using welrobex.Common.Data;
 using welrobex.Common.Data.DataAttributes;
 using iTimeBusinessLayer.Business;
-using static iTimeBusinessLayer.ITimeConstants;
 using System;
 
 namespace iTimeBusinessLayer.Data

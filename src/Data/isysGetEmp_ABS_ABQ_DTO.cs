@@ -9,7 +9,7 @@ namespace iTimeBusinessLayer.Data
 	/// <summary>
 	/// Maps an employee absence row; ABR_Code2 and the column x are kept as named by the query.
 	/// </summary>
-	[Entity(typeof(isysGetEmp_ABS_ABQ))]
+	[Entity(typeof(welrobexGetEmp_ABS_ABQ))]
 	public class isysGetEmp_ABS_ABQ_DTO : IisysGetEmp_ABS_ABQ_DTO
 	{
 		[DataMapping("ABR_Clock_No", true)]

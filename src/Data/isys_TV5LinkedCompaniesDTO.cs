@@ -3,7 +3,7 @@ namespace iTimeBusinessLayer.Data;
 /// <summary>
 /// This class has no table mapping and no key. Each row holds only a company code.
 /// </summary>
-[Entity(typeof(Business.isys_TV5LinkedCompanies))]
+[Entity(typeof(Business.welrobex_TV5LinkedCompanies))]
 public class isys_TV5LinkedCompaniesDTO : IData.Iisys_TV5LinkedCompaniesDTO
 {
     #region Data Column Mappings

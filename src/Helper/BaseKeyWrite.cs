@@ -1,4 +1,4 @@
-using ISYSLogging;
+using welrobex.Common.Logging;
 using welrobex.Common.Data;
 using static welrobex.Common.Data.DataLayer;
 using iTimeBusinessLayer.Helper;
@@ -21,7 +21,7 @@ namespace iTimeBusinessLayer.Helper
             }
             catch (Exception ex)
             {
-                ISYSLog.Exception(LanguageHelper.Get("Error saving record"), LanguageHelper.Get("Exception detected"), ex);
+                WELROBEXLog.Exception(LanguageHelper.Get("Error saving record"), LanguageHelper.Get("Exception detected"), ex);
                 // A bare throw rethrows after logging and keeps the original stack trace for the
                 // caller.
                 throw;
@@ -40,7 +40,7 @@ namespace iTimeBusinessLayer.Helper
             }
             catch (Exception ex)
             {
-                ISYSLog.Exception(LanguageHelper.Get("Error saving record"), LanguageHelper.Get("Exception detected"), ex);
+                WELROBEXLog.Exception(LanguageHelper.Get("Error saving record"), LanguageHelper.Get("Exception detected"), ex);
                 throw;
             }
         }

@@ -708,8 +708,8 @@ namespace iTimeBusinessLayer.Repository
                             {
                                 ctr = 1;
                             }
-                            List<welrobex_itime_GetRotaDateShiftSet> rotaSet = welrobex_itime_GetRotaDateShiftSetRepository.Instance.GetRotaDateShiftSet(rotaCode, shiftDate);
-                            foreach (welrobex_itime_GetRotaDateShiftSet item in rotaSet)
+                            List<isys_itime_GetRotaDateShiftSet> rotaSet = welrobex_itime_GetRotaDateShiftSetRepository.Instance.GetRotaDateShiftSet(rotaCode, shiftDate);
+                            foreach (isys_itime_GetRotaDateShiftSet item in rotaSet)
                             {
                                 shiftRecordsList = Shift_RecordsRepository.Instance.GetListAllShiftRecords(clockNo, shiftDate, item.data.Shift_WKD_Code, false);
 
@@ -778,7 +778,7 @@ namespace iTimeBusinessLayer.Repository
             }
             else
             {
-                List<welrobex_itime_GetRotaDateShiftSet> rotaDateShiftRecord = welrobex_itime_GetRotaDateShiftSetRepository.Instance.GetRotaDateShiftSet(rotaCode, shiftDate);
+                List<isys_itime_GetRotaDateShiftSet> rotaDateShiftRecord = welrobex_itime_GetRotaDateShiftSetRepository.Instance.GetRotaDateShiftSet(rotaCode, shiftDate);
 
                 if (rotaDateShiftRecord.Count > 0)
                 {

@@ -164,7 +164,7 @@ namespace iTimeBusinessLayer.Repository
 
             // Looked up by the literal key "Support Number", not by an ADMINSettingEnabled member.
             // Returns null when there is no row.
-            Business.Admin admin = DataLayer.GetDataLayer.GetObject<Data.AdminDTO>(where: "WHERE ADM_Key = @key", parameters: parameters.ToArray()).Wrap() as Business.Admin;
+            Business.Admin admin = DataLayer.GetDataLayer.GetObject<Data.AdminDTO>(customSQLString: "WHERE ADM_Key = @key", parameters: parameters.ToArray()).Wrap() as Business.Admin;
             if (admin.HasData() == false)
             {
                 return null;

@@ -75,7 +75,7 @@ namespace iTimeBusinessLayer.Repository
                 new DataParameter("key", "SSFlexi", DataParameter.ParamDirection.Input),
             };
 
-             return DataLayer.GetDataLayer.GetObject<Admin_CompanyDTO>(where: " WHERE ADM_CMP_Code = @compCode AND ADM_Key = @key", parameters: dataParameters.ToArray()).Wrap() as Admin_Company;
+             return DataLayer.GetDataLayer.GetObject<Admin_CompanyDTO>(customSQLString: " WHERE ADM_CMP_Code = @compCode AND ADM_Key = @key", parameters: dataParameters.ToArray()).Wrap() as Admin_Company;
         }
 
         public Admin_Company StartOfWeekFromCompanyCode(string companyCode)
@@ -86,7 +86,7 @@ namespace iTimeBusinessLayer.Repository
                  new DataParameter("key", "StartOfWeek", DataParameter.ParamDirection.Input),
              };
          
-            return DataLayer.GetDataLayer.GetObject<Admin_CompanyDTO>(where: " WHERE ADM_CMP_Code = @compCode AND ADM_Key = @key", parameters: dataParameters.ToArray()).Wrap() as Admin_Company;
+            return DataLayer.GetDataLayer.GetObject<Admin_CompanyDTO>(customSQLString: " WHERE ADM_CMP_Code = @compCode AND ADM_Key = @key", parameters: dataParameters.ToArray()).Wrap() as Admin_Company;
    
         }
 
@@ -106,7 +106,7 @@ namespace iTimeBusinessLayer.Repository
 
             // Returns the raw value without trimming, or "" when there is no row. A row holding
             // null gives null.
-            Admin_CompanyDTO adminCompanyDTO = DataLayer.GetDataLayer.GetObject<Admin_CompanyDTO>(where: "WHERE ADM_CMP_Code = @cmpCode AND ADM_Key = @key", parameters: dataParameters.ToArray());
+            Admin_CompanyDTO adminCompanyDTO = DataLayer.GetDataLayer.GetObject<Admin_CompanyDTO>(customSQLString: "WHERE ADM_CMP_Code = @cmpCode AND ADM_Key = @key", parameters: dataParameters.ToArray());
             if (adminCompanyDTO != null)
             {
                 value = adminCompanyDTO.ADM_Value;

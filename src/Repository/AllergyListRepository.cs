@@ -73,7 +73,7 @@ namespace iTimeBusinessLayer.Repository
             // its own name.
             string where = "WHERE AGL_Code <> @code AND AGL_Name = @name";
 
-            if (DataLayer.GetDataLayer.GetCount<AllergyListDTO>(where: where, parameters: parameters.ToArray()) != 0)
+            if (DataLayer.GetDataLayer.GetCount<AllergyListDTO>(customSQLString: where, parameters: parameters.ToArray()) != 0)
             {
                 return true;
             }

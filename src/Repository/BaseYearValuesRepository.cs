@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using ISYS;
+using welrobex.Common.Logging;
 using welrobex.Common.Data;
 using System.ComponentModel.DataAnnotations;
 using iTimeBusinessLayer.Business;

@@ -2,7 +2,6 @@ using welrobex.Common.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
-using iTimeBusinessLayer.Service;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -220,7 +219,7 @@ namespace iTimeBusinessLayer.Repository
             // RSA - Run once for a clock# for that day - default to 1st entry
             if (employee.data.EMP_Pay_Select == 'P')
             {
-                List<welrobex_itime_RSA2_ActiveSlotPayRate> slots = welrobex_itime_RSA2_ActiveSlotPayRateRepository.Instance.GetRSASlotPayRate(
+                List<isys_itime_RSA2_ActiveSlotPayRate> slots = welrobex_itime_RSA2_ActiveSlotPayRateRepository.Instance.GetRSASlotPayRate(
                     Settings.ShiftCode,
                     Settings.ClockNo,
                     Settings.ShiftDate

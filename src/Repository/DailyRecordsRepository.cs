@@ -6,7 +6,6 @@ using welrobex.Common.Data;
 
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using iTimeBusinessLayer.Exceptions;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -6,7 +6,6 @@ using welrobex.Common.Data;
 
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using iTimeBusinessLayer.Exceptions;
 using iTimeBusinessLayer.Helper;
 
 namespace iTimeBusinessLayer.Repository
@@ -87,7 +86,7 @@ namespace iTimeBusinessLayer.Repository
             // This runs a full SQL statement instead of a WHERE fragment, reading the row into the
             // day-view shape.
             string strSQL = @"select * from Daily_Notes WHERE DNO_Clock_No = @clockNo AND DNO_Id = @originId AND DNO_Shift_Date = @shiftDate AND DNO_WKD_Code = @wkdCode";
-            return DataLayer.GetDataLayer.GetObjectListFromSQL<Daily_NotesDayViewDTO>(null, strSQL, null, parametersList.ToArray()).Wrap<DailyNotesDayView>();
+            return DataLayer.GetDataLayer.GetObjectListFromSQL<Daily_NotesDayViewDTO>(null, strSQL, null, parametersList.ToArray()).Wrap<DailyNotesDayView>().FirstOrDefault();
 
         }
 

@@ -6,8 +6,6 @@ using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
 using static welrobex.Common.Data.DataLayer;
 using iTimeBusinessLayer.Helper;
-using iTimeBusinessLayer.Util;
-using iTimeBusinessLayer.Filtering;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -53,7 +53,7 @@ namespace iTimeBusinessLayer.Repository
             return new Employees
             {
                 LockDate = dto.LockDate,
-                data = dto
+                data = (EmployeesDTO)dto
             };
         }
 
@@ -1309,13 +1309,13 @@ namespace iTimeBusinessLayer.Repository
             return false;
         }
 
-        public List<welrobex_itime_GetEmployeeShift> GetEmployeeShift(int clockNo, DateTime shiftDate)
+        public List<isys_itime_GetEmployeeShift> GetEmployeeShift(int clockNo, DateTime shiftDate)
         {
             List<DataParameter> parameterList = new List<DataParameter>();
             parameterList.Add(new DataParameter("ClockNo", clockNo, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("Date", shiftDate.Date, DataParameter.ParamDirection.Input));
             // The procedure's returned parameters are wrapped directly as the result list.
-            return (List<welrobex_itime_GetEmployeeShift>)DataLayer.GetDataLayer.ExecuteStoredProcedure("welrobex_itime_GetEmployeeShift", parameterList.ToArray()).Wrap<DataParameter>();
+            return (List<isys_itime_GetEmployeeShift>)DataLayer.GetDataLayer.ExecuteStoredProcedure("welrobex_itime_GetEmployeeShift", parameterList.ToArray()).Wrap<DataParameter>();
         }
 
         public List<welrobex_itdvx_EmployeeDetails_Get> Get_EmployeeDetails(int clockNo, DateTime shiftDate)
@@ -1418,7 +1418,7 @@ WHERE emp.EMP_ClockNumber = @empClockNumber";
             parameterList.Add(new DataParameter("@EmpClockNumber", clockno, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("@ShftDateFrom", dateFrom.Date, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("@ShftDateTo", dateTo.Date, DataParameter.ParamDirection.Input));
-            return (List<welrobexGetEmp_ABS_ABQ>)DataLayer.GetDataLayer.GetListUsingStoredProcedure<welrobexGetEmp_ABS_ABQ_DTO>("welrobex_itime_GetEmp_ABS_ABQ", parameterList.ToArray()).Wrap<welrobexGetEmp_ABS_ABQ_DTO>();
+            return (List<welrobexGetEmp_ABS_ABQ>)DataLayer.GetDataLayer.GetListUsingStoredProcedure<isysGetEmp_ABS_ABQ_DTO>("welrobex_itime_GetEmp_ABS_ABQ", parameterList.ToArray()).Wrap<isysGetEmp_ABS_ABQ_DTO>();
         }
     }
 }

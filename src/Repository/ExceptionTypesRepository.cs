@@ -69,7 +69,7 @@ namespace iTimeBusinessLayer.Repository
             // The list is ordered by name so that exception types show alphabetically.
             string criteria = "ORDER BY EXT_Name ASC";
 
-            return (List<ExceptionTypes>)MainDataLayer.GetDataLayer.GetObjectList<ExceptionTypesDTO>(null, null, criteria).Wrap();
+            return (List<ExceptionTypes>)DataLayer.GetDataLayer.GetObjectList<ExceptionTypesDTO>(null, null, criteria).Wrap();
         }
 
         public void UpdateName(string code, string name)
@@ -82,7 +82,7 @@ namespace iTimeBusinessLayer.Repository
             // raises no error.
             string query = "UPDATE [Exception Types] SET EXT_Name = @name WHERE EXT_Code = @code";
 
-            MainDataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+            DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
         }
         #endregion
 

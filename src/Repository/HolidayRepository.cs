@@ -203,7 +203,7 @@ namespace iTimeBusinessLayer.Repository
                 sql += "DROP TABLE #TEMPHOL \n";
                 sql += "SET NOCOUNT OFF";
 
-                List<GroupCoverEmployees> groupCoverData = (List<GroupCoverEmployees>)MainDataLayer.GetDataLayer.GetObjectListFromSQL<GroupCoverEmployeesDTO>(null, sql, null, parameters.ToArray()).Wrap();
+                List<GroupCoverEmployees> groupCoverData = (List<GroupCoverEmployees>)DataLayer.GetDataLayer.GetObjectListFromSQL<GroupCoverEmployeesDTO>(null, sql, null, parameters.ToArray()).Wrap();
 
                 if (groupCoverData != null && groupCoverData.Count > 0)
                 {
@@ -257,7 +257,7 @@ namespace iTimeBusinessLayer.Repository
                 sql += user.AllEmployees ? "AND EMP_SUB_DEP_Code = @code" : "AND " + EmployeesRepository.Instance.GetSubDepartmentEmployeeListSQL(code);
             }
 
-            return (List<EmployeesShiftAbsentee>)MainDataLayer.GetDataLayer.GetObjectListFromSQL<EmployeesShiftAbsenteeDTO>(null, sql, null, parameters.ToArray()).Wrap();
+            return (List<EmployeesShiftAbsentee>)DataLayer.GetDataLayer.GetObjectListFromSQL<EmployeesShiftAbsenteeDTO>(null, sql, null, parameters.ToArray()).Wrap();
         }
 
         public int GetCoverDayOfWeek(string company, DateTime shiftDate)

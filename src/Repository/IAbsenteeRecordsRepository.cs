@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Rotation;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -2,7 +2,6 @@ using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;
 using iTimeBusinessLayer.Business;
-using iTimeBusinessLayer.Rotation;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -136,13 +136,13 @@ namespace iTimeBusinessLayer.Repository
         /// Clears one shift day for the employee.
         /// </summary>
         void ClearDayMS(int clockumber, DateTime shiftdate);
-        List<isys_itdvx_EmployeeDetails_Get> Get_EmployeeDetails(int clockNo, DateTime shiftDate);
+        List<welrobex_itdvx_EmployeeDetails_Get> Get_EmployeeDetails(int clockNo, DateTime shiftDate);
         List<EmployeeDeptSDeptDetails> GetEmp_Dept_SDept_Details(int clockNo);
-        List<isys_Locker_GetLockEmp> GetLockerEmp(int empClockNumber);
+        List<welrobex_Locker_GetLockEmp> GetLockerEmp(int empClockNumber);
         /// <summary>
         /// The date range limits the absence rows returned.
         /// </summary>
-        List<isysGetEmp_ABS_ABQ> GetEmp_ABS_ABQ(int empClockNumber, DateTime dateFrom, DateTime DateTo);
+        List<welrobexGetEmp_ABS_ABQ> GetEmp_ABS_ABQ(int empClockNumber, DateTime dateFrom, DateTime DateTo);
 
     }
 }

@@ -12,7 +12,7 @@ namespace iTimeBusinessLayer.Repository
         /// <summary>
         /// Early clocking exceptions over a date range.
         /// </summary>
-        List<Exceptions> isys_ss_get_EarlyClockingExceptions_DateRange(int clockNo, DateTime fromDate, DateTime toDate);
+        List<Exceptions> welrobex_ss_get_EarlyClockingExceptions_DateRange(int clockNo, DateTime fromDate, DateTime toDate);
         /// <summary>
         /// Sets the raise flag for every exception with this code.
         /// </summary>

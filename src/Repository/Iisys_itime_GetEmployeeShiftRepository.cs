@@ -11,6 +11,6 @@ namespace iTimeBusinessLayer.Repository
         /// </summary>
         string GetShift(int clockNo, DateTime shiftDate);
 
-        List<welrobex_itime_GetEmployeeShift> GetEmployeeShift(int clockNo, DateTime shiftDate);
+        List<isys_itime_GetEmployeeShift> GetEmployeeShift(int clockNo, DateTime shiftDate);
     }
 }

@@ -9,6 +9,6 @@ namespace iTimeBusinessLayer.Repository
         /// <summary>
         /// Returns the shift set for a rota on the given date.
         /// </summary>
-        List<welrobex_itime_GetRotaDateShiftSet> GetRotaDateShiftSet(string rotaCode, DateTime shiftDate);
+        List<isys_itime_GetRotaDateShiftSet> GetRotaDateShiftSet(string rotaCode, DateTime shiftDate);
     }
 }

@@ -13,6 +13,6 @@ namespace iTimeBusinessLayer.Repository
         /// Keyed on shift code, clock number and shift date together, so a result can hold several
         /// rates.
         /// </summary>
-        List<welrobex_itime_RSA2_ActiveSlotPayRate> GetRSASlotPayRate(string shiftCode, int clockno, DateTime shiftDate);
+        List<isys_itime_RSA2_ActiveSlotPayRate> GetRSASlotPayRate(string shiftCode, int clockno, DateTime shiftDate);
     }
 }

@@ -9,6 +9,6 @@ namespace iTimeBusinessLayer.Repository
     /// </summary>
     public interface Iisys_itime_ShiftRotations_getRepository
     {
-        List<welrobex_itime_ShiftRotations_get> GetRotations(string rotacode, DateTime startDate);
+        List<isys_itime_ShiftRotations_get> GetRotations(string rotacode, DateTime startDate);
     }
 }

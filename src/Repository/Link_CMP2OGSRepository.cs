@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using welrobex.Common.Data;
-using WELROBEXLogging;
+using welrobex.Common.Logging;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
@@ -95,7 +95,7 @@ namespace iTimeBusinessLayer.Repository
             // Only links to companies returned by welrobex_UserCompanies for the current user are
             // removed. Links to other companies on this code stay in place.
             string whereClause = $"WHERE LC2O_OGS_Code = @code AND LC2O_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OGSDTO>(whereClause: whereClause, dataParameters: dataParameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OGSDTO>(customSQLString: whereClause, parameters: dataParameters.ToArray());
         }
 
 		/// <summary>
@@ -108,7 +108,7 @@ namespace iTimeBusinessLayer.Repository
             // codes. If it yields no rows, every link is deleted. If it yields a NULL, NOT IN
             // matches nothing and nothing is deleted.
             string whereClause = $"WHERE LC2O_CMP_Code NOT IN ({liveCompaniesSql})";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OGSDTO>(whereClause: whereClause);
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OGSDTO>(customSQLString: whereClause);
         }
 
 		/// <summary>
@@ -120,7 +120,7 @@ namespace iTimeBusinessLayer.Repository
             List<DataParameter> parameters = new List<DataParameter>() { new DataParameter("company", company) };
             // Results come back ordered by the overtime shift group code.
             string whereClause = $"WHERE LC2O_CMP_Code = @company ORDER BY LC2O_OGS_Code ASC";
-            return DataLayer.GetDataLayer.GetObjectList<Link_CMP2OGSDTO>(whereClause: whereClause, dataParameters: parameters.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<Link_CMP2OGSDTO>(customSQLString: whereClause, parameters: parameters.ToArray()).Wrap();
         }
 
 		/// <summary>
@@ -162,7 +162,7 @@ namespace iTimeBusinessLayer.Repository
 
             // Removes all of the company's links, with no per-user restriction.
             string whereClause = $"WHERE LC2O_CMP_Code = @company";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OGSDTO>(whereClause: whereClause, dataParameters: dataParameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OGSDTO>(customSQLString: whereClause, parameters: dataParameters.ToArray());
         }
 
 		#endregion

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using welrobex.Common.Data;
-using WELROBEXLogging;
+using welrobex.Common.Logging;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
@@ -95,7 +95,7 @@ namespace iTimeBusinessLayer.Repository
             // Only links to companies returned by welrobex_UserCompanies for the current user are
             // removed. Links to other companies on this category stay.
             string whereClause = $"WHERE LC2OVC_OVC_Code = @code AND LC2OVC_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OVCDTO>(whereClause: whereClause, dataParameters: dataParameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OVCDTO>(customSQLString: whereClause, parameters: dataParameters.ToArray());
         }
 
 		/// <summary>
@@ -107,7 +107,7 @@ namespace iTimeBusinessLayer.Repository
             // Pasted in verbatim and must be SQL yielding one column of company codes. No rows
             // deletes every link. A NULL among the rows makes NOT IN match nothing.
             string whereClause = $"WHERE LC2OVC_CMP_Code NOT IN ({liveCompaniesSql})";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OVCDTO>(whereClause: whereClause);
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OVCDTO>(customSQLString: whereClause);
         }
 
 		/// <summary>
@@ -119,7 +119,7 @@ namespace iTimeBusinessLayer.Repository
             List<DataParameter> parameters = new List<DataParameter>() { new DataParameter("company", company) };
             // Results are ordered by the overtime category code.
             string whereClause = $"WHERE LC2OVC_CMP_Code = @company ORDER BY LC2OVC_OVC_Code ASC";
-            return DataLayer.GetDataLayer.GetObjectList<Link_CMP2OVCDTO>(whereClause: whereClause, dataParameters: parameters.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<Link_CMP2OVCDTO>(customSQLString: whereClause, parameters: parameters.ToArray()).Wrap();
         }
 
 		/// <summary>
@@ -161,7 +161,7 @@ namespace iTimeBusinessLayer.Repository
 
             // Removes every link for the company, with no per-user restriction.
             string whereClause = $"WHERE LC2OVC_CMP_Code = @company";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OVCDTO>(whereClause: whereClause, dataParameters: dataParameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2OVCDTO>(customSQLString: whereClause, parameters: dataParameters.ToArray());
         }
 
 		#endregion

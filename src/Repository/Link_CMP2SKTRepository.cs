@@ -86,7 +86,7 @@ namespace iTimeBusinessLayer.Repository
                              AND LC2SKT_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
 
             // delete
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2SKTDTO>(where:where, parameters:parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2SKTDTO>(customSQLString:where, parameters:parameters.ToArray());
         }
 
         /// <summary>
@@ -97,7 +97,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
         {
             string where = $"WHERE LC2SKT_CMP_Code NOT IN ({liveCompaniesSql})";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2SKTDTO>(where: where);
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2SKTDTO>(customSQLString: where);
         }
 
         public List<Link_CMP2SKT> GetListAllForCompany(string company)
@@ -108,7 +108,7 @@ namespace iTimeBusinessLayer.Repository
 
             // get
             string where = "WHERE LC2SKT_CMP_Code = @company ORDER BY LC2SKT_SKT_Code ASC";
-            List<Link_CMP2SKTDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2SKTDTO>(where: where, parameters: parameters.ToArray());
+            List<Link_CMP2SKTDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2SKTDTO>(customSQLString: where, parameters: parameters.ToArray());
 
             return data.Wrap();
         }
@@ -150,7 +150,7 @@ namespace iTimeBusinessLayer.Repository
             string where = "WHERE LC2SKT_CMP_Code = @company";
 
             // delete
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2SKTDTO>(where: where, parameters: parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2SKTDTO>(customSQLString: where, parameters: parameters.ToArray());
         }
     }
 }

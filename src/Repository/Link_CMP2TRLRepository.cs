@@ -83,7 +83,7 @@ namespace iTimeBusinessLayer.Repository
                              AND LC2TRL_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
 
             // delete
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(where:where, parameters:parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(customSQLString:where, parameters:parameters.ToArray());
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
         {
             string where = $"WHERE LC2TRL_CMP_Code NOT IN ({liveCompaniesSql})";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(where: where);
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(customSQLString: where);
         }
 
         public List<Link_CMP2TRL> GetListAllForCompany(string company)
@@ -104,7 +104,7 @@ namespace iTimeBusinessLayer.Repository
 
             // get
             string where = "WHERE LC2TRL_CMP_Code = @company ORDER BY LC2TRL_TRL_Code ASC";
-            List<Link_CMP2TRLDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2TRLDTO>(where: where, parameters: parameters.ToArray());
+            List<Link_CMP2TRLDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2TRLDTO>(customSQLString: where, parameters: parameters.ToArray());
 
             return data.Wrap();
         }
@@ -144,7 +144,7 @@ namespace iTimeBusinessLayer.Repository
             string where = "WHERE LC2TRL_CMP_Code = @company";
 
             // delete
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(where: where, parameters: parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2TRLDTO>(customSQLString: where, parameters: parameters.ToArray());
         }
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace iTimeBusinessLayer.Repository
 
             // get
             string where = "WHERE LC2TRL_TRL_Code = @code ORDER BY LC2TRL_CMP_Code ASC";
-            List<Link_CMP2TRLDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2TRLDTO>(where: where, parameters: parameters.ToArray());
+            List<Link_CMP2TRLDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2TRLDTO>(customSQLString: where, parameters: parameters.ToArray());
 
             return data.Wrap();
         }

@@ -84,7 +84,7 @@ namespace iTimeBusinessLayer.Repository
                              AND LC2WOP_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
 
             // delete
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WOPDTO>(where:where, parameters:parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WOPDTO>(customSQLString:where, parameters:parameters.ToArray());
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
         {
             string where = $"WHERE LC2WOP_CMP_Code NOT IN ({liveCompaniesSql})";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WOPDTO>(where: where);
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WOPDTO>(customSQLString: where);
         }
 
         public List<Link_CMP2WOP> GetListAllForCompany(string company)
@@ -105,7 +105,7 @@ namespace iTimeBusinessLayer.Repository
 
             // get
             string where = "WHERE LC2WOP_CMP_Code = @company ORDER BY LC2WOP_WOP_Code ASC";
-            List<Link_CMP2WOPDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2WOPDTO>(where: where, parameters: parameters.ToArray());
+            List<Link_CMP2WOPDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2WOPDTO>(customSQLString: where, parameters: parameters.ToArray());
 
             return data.Wrap();
         }
@@ -146,7 +146,7 @@ namespace iTimeBusinessLayer.Repository
             string where = "WHERE LC2WOP_CMP_Code = @company";
 
             // delete
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WOPDTO>(where: where, parameters: parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WOPDTO>(customSQLString: where, parameters: parameters.ToArray());
         }
     }
 }

@@ -83,7 +83,7 @@ namespace iTimeBusinessLayer.Repository
                              AND LC2WPD_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
 
             // delete
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WPDDTO>(where:where, parameters:parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WPDDTO>(customSQLString:where, parameters:parameters.ToArray());
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
         {
             string where = $"WHERE LC2WPD_CMP_Code NOT IN ({liveCompaniesSql})";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WPDDTO>(where: where);
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WPDDTO>(customSQLString: where);
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace iTimeBusinessLayer.Repository
 
             // get
             string where = "WHERE LC2WPD_WPD_Code = @code";
-            List<Link_CMP2WPDDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2WPDDTO>(where: where, parameters: parameters.ToArray());
+            List<Link_CMP2WPDDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2WPDDTO>(customSQLString: where, parameters: parameters.ToArray());
 
             return data.Wrap();
         }
@@ -121,7 +121,7 @@ namespace iTimeBusinessLayer.Repository
 
             // get
             string where = "WHERE LC2WPD_CMP_Code = @company ORDER BY LC2WPD_WPD_Code ASC";
-            List<Link_CMP2WPDDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2WPDDTO>(where: where, parameters: parameters.ToArray());
+            List<Link_CMP2WPDDTO> data = DataLayer.GetDataLayer.GetObjectList<Link_CMP2WPDDTO>(customSQLString: where, parameters: parameters.ToArray());
 
             return data.Wrap();
         }
@@ -162,7 +162,7 @@ namespace iTimeBusinessLayer.Repository
             string where = "WHERE LC2WPD_CMP_Code = @company";
 
             // delete
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WPDDTO>(where: where, parameters: parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2WPDDTO>(customSQLString: where, parameters: parameters.ToArray());
         }
     }
 }

@@ -41,7 +41,7 @@ namespace iTimeBusinessLayer.Repository
         public void DeleteTidyNonLiveCompanies(string liveCompaniesSql)
         {
             string where = $"WHERE LC2ZON_CMP_Code NOT IN ({liveCompaniesSql})";
-            DataLayer.GetDataLayer.DeleteObject<Link_CMP2ZONDTO>(where: where);
+            DataLayer.GetDataLayer.DeleteObject<Link_CMP2ZONDTO>(customSQLString: where);
         }
     }
 }

@@ -45,7 +45,7 @@ namespace iTimeBusinessLayer.Repository
     {
       System.Collections.Generic.List<DataParameter> parameters = [new("code", code) ];
       string extra = $"WHERE LEG2EI_EXI_Code = @code";
-      return DataLayer.GetDataLayer.GetObject<Link_EIG2EXIDTO>(extra: extra, parameters: parameters.ToArray()).Wrap();
+      return DataLayer.GetDataLayer.GetObject<Link_EIG2EXIDTO>(customSQLString: extra, parameters: parameters.ToArray()).Wrap();
     }
     
     /// <summary>
@@ -55,7 +55,7 @@ namespace iTimeBusinessLayer.Repository
     {
       System.Collections.Generic.List<DataParameter> parameters = [new("code", code) ];
       string extra = $"WHERE LEG2EI_EXI_Code = @code";
-      DataLayer.GetDataLayer.DeleteObject<Link_EIG2EXIDTO>(extra: extra, parameters: [.. parameters]);
+      DataLayer.GetDataLayer.DeleteObject<Link_EIG2EXIDTO>(customSQLString: extra, parameters: [.. parameters]);
     }
   }
 }

@@ -65,7 +65,7 @@ namespace iTimeBusinessLayer.Repository
       else
         extra = "WHERE EMP_ClockNumber = @clockno AND ELC_Leave_Date = @leavedate";
 
-      if (DataLayer.GetDataLayer.GetCount<Link_EMP2CCDTO>(extra: extra, parameters: [.. parameters]) == 0)
+      if (DataLayer.GetDataLayer.GetCount<Link_EMP2CCDTO>(customSQLString: extra, parameters: [.. parameters]) == 0)
         return false;
 
       return true;
@@ -180,7 +180,7 @@ namespace iTimeBusinessLayer.Repository
       string extra = "WHERE EMP_ClockNumber = @ClockNumber AND CC_Code = @CC_Code";
 
       // Matches on both clock number and cost centre code, so usually one link is expected.
-      return DataLayer.GetDataLayer.GetObjectList<Link_EMP2CCDTO>(extra: extra, parameters: [.. parameters]).Wrap();
+      return DataLayer.GetDataLayer.GetObjectList<Link_EMP2CCDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap();
     }
   }
 }

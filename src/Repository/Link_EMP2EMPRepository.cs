@@ -39,7 +39,7 @@ namespace iTimeBusinessLayer.Repository
 
             string sql = "WHERE LEMP_EMP_ID = @code";
 
-            return DataLayer.GetDataLayer.GetObject<Data.Link_EMP2EMPDTO>(wherePredicate: sql, parameters: parameters.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObject<Data.Link_EMP2EMPDTO>(customSQLString: sql, parameters: parameters.ToArray()).Wrap();
         }
         public void DeleteByCode(int code)
         {
@@ -48,7 +48,7 @@ namespace iTimeBusinessLayer.Repository
 
             string sql = "WHERE LEMP_EMP_ID = @code";
 
-            DataLayer.GetDataLayer.DeleteObject<Data.Link_EMP2EMPDTO>(wherePredicate: sql, parameters: parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Data.Link_EMP2EMPDTO>(customSQLString: sql, parameters: parameters.ToArray());
         }
 
         public Business.Link_EMP2EMP GetEmployee2Employee(int clockno)
@@ -58,7 +58,7 @@ namespace iTimeBusinessLayer.Repository
 
             string sql = " WHERE LEMP_EMP_ClockNumber = @clockno";
 
-            return DataLayer.GetDataLayer.GetObject<Data.Link_EMP2EMPDTO>(wherePredicate: sql, parameters: parameters.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObject<Data.Link_EMP2EMPDTO>(customSQLString: sql, parameters: parameters.ToArray()).Wrap();
         }
 
         public void DeleteIfEmployeeNotExist()
@@ -67,7 +67,7 @@ namespace iTimeBusinessLayer.Repository
             // parameters, so it always runs against the whole table.
             string sql = "WHERE LEMP_EMP_ClockNumber NOT IN (SELECT EMP_ClockNumber FROM Employees)";
 
-            DataLayer.GetDataLayer.DeleteObject<Data.Link_EMP2EMPDTO>(wherePredicate: sql);
+            DataLayer.GetDataLayer.DeleteObject<Data.Link_EMP2EMPDTO>(customSQLString: sql);
         }
 
         public void DeleteIfEmployeeOnlyLinkedToSelf()
@@ -76,7 +76,7 @@ namespace iTimeBusinessLayer.Repository
             // example, with rows for ids 5, 5 and 7, only the row for 7 is removed.
             string sql = "WHERE LEMP_EMP_ID IN (SELECT LEMP_EMP_ID FROM Link_EMP2EMP GROUP BY LEMP_EMP_ID HAVING COUNT(LEMP_EMP_ID) = 1)";
 
-            DataLayer.GetDataLayer.DeleteObject<Data.Link_EMP2EMPDTO>(wherePredicate: sql);
+            DataLayer.GetDataLayer.DeleteObject<Data.Link_EMP2EMPDTO>(customSQLString: sql);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace iTimeBusinessLayer.Repository
 
             string sql = "WHERE LEMP_EMP_ClockNumber =  @clockno";
 
-            DataLayer.GetDataLayer.DeleteObject<Data.Link_EMP2EMPDTO>(wherePredicate: sql, parameters: parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<Data.Link_EMP2EMPDTO>(customSQLString: sql, parameters: parameters.ToArray());
         }
     }
 }

@@ -57,7 +57,7 @@ namespace iTimeBusinessLayer.Repository
             string sql = @"WHERE LGE_EXC_Code = @exceptionCode";
             // If more than one row matches the code, which one comes back depends on GetObject;
             // callers should expect a single link per exception code.
-            return DataLayer.GetDataLayer.GetObject<Link_Grouped_ExceptionsDTO>(sql, cParams.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObject<Link_Grouped_ExceptionsDTO>(customSQLString: sql, parameters: cParams.ToArray()).Wrap();
 
         }
 

@@ -1,3 +1,4 @@
+using welrobex.Common.Data;
 using static welrobex.Common.Data.DataLayer;
 
 namespace iTimeBusinessLayer.Repository

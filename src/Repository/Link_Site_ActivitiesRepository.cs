@@ -49,7 +49,7 @@ namespace iTimeBusinessLayer.Repository
       ];
 
       string extra = "WHERE LSAC_SIT_Code = @siteCode";
-      return DataLayer.GetDataLayer.GetObjectList<Link_Site_ActivitiesDTO>(extra: extra, parameters: [.. parameters]).Wrap();
+      return DataLayer.GetDataLayer.GetObjectList<Link_Site_ActivitiesDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap();
     }
 
     /// <summary>
@@ -91,7 +91,7 @@ namespace iTimeBusinessLayer.Repository
       ];
 
       string extra = "WHERE LSAC_SIT_Code = @siteCode";
-      DataLayer.GetDataLayer.DeleteObject<Link_Site_ActivitiesDTO>(extra: extra, parameters: [.. parameters]);
+      DataLayer.GetDataLayer.DeleteObject<Link_Site_ActivitiesDTO>(customSQLString: extra, parameters: [.. parameters]);
     }
 
     /// <summary>
@@ -104,7 +104,7 @@ namespace iTimeBusinessLayer.Repository
       ];
 
       string extra = "WHERE LSAC_ACT_Code = @ActCode";
-      return DataLayer.GetDataLayer.GetObjectList<Link_Site_ActivitiesDTO>(extra: extra, parameters: [.. parameters]).Wrap();
+      return DataLayer.GetDataLayer.GetObjectList<Link_Site_ActivitiesDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap();
     }
   }
 }

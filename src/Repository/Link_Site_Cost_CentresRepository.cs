@@ -46,7 +46,7 @@ namespace iTimeBusinessLayer.Repository
     {
       List<DataParameter> parameters = [new("siteCode", siteCode)];
       string extra = $"WHERE LSCC_SIT_Code = @siteCode";
-      return DataLayer.GetDataLayer.GetObjectList<Link_Site_Cost_CentresDTO>(extra: extra, parameters: [.. parameters]).Wrap();      
+      return DataLayer.GetDataLayer.GetObjectList<Link_Site_Cost_CentresDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap();      
     }
 
     /// <summary>
@@ -81,7 +81,7 @@ namespace iTimeBusinessLayer.Repository
     {
       List<DataParameter> parameters = [new("siteCode", siteCode)];
       string extra = $"WHERE LSCC_SIT_Code = @siteCode";
-      DataLayer.GetDataLayer.DeleteObject<Link_Site_Cost_CentresDTO>(extra: extra, parameters: [.. parameters]);
+      DataLayer.GetDataLayer.DeleteObject<Link_Site_Cost_CentresDTO>(customSQLString: extra, parameters: [.. parameters]);
     }
 
     /// <summary>
@@ -91,7 +91,7 @@ namespace iTimeBusinessLayer.Repository
     {
       List<DataParameter> parameters = [new("CCCode", CCCode)];
       string extra = $"WHERE LSCC_CC_Code = @CCCode";
-      return DataLayer.GetDataLayer.GetObjectList<Link_Site_Cost_CentresDTO>(extra: extra, parameters: [.. parameters]).Wrap();
+      return DataLayer.GetDataLayer.GetObjectList<Link_Site_Cost_CentresDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap();
     }
   }
 }

@@ -45,7 +45,7 @@ namespace iTimeBusinessLayer.Repository
     {
       System.Collections.Generic.List<DataParameter> parameters = [new("siteCode", siteCode) ];
       string extra = $"WHERE LSGR_SIT_Code = @siteCode";
-      return DataLayer.GetDataLayer.GetObject<Link_Site_GroupsDTO>(extra: extra, parameters: [.. parameters]).Wrap();
+      return DataLayer.GetDataLayer.GetObject<Link_Site_GroupsDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap();
     }
 
     /// <summary>
@@ -55,7 +55,7 @@ namespace iTimeBusinessLayer.Repository
     {
       System.Collections.Generic.List<DataParameter> parameters = [new("siteCode", siteCode) ];
       string extra = $"WHERE LSGR_SIT_Code = @siteCode";
-      DataLayer.GetDataLayer.DeleteObject<Link_Site_GroupsDTO>(extra: extra, parameters: [.. parameters]);
+      DataLayer.GetDataLayer.DeleteObject<Link_Site_GroupsDTO>(customSQLString: extra, parameters: [.. parameters]);
     }
   }
 

@@ -46,14 +46,14 @@ namespace iTimeBusinessLayer.Repository
     {
       System.Collections.Generic.List<DataParameter> parameters = [new("siteCode", siteCode) ];
       string extra = $"WHERE LSST_SIT_Code = @siteCode";
-      return DataLayer.GetDataLayer.GetObject<Link_Site_StructureDTO>(extra: extra, parameters: [.. parameters]).Wrap();
+      return DataLayer.GetDataLayer.GetObject<Link_Site_StructureDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap();
     }
 
     public List<Link_Site_Structure> GetListAllLink_Site_Structure()
     {
       // Sorted by site code so callers get a stable order.
       string extra = $"ORDER BY LSST_SIT_Code ASC";
-      return DataLayer.GetDataLayer.GetObjectList<Link_Site_StructureDTO>(extra: extra).Wrap();
+      return DataLayer.GetDataLayer.GetObjectList<Link_Site_StructureDTO>(customSQLString: extra).Wrap();
 
     }
 
@@ -69,7 +69,7 @@ namespace iTimeBusinessLayer.Repository
       ];
 
       string extra = $"WHERE LSST_CMP_Code = @company AND LSST_DEP_Code = @department AND LSST_SDP_Code <> ''";
-      if (DataLayer.GetDataLayer.GetCount<Link_Site_StructureDTO>(extra: extra, parameters: [.. parameters]) != 0)
+      if (DataLayer.GetDataLayer.GetCount<Link_Site_StructureDTO>(customSQLString: extra, parameters: [.. parameters]) != 0)
         return true;
       else
         return false;
@@ -85,7 +85,7 @@ namespace iTimeBusinessLayer.Repository
       ];
 
       string extra = $"WHERE LSST_CMP_Code = @company AND LSST_DEP_Code <> ''";
-      if (DataLayer.GetDataLayer.GetCount<Link_Site_StructureDTO>(extra: extra, parameters: [.. parameters]) != 0)
+      if (DataLayer.GetDataLayer.GetCount<Link_Site_StructureDTO>(customSQLString: extra, parameters: [.. parameters]) != 0)
         return true;
       else
         return false;
@@ -101,7 +101,7 @@ namespace iTimeBusinessLayer.Repository
       ];
 
       string extra = $"WHERE LSST_CMP_Code = @company AND LSST_SDP_Code <> ''";
-      if (DataLayer.GetDataLayer.GetCount<Link_Site_StructureDTO>(extra: extra, parameters: [.. parameters]) != 0)
+      if (DataLayer.GetDataLayer.GetCount<Link_Site_StructureDTO>(customSQLString: extra, parameters: [.. parameters]) != 0)
         return true;
       else
         return false;

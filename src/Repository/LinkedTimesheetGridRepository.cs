@@ -1,6 +1,5 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using iTimeBusinessLayer.Enums;
 using welrobex.Common.Data;
 using System.Collections.Generic;
 using System.Linq;

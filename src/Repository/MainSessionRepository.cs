@@ -71,7 +71,7 @@ namespace iTimeBusinessLayer.Repository
             DataParameter par = new DataParameter("token", token);
             // Only open sessions match, because ended sessions carry an SES_End value, so an ended
             // token loads as no session.
-            return (MainSession)MainDataLayer.GetDataLayer.GetObject<MainSessionDTO>(null, null, null, "WHERE SES_Token = @token AND SES_End IS NULL", null, par).Wrap();
+            return (MainSession)DataLayer.GetDataLayer.GetObject<MainSessionDTO>(null, null, null, "WHERE SES_Token = @token AND SES_End IS NULL", null, par).Wrap();
         }
 
         #endregion
@@ -163,7 +163,7 @@ namespace iTimeBusinessLayer.Repository
         public List<MainSession> GetList(String criteria, params DataParameter[] parameters)
         {
             // The criteria text is passed as written; values should go in through parameters.
-            return (List<MainSession>)MainDataLayer.GetDataLayer.GetObjectList<MainSessionDTO>(null, null, criteria, null, parameters).Wrap();
+            return (List<MainSession>)DataLayer.GetDataLayer.GetObjectList<MainSessionDTO>(null, null, criteria, null, parameters).Wrap();
         }
 
         #endregion

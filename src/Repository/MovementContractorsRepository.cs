@@ -2,7 +2,6 @@ using System;
 using iTimeBusinessLayer.Business;
 using welrobex.Common.Data;
 using iTimeBusinessLayer.Data;
-using iTimeBusinessLayer.Business.Utilities;
 using static welrobex.Common.Data.DataLayer;
 using System.Web.UI;
 using iTimeLanguage;

@@ -192,7 +192,7 @@ namespace iTimeBusinessLayer.Repository
 
                     // The absence is passed as a decimal number of minutes, and the new absence id
                     // comes back through refernceCode; 0 means it failed.
-                    AbsenteeProcessDateRepository.Instance.ProcessDate(0, clockNo, shiftDate, option, re.description, 'C', Convert.ToDecimal(re.minutes), 'T', DateTime.Now, DateTime.Now, "", 0M, 1, "", out refernceCode);
+                    AbsenteeProcessDateRepository.Instance.ProcessDate(0, clockNo, shiftDate, option, re.description, 'C', Convert.ToDouble(re.minutes), 'T', DateTime.Now, DateTime.Now, "", 0M, 1, "", out refernceCode);
                     if (refernceCode == 0)
                     {
                         DeleteApportionmentForCodeAndClockNo(otdCode, clockNo);

@@ -1559,7 +1559,7 @@ namespace iTimeBusinessLayer.Repository
             parameters.Add(new DataParameter("@datefrom", p_DateFrom.Date.ToString("yyyyMMdd")));
             parameters.Add(new DataParameter("@todate", p_DateTo.Date.ToString("yyyyMMdd")));
 
-            MainDataLayer DAL = DataLayer.GetDataLayer;
+            DataLayer DAL = DataLayer.GetDataLayer;
             
 
             string sqlAbr = "WHERE OTA_Clock_No = @clockNo  AND OTA_Shift_Date  Between  @datefrom  AND @todate ";

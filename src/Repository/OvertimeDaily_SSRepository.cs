@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business.SelfService.Information;
+using iTimeBusinessLayer.Data.SelfService.Information;
 using iTimeBusinessLayer.Repository.SelfService.Information;
 using welrobex.Common.Data;
 using System.Linq;

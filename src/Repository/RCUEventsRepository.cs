@@ -1,7 +1,6 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Business.SelfService.Employee;
 using iTimeBusinessLayer.Data;
-using LanguageResources;
 using System;
 using System.Collections.Generic;
 using System.Linq;

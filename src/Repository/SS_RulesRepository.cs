@@ -260,7 +260,7 @@ namespace iTimeBusinessLayer.Repository
                 return;
             }
 
-            if (maxLength == SS_Rules.MaxLength.FullDaysOnly && booking.DayType != AbsenceBooking.DType.Full)
+            if (maxLength == SS_Rules.MaxLength.FullDaysOnly && booking.DayType != AbsenceBooking.DType.FullDay)
             {
                 booking.RecordDecision(AbsenceBooking.AVRState.Denied, $"Only full days allowed");
                 return;
@@ -275,7 +275,7 @@ namespace iTimeBusinessLayer.Repository
                 }
             }
 
-            if (maxLength == SS_Rules.MaxLength.FullOrMultiOnly && booking.DayType != AbsenceBooking.DType.Full && booking.DayType != AbsenceBooking.DType.Multi)
+            if (maxLength == SS_Rules.MaxLength.FullOrMultiOnly && booking.DayType != AbsenceBooking.DType.FullDay && booking.DayType != AbsenceBooking.DType.Multi)
             {
                 booking.RecordDecision(AbsenceBooking.AVRState.Denied, $"Only full days or specific shifts allowed");
                 return;
@@ -852,7 +852,7 @@ namespace iTimeBusinessLayer.Repository
                     // fall in the current year.
                     if (!DateTime.TryParseExact(endOfYear.data.ADM_Value, "ddMM", CultureInfo.InvariantCulture, DateTimeStyles.None, out endDate))
                     {
-                        ISYSLogging.ISYSLog.Error($"Invalid end of year date: {endOfYear.data.ADM_Value} for company {endOfYear.data.ADM_CMP_Code}", "Invalid end of year");
+                        welrobex.Common.Logging.WELROBEXLog.Error($"Invalid end of year date: {endOfYear.data.ADM_Value} for company {endOfYear.data.ADM_CMP_Code}", "Invalid end of year");
                         return;
                     }
 

@@ -56,7 +56,7 @@ namespace iTimeBusinessLayer.Repository
             // Excluding the row's own code lets an update keep its current name; for a new record,
             // pass a code no row uses so all rows are compared.
             string sqlFilter = "WHERE SSK_Code <> @code AND SSK_Name = @name";
-            int result = DataLayer.GetDataLayer.GetCount<SUBSKILLSDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray());
+            int result = DataLayer.GetDataLayer.GetCount<SUBSKILLSDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray());
             // Any count above zero means another row already has this exact name.
             if( result> 0)
             {
@@ -72,7 +72,7 @@ namespace iTimeBusinessLayer.Repository
             // Filters on the parent skill code and returns its sub-skills sorted by name.
             string sqlFilter = "WHERE SSK_SKL_Code = @code " +
                 "ORDER BY SSK_Name ASC";
-            return (List<SUBSKILLS>)DataLayer.GetDataLayer.GetObjectList<SUBSKILLSDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBSKILLSDTO>();
+            return (List<SUBSKILLS>)DataLayer.GetDataLayer.GetObjectList<SUBSKILLSDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBSKILLSDTO>();
         }
     }
 }

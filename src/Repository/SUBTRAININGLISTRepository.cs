@@ -55,7 +55,7 @@ namespace iTimeBusinessLayer.Repository
             // Excluding the row's own code lets an update keep its current name; for a new record,
             // pass a code no row uses so all rows are compared.
             string sqlFilter = "WHERE STR_Code <> @code AND STR_Name = @name";
-            int result = DataLayer.GetDataLayer.GetCount<SUBTRAININGLISTDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray());
+            int result = DataLayer.GetDataLayer.GetCount<SUBTRAININGLISTDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray());
             // Any count above zero means another row already has this exact name.
             if( result> 0)
             {
@@ -74,7 +74,7 @@ namespace iTimeBusinessLayer.Repository
             parameters.Add(new DataParameter("code", code));
             string sqlFilter = "WHERE STR_TRL_Code = @code " +
                 "ORDER BY STR_Name ASC";
-            return (List<SUBTRAININGLIST>)DataLayer.GetDataLayer.GetObjectList<SUBTRAININGLISTDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBTRAININGLISTDTO>();
+            return (List<SUBTRAININGLIST>)DataLayer.GetDataLayer.GetObjectList<SUBTRAININGLISTDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBTRAININGLISTDTO>();
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace iTimeBusinessLayer.Repository
             parameters.Add(new DataParameter("code", code));
             string sqlFilter = "WHERE STR_Code <> @code " +
                 "ORDER BY STR_Name ASC";
-            return (List<SUBTRAININGLIST>)DataLayer.GetDataLayer.GetObjectList<SUBTRAININGLISTDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBTRAININGLISTDTO>();
+            return (List<SUBTRAININGLIST>)DataLayer.GetDataLayer.GetObjectList<SUBTRAININGLISTDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBTRAININGLISTDTO>();
         }
 
         public List<SUBTRAININGLIST> GetListSUBTrainingForTrainingCode(int code)
@@ -97,7 +97,7 @@ namespace iTimeBusinessLayer.Repository
             // non-nullable code.
             string sqlFilter = "WHERE STR_TRL_Code = @code " +
                 "ORDER BY STR_Name ASC";
-            return (List<SUBTRAININGLIST>)DataLayer.GetDataLayer.GetObjectList<SUBTRAININGLISTDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBTRAININGLISTDTO>();
+            return (List<SUBTRAININGLIST>)DataLayer.GetDataLayer.GetObjectList<SUBTRAININGLISTDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBTRAININGLISTDTO>();
         }
     }
 }

@@ -53,7 +53,7 @@ namespace iTimeBusinessLayer.Repository
                               + "WHERE STR_TRL_Code = @code Order By STR_Name";
             // Uses GetObjectListFromSQL because the text is a full SELECT statement rather than a
             // WHERE filter.
-            return (List<SUBTRAININGLISTSupersede>)DataLayer.GetDataLayer.GetObjectListFromSQL<SUBTRAININGLISTSupersedeDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBTRAININGLISTSupersedeDTO>();
+            return (List<SUBTRAININGLISTSupersede>)DataLayer.GetDataLayer.GetObjectListFromSQL<SUBTRAININGLISTSupersedeDTO>(selectSQL: sqlFilter, parameters: parameters.ToArray()).Wrap<SUBTRAININGLISTSupersedeDTO>();
         }
     }
 }

@@ -68,12 +68,12 @@ namespace iTimeBusinessLayer.Repository
             // alphabetically.
             string criteria = "ORDER BY SRP_Description ASC";
 
-            return (List<SavedReportId>)MainDataLayer.GetDataLayer.GetObjectList<SavedReportIdDTO>(null, null, criteria).Wrap();
+            return (List<SavedReportId>)DataLayer.GetDataLayer.GetObjectList<SavedReportIdDTO>(null, null, criteria).Wrap();
         }
 
         public SavedReportId FromId(int id)
         {
-            return (SavedReportId)MainDataLayer.GetDataLayer.GetObject<SavedReportIdDTO>(id, null, null, null, null).Wrap();
+            return (SavedReportId)DataLayer.GetDataLayer.GetObject<SavedReportIdDTO>(id, null, null, null, null).Wrap();
         }
 
         #endregion

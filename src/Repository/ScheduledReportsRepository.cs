@@ -65,12 +65,12 @@ namespace iTimeBusinessLayer.Repository
         public List<ScheduledReports> GetListAllScheduledReports()
         {
             // No criteria are given, so every scheduled report row is returned, in no set order.
-            return (List<ScheduledReports>)MainDataLayer.GetDataLayer.GetObjectList<ScheduledReportsDTO>(null, null, null, null).Wrap();
+            return (List<ScheduledReports>)DataLayer.GetDataLayer.GetObjectList<ScheduledReportsDTO>(null, null, null, null).Wrap();
         }
 
         public ScheduledReports FromId(int id)
         {
-            return (ScheduledReports)MainDataLayer.GetDataLayer.GetObject<ScheduledReportsDTO>(id, null, null, null, null).Wrap();
+            return (ScheduledReports)DataLayer.GetDataLayer.GetObject<ScheduledReportsDTO>(id, null, null, null, null).Wrap();
         }
 
         #endregion

@@ -64,12 +64,12 @@ namespace iTimeBusinessLayer.Repository
 
         public List<SchedulesQueued> GetListAllSchedulesQueued()
         {
-            return (List<SchedulesQueued>)MainDataLayer.GetDataLayer.GetObjectList<SchedulesQueuedDTO>(null, null, null, null).Wrap();
+            return (List<SchedulesQueued>)DataLayer.GetDataLayer.GetObjectList<SchedulesQueuedDTO>(null, null, null, null).Wrap();
         }
 
         public SchedulesQueued FromId(int id)
         {
-            return (SchedulesQueued)MainDataLayer.GetDataLayer.GetObject<SchedulesQueuedDTO>(id, null, null, null, null).Wrap();
+            return (SchedulesQueued)DataLayer.GetDataLayer.GetObject<SchedulesQueuedDTO>(id, null, null, null, null).Wrap();
         }
 
         /// <summary>

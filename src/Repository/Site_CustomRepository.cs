@@ -3,7 +3,6 @@ using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business;
 
 using welrobex.Common.Data;
-using iTimeBusinessLayer.Common;
 
 namespace iTimeBusinessLayer.Repository
 {

@@ -5,7 +5,6 @@ using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Helper;
 using welrobex.Common.Data;
-using iTimeBusinessLayer.Common;
 
 namespace iTimeBusinessLayer.Repository
 {
@@ -135,7 +134,7 @@ namespace iTimeBusinessLayer.Repository
         }
 
 
-        public List<isys_itime_RSA2_GetSiteCodeForDailyRow> get_TransactionSiteCode(string shiftcode, int clockNo, DateTime shiftDate)
+        public List<welrobex_itime_RSA2_GetSiteCodeForDailyRow> get_TransactionSiteCode(string shiftcode, int clockNo, DateTime shiftDate)
         {
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("ClockNo", clockNo, DataParameter.ParamDirection.Static));

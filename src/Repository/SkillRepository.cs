@@ -1,5 +1,4 @@
 using System;
-using iTimeBusinessLayer.Model;
 namespace iTimeBusinessLayer.Repository
 {
     #region NEW

@@ -1,5 +1,4 @@
 using System;
-using iTimeBusinessLayer.Model;
 namespace iTimeBusinessLayer.Repository
 {
     public sealed class Slot_Status_AttributeRepository

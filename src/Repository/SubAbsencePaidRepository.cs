@@ -70,7 +70,7 @@ namespace iTimeBusinessLayer.Repository
             // Excluding the row's own code lets an update keep its current name; for a new record,
             // pass a code no row uses so every row is compared.
             string sqlFilter = "WHERE SAP_Code <> @code AND SAP_Name = @name";
-            int result = DataLayer.GetDataLayer.GetCount<SubAbsencePaidDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray());
+            int result = DataLayer.GetDataLayer.GetCount<SubAbsencePaidDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray());
             // Any count above zero means another row already has this exact name, so the name
             // counts as a duplicate.
             if( result> 0)
@@ -88,7 +88,7 @@ namespace iTimeBusinessLayer.Repository
             // sorted by name.
             string sqlFilter = "WHERE SAP_ABP_Code = @code " +
                 "ORDER BY SAP_Name ASC";
-            return (List<SubAbsencePaid>)DataLayer.GetDataLayer.GetObjectList<SubAbsencePaidDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubAbsencePaidDTO>();
+            return (List<SubAbsencePaid>)DataLayer.GetDataLayer.GetObjectList<SubAbsencePaidDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubAbsencePaidDTO>();
         }
         public List<SubAbsencePaid> GetListSubAbsencePaidForSAP_Code(int code)
         {
@@ -98,7 +98,7 @@ namespace iTimeBusinessLayer.Repository
             // code.
             string sqlFilter = "WHERE SAP_Code = @code " +
                 "ORDER BY SAP_Name ASC";
-            return (List<SubAbsencePaid>)DataLayer.GetDataLayer.GetObjectList<SubAbsencePaidDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubAbsencePaidDTO>();
+            return (List<SubAbsencePaid>)DataLayer.GetDataLayer.GetObjectList<SubAbsencePaidDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubAbsencePaidDTO>();
         }
     }
 }

@@ -69,7 +69,7 @@ namespace iTimeBusinessLayer.Repository
             // Excluding the row's own code lets an update keep its current name; for a new record,
             // pass a code no row uses so all rows are compared.
             string sqlFilter = "WHERE SAT_Code <> @code AND SAT_Name = @name";
-            int result = DataLayer.GetDataLayer.GetCount<SubAbsenceTypesDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray());
+            int result = DataLayer.GetDataLayer.GetCount<SubAbsenceTypesDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray());
             // Any count above zero means another row already has this exact name.
             if( result> 0)
             {
@@ -85,7 +85,7 @@ namespace iTimeBusinessLayer.Repository
             // Filters on the parent absence type code and returns its subtypes sorted by name.
             string sqlFilter = "WHERE SAT_ABT_Code = @code " +
                 "ORDER BY SAT_Name ASC";
-            return (List<SubAbsenceTypes>)DataLayer.GetDataLayer.GetObjectList<SubAbsenceTypesDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubAbsenceTypesDTO>();
+            return (List<SubAbsenceTypes>)DataLayer.GetDataLayer.GetObjectList<SubAbsenceTypesDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubAbsenceTypesDTO>();
         }
         public List<SubAbsenceTypes> GetListSubAbsenceTypeForSAT_Code(int code)
         {
@@ -95,7 +95,7 @@ namespace iTimeBusinessLayer.Repository
             // GetListSubAbsenceTypeForCode.
             string sqlFilter = "WHERE SAT_Code = @code " +
                 "ORDER BY SAT_Name ASC";
-            return (List<SubAbsenceTypes>)DataLayer.GetDataLayer.GetObjectList<SubAbsenceTypesDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubAbsenceTypesDTO>();
+            return (List<SubAbsenceTypes>)DataLayer.GetDataLayer.GetObjectList<SubAbsenceTypesDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubAbsenceTypesDTO>();
         }
     }
 }

@@ -48,7 +48,7 @@ namespace iTimeBusinessLayer.Repository
             // code.
             string SortOrder = "ORDER BY SDP_Code ASC";
 
-            return (List<SubDepartments>)DataLayer.GetDataLayer.GetObjectList<SubDepartmentsDTO>(sqlFilter: SortOrder).Wrap<SubDepartmentsDTO>();
+            return (List<SubDepartments>)DataLayer.GetDataLayer.GetObjectList<SubDepartmentsDTO>(customSQLString: SortOrder).Wrap<SubDepartmentsDTO>();
         }
         public bool CheckSubDepartmentsCodeExists(string code)
         {
@@ -70,7 +70,7 @@ namespace iTimeBusinessLayer.Repository
             // The code is compared as a string; excluding the row's own code lets an update keep
             // its current name.
             string sqlFilter = "WHERE SDP_Code <> @code AND SDP_Name = @name";
-            int result = DataLayer.GetDataLayer.GetCount<SubDepartmentsDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray());
+            int result = DataLayer.GetDataLayer.GetCount<SubDepartmentsDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray());
             if( result> 0)
             {
                 return true;
@@ -85,7 +85,7 @@ namespace iTimeBusinessLayer.Repository
             // Filters on the parent department code and sorts sub-departments by name.
             string sqlFilter = "WHERE SDP_DEP_Code = @department " +
                 "ORDER BY SDP_Name ASC";
-            return (List<SubDepartments>)DataLayer.GetDataLayer.GetObjectList<SubDepartmentsDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubDepartmentsDTO>();
+            return (List<SubDepartments>)DataLayer.GetDataLayer.GetObjectList<SubDepartmentsDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubDepartmentsDTO>();
         }
     }
 }

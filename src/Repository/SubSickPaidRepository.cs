@@ -68,7 +68,7 @@ namespace iTimeBusinessLayer.Repository
             // Excluding the row's own code lets an update keep its current name; for a new record,
             // pass a code no row uses so all rows are compared.
             string sqlFilter = "WHERE SSP_Code <> @code AND SSP_Name = @name";
-            int result = DataLayer.GetDataLayer.GetCount<SubSickPaidDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray());
+            int result = DataLayer.GetDataLayer.GetCount<SubSickPaidDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray());
             // Any count above zero means another row already has this exact name.
             if( result> 0)
             {
@@ -84,7 +84,7 @@ namespace iTimeBusinessLayer.Repository
             // Filters on the parent sick paid code and returns its subtypes sorted by name.
             string sqlFilter = "WHERE SSP_SKP_Code = @code " +
                 "ORDER BY SSP_Name ASC";
-            return (List<SubSickPaid>)DataLayer.GetDataLayer.GetObjectList<SubSickPaidDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubSickPaidDTO>();
+            return (List<SubSickPaid>)DataLayer.GetDataLayer.GetObjectList<SubSickPaidDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubSickPaidDTO>();
         }
         public List<SubSickPaid> GetListSubSickPaidForSSPCode(int code)
         {
@@ -94,7 +94,7 @@ namespace iTimeBusinessLayer.Repository
             // GetListSubSickPaidForCode.
             string sqlFilter = "WHERE SSP_Code = @code " +
                 "ORDER BY SSP_Name ASC";
-            return (List<SubSickPaid>)DataLayer.GetDataLayer.GetObjectList<SubSickPaidDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubSickPaidDTO>();
+            return (List<SubSickPaid>)DataLayer.GetDataLayer.GetObjectList<SubSickPaidDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubSickPaidDTO>();
         }
     }
 }

@@ -68,7 +68,7 @@ namespace iTimeBusinessLayer.Repository
             // Excluding the row's own code lets an update keep its current name; for a new record,
             // pass a code no row uses so all rows are compared.
             string sqlFilter = "WHERE SST_Code <> @code AND SST_Name = @name";
-            int result = DataLayer.GetDataLayer.GetCount<SubSickTypesDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray());
+            int result = DataLayer.GetDataLayer.GetCount<SubSickTypesDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray());
             // Any count above zero means another row already has this exact name.
             if( result> 0)
             {
@@ -84,7 +84,7 @@ namespace iTimeBusinessLayer.Repository
             // Filters on the parent sick type code and returns its subtypes sorted by name.
             string sqlFilter = "WHERE SST_SKT_Code = @code " +
                 "ORDER BY SST_Name ASC";
-            return (List<SubSickTypes>)DataLayer.GetDataLayer.GetObjectList<SubSickTypesDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubSickTypesDTO>();
+            return (List<SubSickTypes>)DataLayer.GetDataLayer.GetObjectList<SubSickTypesDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubSickTypesDTO>();
         }
         public List<SubSickTypes> GetListSubSickTypesForSSTCode(int code)
         {
@@ -94,7 +94,7 @@ namespace iTimeBusinessLayer.Repository
             // GetListSubSickTypesForCode.
             string sqlFilter = "WHERE SST_Code = @code " +
                 "ORDER BY SST_Name ASC";
-            return (List<SubSickTypes>)DataLayer.GetDataLayer.GetObjectList<SubSickTypesDTO>(sqlFilter: sqlFilter, parameters: parameters.ToArray()).Wrap<SubSickTypesDTO>();
+            return (List<SubSickTypes>)DataLayer.GetDataLayer.GetObjectList<SubSickTypesDTO>(customSQLString: sqlFilter, parameters: parameters.ToArray()).Wrap<SubSickTypesDTO>();
         }
     }
 }

@@ -83,7 +83,7 @@ namespace iTimeBusinessLayer.Repository
                                        "LEFT OUTER JOIN Link_STR_Supersession ON LST_Supersede_Code = STR_Code AND LST_STR_Code = @subcode " +
                                        "WHERE LST_Supersede_Code Is Null AND STR_Code <> @subcode AND STR_TRL_Code = @code ORDER BY STR_Name";
 
-            return (List<SubTrainingSupersedeGrid>)MainDataLayer.GetDataLayer.GetObjectListFromSQL<SubTrainingSupersedeGridDTO>(null, query, null, parameters.ToArray()).Wrap();
+            return (List<SubTrainingSupersedeGrid>)DataLayer.GetDataLayer.GetObjectListFromSQL<SubTrainingSupersedeGridDTO>(null, query, null, parameters.ToArray()).Wrap();
         }
 
         #endregion

@@ -1,4 +1,4 @@
-using ISYSLogging;
+using welrobex.Common.Logging;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using System;
@@ -254,7 +254,7 @@ namespace iTimeBusinessLayer.Repository {
 
 			} else {
 				// Logged rather than thrown, so report triggers below are still processed.
-				ISYSLog.Info($"Fire alarm {fmsAction} event triggered by terminal: {TerminalCode} that is not a doors trigger terminal for any fire group", "iTimeBusinessLayer");
+				WELROBEXLog.Info($"Fire alarm {fmsAction} event triggered by terminal: {TerminalCode} that is not a doors trigger terminal for any fire group", "iTimeBusinessLayer");
 			}
 
 			//proceed with report events
@@ -268,7 +268,7 @@ namespace iTimeBusinessLayer.Repository {
 				}
 
 			} else {
-				ISYSLog.Info($"Fire alarm {fmsAction} event triggered by terminal: {TerminalCode} that is not a reports trigger terminal for any fire group", "iTimeBusinessLayer");
+				WELROBEXLog.Info($"Fire alarm {fmsAction} event triggered by terminal: {TerminalCode} that is not a reports trigger terminal for any fire group", "iTimeBusinessLayer");
 			}
 		}
 		/// <summary>
@@ -427,7 +427,7 @@ namespace iTimeBusinessLayer.Repository {
 		private int CheckAccessTraining(int deniedCode, int pin, DateTime date) {
 
 			//get required access training information for user
-			List<AccessTraining> accessTraining = TrainingRepository.Instance.isys_itime_fms_CheckAccessTraining(TerminalCode, pin, date);
+			List<AccessTraining> accessTraining = TrainingRepository.Instance.welrobex_itime_fms_CheckAccessTraining(TerminalCode, pin, date);
 
 			//check for expired or missing training
 			if (accessTraining != null && accessTraining.Count > 0) {

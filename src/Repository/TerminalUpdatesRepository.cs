@@ -1,6 +1,6 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using ISYSLogging;
+using welrobex.Common.Logging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -86,7 +86,7 @@ namespace iTimeBusinessLayer.Repository
             List<SchedulesDC> schedules = new List<SchedulesDC>();
 
             // load up the schedule. DB proc only returns schedules for this terminal
-            List<iTimeBusinessLayer.Business.TerminalSchedules> sourceSchedules = TerminalSchedulesRepository.Instance.isys_itime_fms_GetTerminalSchedules(terminalCode);
+            List<iTimeBusinessLayer.Business.TerminalSchedules> sourceSchedules = TerminalSchedulesRepository.Instance.welrobex_itime_fms_GetTerminalSchedules(terminalCode);
             if (sourceSchedules != null && sourceSchedules.Count > 0)
             {
                 foreach (iTimeBusinessLayer.Business.TerminalSchedules item in sourceSchedules)
@@ -167,26 +167,26 @@ namespace iTimeBusinessLayer.Repository
                             {
                                 case "RebootTerminal":
                                     commands.Add(CreateRebootDeviceTask(task));
-                                    ISYSLog.Debug("Created reboot task for terminal: " + terminalCode, "TerminalUpdatesRepository");
+                                    WELROBEXLog.Debug("Created reboot task for terminal: " + terminalCode, "TerminalUpdatesRepository");
                                     break;
 								case "OpenRelay":
 									commands.Add(CreateOpenRelayTask(task));
-									ISYSLog.Debug("Created open relay task for terminal: " + terminalCode, "TerminalUpdatesRepository");
+									WELROBEXLog.Debug("Created open relay task for terminal: " + terminalCode, "TerminalUpdatesRepository");
 									break;
 								case "CloseRelay":
 									commands.Add(CreateCloseRelayTask(task));
-									ISYSLog.Debug("Created close relay task for terminal: " + terminalCode, "TerminalUpdatesRepository");
+									WELROBEXLog.Debug("Created close relay task for terminal: " + terminalCode, "TerminalUpdatesRepository");
 									break;
                                 case "SimFireAlarm":
                                     // The fire alarm helpers always return a command object. When
                                     // the alarm is processed or deferred, that object has no
                                     // fields set, and it is still added to the list.
                                     commands.Add(CreateSimFireAlarmTask(timeDiff, task, terminal.data.TER_Code));
-                                    ISYSLog.Debug("Created fire alarm start simulation task for terminal: " + terminalCode, "TerminalUpdatesRepository");
+                                    WELROBEXLog.Debug("Created fire alarm start simulation task for terminal: " + terminalCode, "TerminalUpdatesRepository");
                                     break;
                                 case "TurnAlarmOff":
                                     commands.Add(CreateTurnAlarmOffTask(timeDiff, task, terminal.data.TER_Code));
-                                    ISYSLog.Debug("Created fire alarm stop simulation task for terminal: " + terminalCode, "TerminalUpdatesRepository");
+                                    WELROBEXLog.Debug("Created fire alarm stop simulation task for terminal: " + terminalCode, "TerminalUpdatesRepository");
                                     break;
 								case "SendConfigs":
 									DeviceControlDC setConfigsTask = CreateSendConfigsTask(task, terminalCode);
@@ -196,17 +196,17 @@ namespace iTimeBusinessLayer.Repository
 									if(setConfigsTask == null)		// means there were no configs to send
 										continue;
 									commands.Add(setConfigsTask);
-									ISYSLog.Debug("Created send config task for terminal: " + terminalCode, "TerminalUpdatesRepository");
+									WELROBEXLog.Debug("Created send config task for terminal: " + terminalCode, "TerminalUpdatesRepository");
 									break;
                                 case "TableCounts":
                                     commands.Add(CreateGetTableCountsTask(task));
-                                    ISYSLog.Debug("Created get table counts task for terminal: " + terminalCode, "TerminalUpdatesRepository");
+                                    WELROBEXLog.Debug("Created get table counts task for terminal: " + terminalCode, "TerminalUpdatesRepository");
                                     break;
 								case "ResetTerminal":
                                         // Reset sends no command. It only clears the server-side
                                         // cache entries and marks the task done.
                                         ClearCachedDataForTerminal(task, terminalCode);
-                                        ISYSLog.Debug("Cleared entire cache for reset of terminal: " + terminalCode, "TerminalUpdatesRepository");
+                                        WELROBEXLog.Debug("Cleared entire cache for reset of terminal: " + terminalCode, "TerminalUpdatesRepository");
 										break;
 							}
 						}
@@ -235,14 +235,14 @@ namespace iTimeBusinessLayer.Repository
 			List<EmployeeBiometricsDC> employeeBiometricsData = new List<EmployeeBiometricsDC>();
 			
             // get updated access groups for this terminal
-            List<iTimeBusinessLayer.Business.TerminalAccessGroups> trmAccessGroups = TerminalAccessGroupsRepository.Instance.isys_itime_fms_GetTerminalAccessLevelsNoZones(terminalCode);
+            List<iTimeBusinessLayer.Business.TerminalAccessGroups> trmAccessGroups = TerminalAccessGroupsRepository.Instance.welrobex_itime_fms_GetTerminalAccessLevelsNoZones(terminalCode);
             
             // generate missing schedule records before proceeding
-            TerminalEmployeesRepository.Instance.isys_itime_fms_InsertTerminalEmployeeSchedules(terminalCode);
+            TerminalEmployeesRepository.Instance.welrobex_itime_fms_InsertTerminalEmployeeSchedules(terminalCode, null, null);
 
 			// get employee schedules for this terminal
             List<EmployeeBioData> biometrics;
-            List<TerminalEmployees> emps = TerminalEmployeesRepository.Instance.isys_itime_fms_GetTerminalEmployeeSchedules(terminalCode, out biometrics);
+            List<TerminalEmployees> emps = TerminalEmployeesRepository.Instance.welrobex_itime_fms_GetTerminalEmployeeSchedules(terminalCode, out biometrics);
             foreach (TerminalEmployees emp in emps)
             {
 				// requestTypes picks which of the three result sets are filled. Each employee is

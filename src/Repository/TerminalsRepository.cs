@@ -4,8 +4,7 @@ using System.Linq;
 using System.Web.Configuration;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using iTimeLanguage.Core.Enum;
-using WELROBEXLogging;
+using welrobex.Common.Logging;
 using welrobex.Common.Data;
 
 namespace iTimeBusinessLayer.Repository

@@ -134,6 +134,20 @@ namespace iTimeBusinessLayer.Repository
             BatchAddEditDeleteReset(userName, ref parameters, ref command, ref count);
         }
 
+        /// <summary>
+        /// Runs the inserts gathered so far, if any, and starts a new batch that holds only the
+        /// user name parameter.
+        /// </summary>
+        private void BatchAddEditDeleteReset(string userName, ref List<DataParameter> parameters, ref string command, ref int count)
+        {
+            if (command != "")
+                GetDataLayer.ExecuteRawQuery(command, parameters.ToArray());
+            parameters = new List<DataParameter>();
+            parameters.Add(new DataParameter("userName", userName, DataParameter.ParamDirection.Input));
+            command = "";
+            count = 0;
+        }
+
         public int getPermissionsCount(string userName, string p_CMP, string p_DEP, string p_SDP)
         {
             List<DataParameter> parameters = new List<DataParameter>();

@@ -1,4 +1,3 @@
-using ProjectBase.BusinessLayer.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +5,7 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using welrobex.Common.Data;
-using WELROBEX_Logging;
+using welrobex.Common.Logging;
 using static welrobex.Common.Data.DataParameter;
 
 namespace iTimeBusinessLayer.Repository
@@ -64,7 +63,7 @@ namespace iTimeBusinessLayer.Repository
 
             // Returns a single object for the matching user and type; which row is picked when
             // several match is left to the data layer.
-            return DataLayer.GetDataLayer.GetObject<User_KVPDTO>(where: whereStr, parameters: dataparams.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObject<User_KVPDTO>(customSQLString: whereStr, parameters: dataparams.ToArray()).Wrap();
 
         }
 
@@ -83,7 +82,7 @@ namespace iTimeBusinessLayer.Repository
             string whereStr = "WHERE USR_Name = @userName";
 
             // Use List DataLayer method to populate List with associated user's saved User_KVPs
-            return DataLayer.GetDataLayer.GetObjectList<User_KVPDTO>(where: whereStr, parameters: dataparams.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<User_KVPDTO>(customSQLString: whereStr, parameters: dataparams.ToArray()).Wrap();
 
         }
       

@@ -2,7 +2,7 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using welrobex.Common.Data;
-using WELROBEX_Logging;
+using welrobex.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,7 +58,7 @@ namespace iTimeBusinessLayer.Repository
             string whereStr = "WHERE VCG_Code <> @code AND VCG_Name = @name";
 
             // Any non-zero count means another grade already uses the name.
-            if (DataLayer.GetDataLayer.GetCount<VehicleCarGradeDTO>(where: whereStr, parameters: dataparams.ToArray()) != 0)
+            if (DataLayer.GetDataLayer.GetCount<VehicleCarGradeDTO>(customSQLString: whereStr, parameters: dataparams.ToArray()) != 0)
             {
                 return true;
             }
@@ -76,7 +76,7 @@ namespace iTimeBusinessLayer.Repository
             string orderbystr = "ORDER BY VCG_Code ASC";
 
             // No filter: every grade is returned, ordered by code.
-            return DataLayer.GetDataLayer.GetObjectList<VehicleCarGradeDTO>(orderBy:orderbystr).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<VehicleCarGradeDTO>(customSQLString:orderbystr).Wrap();
 
         }
     }

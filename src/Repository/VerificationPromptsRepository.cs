@@ -46,7 +46,7 @@ namespace iTimeBusinessLayer.Repository
 		    var extraClause = "WHERE VerificationPromptID = @iVerificationPromptID";
 		    // Named arguments leave the other GetObject options at their defaults; only the where
 		    // clause and its parameter are passed.
-		    var dataObject = DataLayer.GetDataLayer.GetObject<VerificationPromptsDTO>(whereClauseExtra: extraClause, sqlParameters: sqlParameterList.ToArray());
+		    var dataObject = DataLayer.GetDataLayer.GetObject<VerificationPromptsDTO>(customSQLString: extraClause, parameters: sqlParameterList.ToArray());
 
 		    // Wrap is expected to yield a VerificationPrompts; any other type makes this cast
 		    // throw InvalidCastException.

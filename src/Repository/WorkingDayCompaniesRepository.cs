@@ -2,7 +2,7 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using welrobex.Common.Data;
-using WELROBEX_Logging;
+using welrobex.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -92,7 +92,7 @@ namespace iTimeBusinessLayer.Repository
             // Limits the delete to companies returned for this user by welrobex_UserCompanies.
             string wherestr = "WHERE WDC_WKD_Code = @code AND WDC_CMP_Code IN (SELECT CMP_Code FROM welrobex_UserCompanies(@username))";
 
-            DataLayer.GetDataLayer.DeleteObject<WorkingDayCompaniesDTO>(where: wherestr, parameters: dataparams.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<WorkingDayCompaniesDTO>(customSQLString: wherestr, parameters: dataparams.ToArray());
 
         }
 
@@ -101,7 +101,7 @@ namespace iTimeBusinessLayer.Repository
             // The caller's SQL is pasted straight into a NOT IN subquery, so it must be a SELECT
             // returning one company code column.
             string wherestr = "WHERE WDC_CMP_Code NOT IN (" + liveCompaniesSql + ")";
-            DataLayer.GetDataLayer.DeleteObject<WorkingDayCompaniesDTO>(where: wherestr);
+            DataLayer.GetDataLayer.DeleteObject<WorkingDayCompaniesDTO>(customSQLString: wherestr);
         }
         #endregion
 
@@ -123,7 +123,7 @@ namespace iTimeBusinessLayer.Repository
             string wherestr = "WHERE WDC_WKD_Code = @code ORDER BY WDC_CMP_Code ASC";
 
             //Populate list with matching data
-            return DataLayer.GetDataLayer.GetObjectList<WorkingDayCompaniesDTO>(where: wherestr, parameters: dataparams.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<WorkingDayCompaniesDTO>(customSQLString: wherestr, parameters: dataparams.ToArray()).Wrap();
 
         }
 
@@ -143,7 +143,7 @@ namespace iTimeBusinessLayer.Repository
             string wherestr = "WHERE WDC_CMP_Code = @company ORDER BY WDC_WKD_Code ASC";
 
             //Populate list with matching data
-            return DataLayer.GetDataLayer.GetObjectList<WorkingDayCompaniesDTO>(where: wherestr, parameters: dataparams.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<WorkingDayCompaniesDTO>(customSQLString: wherestr, parameters: dataparams.ToArray()).Wrap();
 
         }
 
@@ -195,7 +195,7 @@ namespace iTimeBusinessLayer.Repository
 
             string wherestr = "WHERE WDC_CMP_Code = @company";
 
-            DataLayer.GetDataLayer.DeleteObject<WorkingDayCompaniesDTO>(where: wherestr, parameters: dataparams.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<WorkingDayCompaniesDTO>(customSQLString: wherestr, parameters: dataparams.ToArray());
 
         }
 

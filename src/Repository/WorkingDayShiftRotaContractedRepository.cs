@@ -1,9 +1,8 @@
-using ITS_SL.Utils;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using welrobex.Common.Data;
-using WELROBEX_Logging;
+using welrobex.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,7 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
-using WELROBEX_Logging;
+using welrobex.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;

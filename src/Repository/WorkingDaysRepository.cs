@@ -208,7 +208,7 @@ namespace iTimeBusinessLayer.Repository
                         "cross apply (SELECT CMPCountLink = COUNT(*) FROM [Working Day Companies] WHERE WDC_WKD_Code = wkd.WKD_Code " +
                         ") as x WHERE CAST(WKD_Contracted_Hours AS time) = '00:00:00' and x.CMPCountLink = @CMPCountLive";
 
-            return DataLayer.GetDataLayer.GetObjectListFromSQL<WorkingDaysDTO>(customSQL: SqlString).Wrap();
+            return DataLayer.GetDataLayer.GetObjectListFromSQL<WorkingDaysDTO>(selectSQL: SqlString).Wrap();
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace iTimeBusinessLayer.Repository
             string join = "SELECT wrd.* FROM [Daily Records] JOIN [Working Days] wrd ON [Daily Records].DYR_WKD_Code = wrd.WKD_Code " +
                         " WHERE DYR_Shift_Date = @ShiftDate AND DYR_Clock_No = @ClockNumber";
 
-            List<WorkingDays> days = DataLayer.GetDataLayer.GetObjectListFromSQL<WorkingDaysDTO>(customSQL: join, parameters: parameters.ToArray()).Wrap();
+            List<WorkingDays> days = DataLayer.GetDataLayer.GetObjectListFromSQL<WorkingDaysDTO>(selectSQL: join, parameters: parameters.ToArray()).Wrap();
             if (days.Count > 0)
                 return (WorkingDays)days[0];
             else

@@ -95,7 +95,7 @@ namespace iTimeBusinessLayer.Repository
             }
             string stringOfCompanies = parameterNames.Count > 0 ? string.Join(", ", parameterNames) : "NULL";
             string customSQLString = "SELECT * FROM [Working Plan Day] WHERE EXISTS (SELECT LC2WPD_WPD_Code FROM Link_CMP2WPD WHERE LC2WPD_CMP_Code IN (" + stringOfCompanies + ") AND LC2WPD_WPD_Code = [Working Plan Day].WPD_Code) ORDER BY WPD_Code ASC";
-            return DataLayer.GetDataLayer.GetObjectListFromSQL<WorkingPlanDayDTO>(customSQL: customSQLString, parameters: parameters.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectListFromSQL<WorkingPlanDayDTO>(selectSQL: customSQLString, parameters: parameters.ToArray()).Wrap();
         }
 
         public List<WorkingPlanDay> GetListAllWorkingPlanDay()

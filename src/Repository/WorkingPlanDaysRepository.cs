@@ -99,7 +99,7 @@ namespace iTimeBusinessLayer.Repository
 
             string extraParams = "WHERE WOD_WOP_Code = @code";
 
-            DataLayer.GetDataLayer.DeleteObject<WorkingPlanDaysDTO>(customParams: extraParams, parameters: parameters.ToArray());
+            DataLayer.GetDataLayer.DeleteObject<WorkingPlanDaysDTO>(customSQLString: extraParams, parameters: parameters.ToArray());
         }
 
         /// <summary>

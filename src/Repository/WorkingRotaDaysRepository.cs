@@ -106,7 +106,7 @@ namespace iTimeBusinessLayer.Repository
 
                     // Rewrites the shift rows of this translated day so they follow the new
                     // WRD_Shift.
-                    Repository.Working_Day_ShiftsRepository.Instance.AddWorking_Day_ShiftsForRotaAndNumber(rot.data.ROT_Code, day, newShift);
+                    Repository.Working_Day_ShiftsRepository.Instance.AddWorking_Day_ShiftsForRotaAndNumber(rot.data.ROT_Code, day, newShift, 1, null, null);
                 }
             }
         }

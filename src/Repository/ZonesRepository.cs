@@ -1,6 +1,5 @@
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
-using iTimeBusinessLayer.Service.Communication;
 using welrobex.Common.Data;
 using static welrobex.Common.Data.DataLayer;
 using System;

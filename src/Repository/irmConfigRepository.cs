@@ -64,7 +64,7 @@ namespace iTimeBusinessLayer.Repository
         #region General  
         public List<irmConfig> GetListAll()
         {
-            return (List<irmConfig>)MainDataLayer.GetDataLayer.GetObjectList<irmConfigDTO>(null, null, null, null).Wrap();
+            return (List<irmConfig>)DataLayer.GetDataLayer.GetObjectList<irmConfigDTO>(null, null, null, null).Wrap();
         }
 
         public void irmConfigBatchAddEditDelete(List<KeyValuePair<string, string>> list)
@@ -91,7 +91,7 @@ namespace iTimeBusinessLayer.Repository
             // An empty list sends no query.
             if (query != "")
             {
-                MainDataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());    
+                DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());    
             }
         }
 
@@ -103,7 +103,7 @@ namespace iTimeBusinessLayer.Repository
 
             string criteria = "WHERE IRM_ItimeCompanyCode = @company";
 
-            return (List<irmConfig>)MainDataLayer.GetDataLayer.GetObjectList<irmConfigDTO>(null, null, criteria, null, parameters.ToArray()).Wrap();
+            return (List<irmConfig>)DataLayer.GetDataLayer.GetObjectList<irmConfigDTO>(null, null, criteria, null, parameters.ToArray()).Wrap();
         }
 
         public void UpdateCompanyIdForCompany(string company, int companyId)
@@ -121,7 +121,7 @@ namespace iTimeBusinessLayer.Repository
             {
                 string query = "UPDATE irmConfig SET IRM_ReslinkCompanyID = @companyId WHERE IRM_ItimeCompanyCode = @company";
 
-                MainDataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
 
                 // Remove company employees if evolution has been deselect as the reslink company to remove these employees
                 if (companyId == 0)
@@ -136,7 +136,7 @@ namespace iTimeBusinessLayer.Repository
             {
                 string query = "INSERT INTO irmConfig (IRM_ItimeCompanyCode, IRM_ReslinkCompanyID, IRM_Key) VALUES (@company, @companyId, @key)";
 
-                MainDataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+                DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
             }
         }
         #endregion

@@ -78,7 +78,7 @@ namespace iTimeBusinessLayer.Repository
                             "WHERE irmConfig.IRM_ReslinkCompanyID = 0 " +
                             "AND irmConfig.IRM_ItimeCompanyCode = @company";
 
-            MainDataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
+            DataLayer.GetDataLayer.ExecuteRawQuery(query, parameters.ToArray());
         }
         #endregion
     }

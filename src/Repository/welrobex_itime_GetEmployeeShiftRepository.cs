@@ -80,14 +80,14 @@ namespace iTimeBusinessLayer.Repository
         /// Only the first row of this list is used by GetShift, so the procedure's row order
         /// decides which codes win.
         /// </summary>
-        public List<welrobex_itime_GetEmployeeShift> GetEmployeeShift(int clockNo, DateTime shiftDate)
+        public List<isys_itime_GetEmployeeShift> GetEmployeeShift(int clockNo, DateTime shiftDate)
         {
             // Build the parameter list to be passed to the query method...
             List<DataParameter> parms = new List<DataParameter>();
             parms.Add(new DataParameter("ClockNo", clockNo));
             parms.Add(new DataParameter("Date", shiftDate));
 
-            List<welrobex_itime_GetEmployeeShiftDTO> list = DataLayer.GetDataLayer.GetListUsingStoredProcedure<welrobex_itime_GetEmployeeShiftDTO>("welrobex_itime_GetEmployeeShift", parms.ToArray());
+            List<isys_itime_GetEmployeeShiftDTO> list = DataLayer.GetDataLayer.GetListUsingStoredProcedure<isys_itime_GetEmployeeShiftDTO>("welrobex_itime_GetEmployeeShift", parms.ToArray());
 
             return list.Wrap();
         }

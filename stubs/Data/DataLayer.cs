@@ -323,28 +323,32 @@ namespace welrobex.Common.Data
         #region Writes
 
         /// <summary>
-        /// Inserts a record whose key the database numbers while that key is unset, else updates
-        /// the record with its key, or inserts it where there is none yet.
+        /// Inserts a record whose single integer key is unset, letting the database number it;
+        /// else updates the record with its key, or inserts it where there is none yet.
         /// </summary>
         public void SaveObject(object item)
         {
             Type type = item.GetType();
             var keys = Fields(type).Where(f => f.IsKey).ToList();
-            var numbered = keys.Where(IsNumbered).ToList();
-            bool isNew = numbered.Count > 0
-                ? numbered.Any(k => IsUnset(k.Property.GetValue(item, null)))
-                : keys.Count == 0 || Count(type, keys, item) == 0;
-            if (isNew)
-                Insert(item, type, numbered.FirstOrDefault());
-            else
+            var numbered = keys.Count == 1 && IsInteger(keys[0]) ? keys[0] : null;
+            if (numbered != null && IsUnset(numbered.Property.GetValue(item, null)))
+                Insert(item, type, numbered);
+            else if ((numbered != null && IsNumbered(numbered)) || (keys.Count > 0 && Count(type, keys, item) > 0))
                 UpdateObject(item);
+            else
+                Insert(item, type, null);
+        }
+
+        private static bool IsInteger(FieldProperty field)
+        {
+            Type type = Nullable.GetUnderlyingType(field.Property.PropertyType) ?? field.Property.PropertyType;
+            return type == typeof(int) || type == typeof(long) || type == typeof(short);
         }
 
         /// <summary>An integer key whose mapping is not written: the database numbers it.</summary>
         private static bool IsNumbered(FieldProperty key)
         {
-            Type type = Nullable.GetUnderlyingType(key.Property.PropertyType) ?? key.Property.PropertyType;
-            return key.IsKey && !key.Mapping.WriteToDatabase && (type == typeof(int) || type == typeof(long) || type == typeof(short));
+            return key.IsKey && !key.Mapping.WriteToDatabase && IsInteger(key);
         }
 
         private static bool IsUnset(object value)
@@ -399,13 +403,13 @@ namespace welrobex.Common.Data
             NonQuery("UPDATE " + TableName(type) + " SET " + string.Join(", ", fields.Select(f => "[" + f.FieldName + "] = @v_" + f.FieldName)) + KeyClause(keys), parameters);
         }
 
-        /// <summary>Sets one column of the records the clause picks to the member's value in item.</summary>
-        public int UpdateObjectMember<T>(T item, ConnectionShuttle shuttle, string tableName, string memberName, string customSQLString, params DataParameter[] parameters)
+        /// <summary>Sets one column (member) of the records that the clause picks to the value's value.</summary>
+        public int UpdateObjectMember<T>(DataParameter value, ConnectionShuttle shuttle, string tableName, string memberName, string customSQLString, params DataParameter[] parameters)
         {
-            var field = Fields(typeof(T)).First(f => f.Property.Name == memberName || f.FieldName == memberName);
+            var field = Fields(typeof(T)).FirstOrDefault(f => f.Property.Name == memberName || f.FieldName == memberName);
             var all = (parameters ?? new DataParameter[0]).ToList();
-            all.Add(new DataParameter("v_" + field.FieldName, field.Property.GetValue(item, null)));
-            return NonQuery("UPDATE " + TableName(typeof(T), tableName) + " SET [" + field.FieldName + "] = @v_" + field.FieldName + Clause(customSQLString, parameters), all);
+            all.Add(value);
+            return NonQuery("UPDATE " + TableName(typeof(T), tableName) + " SET [" + (field != null ? field.FieldName : memberName) + "] = " + ParameterName(value.Name) + Clause(customSQLString, parameters), all);
         }
 
         public void DeleteObject(object item)
@@ -436,7 +440,7 @@ namespace welrobex.Common.Data
         private static string ProcedureSql(string name)
         {
             string folder = ProceduresFolder ?? Environment.GetEnvironmentVariable("ITIME_PROCEDURES")
-                ?? Path.Combine(Path.GetDirectoryName(typeof(DataLayer).Assembly.Location), "db", "procedures");
+                ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "procedures");
             string file = Path.Combine(folder, name + ".sql");
             if (!File.Exists(file))
                 throw new InvalidOperationException("Could not find stored procedure '" + name + "'.");
@@ -469,7 +473,7 @@ namespace welrobex.Common.Data
                     while (reader.Read())
                         for (int i = 0; i < reader.FieldCount; i++)
                             foreach (var p in outputs.Where(o => o.Name.TrimStart('@').Equals(reader.GetName(i), StringComparison.OrdinalIgnoreCase)))
-                                p.Value = reader.IsDBNull(i) ? null : reader.GetValue(i);
+                                p.Value = reader.IsDBNull(i) ? null : p.Value == null ? reader.GetValue(i) : SqlDialect.FromDb(reader.GetValue(i), p.Value.GetType());
                 } while (reader.NextResult());
             }
             return outputs;

@@ -24,7 +24,10 @@ namespace welrobex.Common.Data
             (new Regex(@"\bCONVERT\s*\(\s*(?:DATE|DATETIME)\s*,", RegexOptions.IgnoreCase), "TODATE("),
             (new Regex(@"\bCAST\s*\(([^()]*(?:\([^()]*\)[^()]*)*)\s+AS\s+DATE\s*\)", RegexOptions.IgnoreCase), "TODATE($1)"),
             (new Regex(@"\bDELETE\s+(?!FROM\b)(\[[^\]]+\]|\w+)\s+WHERE\b", RegexOptions.IgnoreCase), "DELETE FROM $1 WHERE"),
-            (new Regex(@"(?<![\w@])N'", RegexOptions.None), "'"),
+            (new Regex(@"(?<![\w@'])N'(?!')", RegexOptions.None), "'"),
+            // The database's table function of the companies a user may see: the user's CMP permissions.
+            (new Regex(@"\b(?:isys|welrobex)_UserCompanies\s*\(([^()]*)\)", RegexOptions.IgnoreCase),
+                "(SELECT USP_Code AS CMP_Code FROM [User Permissions] WHERE USP_Name = $1 AND USP_Type = 'CMP')"),
             (new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY", RegexOptions.IgnoreCase), "last_insert_rowid()"),
         };
 

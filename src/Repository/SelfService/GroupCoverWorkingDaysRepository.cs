@@ -1,6 +1,5 @@
 using iTimeBusinessLayer.Business.SelfService;
 using iTimeBusinessLayer.Data.SelfService;
-using iTimeBusinessLayer.Service.Communication;
 using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;

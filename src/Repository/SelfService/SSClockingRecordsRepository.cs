@@ -2,7 +2,6 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Business.SelfService;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Data.SelfService;
-using iTimeBusinessLayer.Service.Communication;
 using welrobex.Common.Data;
 using System;
 using System.Collections.Generic;

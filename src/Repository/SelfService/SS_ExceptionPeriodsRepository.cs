@@ -3,16 +3,13 @@ using System.Collections.Generic;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
 using iTimeBusinessLayer.Repository;
-using RSA2CheckCallsLibrary;
 using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Business.SelfService;
-using iTimeBusinessLayer.Business.Reports;
 using iTimeLanguage;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
 using iTimeBusinessLayer.Business.SelfService.Rotas;
-using iTimeBusinessLayer.Utils;
 using iTimeBusinessLayer.Repository.SelfService.ShiftSwap;
 using Newtonsoft.Json;
 using iTimeBusinessLayer.Repository.SelfService.Employee;
@@ -84,8 +81,8 @@ namespace iTimeBusinessLayer.Repository.SelfService
             // Returns blackout rows of this rule whose date range overlaps fromDate..toDate, with
             // both ends inclusive. It also returns every global holiday row and every master row
             // of the rule, whatever their dates.
-            return DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(whereCondition: "WHERE [SSE_SSR_Id] = @RuleCode AND [SSE_Period_Type] = @Blackout AND ((@FromDate <= [SSE_To_Date] AND @ToDate >= [SSE_From_Date]) OR [SSE_GlobalHoliday] = 'Y' OR [SSE_Master] = @isMaster)",
-                dataParameter: new DataParameter[] {
+            return DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(customSQLString: "WHERE [SSE_SSR_Id] = @RuleCode AND [SSE_Period_Type] = @Blackout AND ((@FromDate <= [SSE_To_Date] AND @ToDate >= [SSE_From_Date]) OR [SSE_GlobalHoliday] = 'Y' OR [SSE_Master] = @isMaster)",
+                parameters: new DataParameter[] {
                 new DataParameter("RuleCode", ruleCode),
                 new DataParameter("Blackout", "Blackout"),
                 new DataParameter("FromDate", fromDate),
@@ -115,7 +112,7 @@ namespace iTimeBusinessLayer.Repository.SelfService
             AND [SSE_Period_Type] = @PeriodType
             AND ([SSE_GlobalHoliday] = 'Y' OR (@FromDate <= [SSE_To_Date] AND @ToDate >= [SSE_From_Date]))";
 
-            return DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(whereCondition: whereCondStr, dataParameter: prms.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(customSQLString: whereCondStr, parameters: prms.ToArray()).Wrap();
         }
 
 
@@ -124,8 +121,8 @@ namespace iTimeBusinessLayer.Repository.SelfService
             // Rows of type ShiftSwap for this rule that are global holiday rows or whose inclusive
             // date range contains shiftDate. Master rows are not filtered out here, so a master
             // row whose dates contain shiftDate is returned as well.
-            List<SS_ExceptionPeriodsDTO> dtolist= DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(whereCondition: "where [SSE_SSR_Id] = @SSE_SSR_Id and [SSE_Period_Type] = @PeriodType AND ([SSE_GlobalHoliday] = 'Y' OR (@ShiftDate >= SSE_From_Date AND @ShiftDate <= SSE_To_Date))",
-                dataParameter: new DataParameter[] {
+            List<SS_ExceptionPeriodsDTO> dtolist= DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(customSQLString: "where [SSE_SSR_Id] = @SSE_SSR_Id and [SSE_Period_Type] = @PeriodType AND ([SSE_GlobalHoliday] = 'Y' OR (@ShiftDate >= SSE_From_Date AND @ShiftDate <= SSE_To_Date))",
+                parameters: new DataParameter[] {
                 new DataParameter("SSE_SSR_Id", ruleCode),
                 new DataParameter("ShiftDate",shiftdate),
                 new DataParameter("PeriodType","ShiftSwap") });
@@ -146,13 +143,13 @@ namespace iTimeBusinessLayer.Repository.SelfService
         /// </summary>
         internal SS_ExceptionPeriods GetMasterShiftSwapException(int ruleCode)
         {
-            return DataLayer.GetDataLayer.GetObject<SS_ExceptionPeriodsDTO>(whereCondition: "WHERE SSE_SSR_Id = @ruleCode AND SSE_Master = @isMaster and SSE_Period_Type = @PeriodType",
-               dataParameters: new DataParameter[] { new DataParameter("ruleCode", ruleCode), new DataParameter("isMaster", 'Y'), new DataParameter("PeriodType", "ShiftSwap") }).Wrap();
+            return DataLayer.GetDataLayer.GetObject<SS_ExceptionPeriodsDTO>(customSQLString: "WHERE SSE_SSR_Id = @ruleCode AND SSE_Master = @isMaster and SSE_Period_Type = @PeriodType",
+               parameters: new DataParameter[] { new DataParameter("ruleCode", ruleCode), new DataParameter("isMaster", 'Y'), new DataParameter("PeriodType", "ShiftSwap") }).Wrap();
         }
         public SS_ExceptionPeriods GetMasterHSAException(int ruleCode)
         {
-            return DataLayer.GetDataLayer.GetObject<SS_ExceptionPeriodsDTO>(whereCondition: "WHERE SSE_SSR_Id = @ruleCode AND SSE_Master = @isMaster and [SSE_Period_Type] = @Blackout",
-               dataParameters: new DataParameter[] { new DataParameter("ruleCode", ruleCode), new DataParameter("isMaster", 'Y'), new DataParameter("Blackout", "Blackout") }).Wrap();
+            return DataLayer.GetDataLayer.GetObject<SS_ExceptionPeriodsDTO>(customSQLString: "WHERE SSE_SSR_Id = @ruleCode AND SSE_Master = @isMaster and [SSE_Period_Type] = @Blackout",
+               parameters: new DataParameter[] { new DataParameter("ruleCode", ruleCode), new DataParameter("isMaster", 'Y'), new DataParameter("Blackout", "Blackout") }).Wrap();
         }
         /// <summary>
         /// Gets a single Master Exception Period object
@@ -177,7 +174,7 @@ namespace iTimeBusinessLayer.Repository.SelfService
 
             string whereCondStr = @"WHERE SSE_SSR_Id = @ruleSet AND SSE_Master = 'Y' AND SSE_Period_Type = @type";
 
-            return DataLayer.GetDataLayer.GetObject<SS_ExceptionPeriodsDTO>(whereCondition: whereCondStr, dataParameters: prms.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObject<SS_ExceptionPeriodsDTO>(customSQLString: whereCondStr, parameters: prms.ToArray()).Wrap();
         }
 
         /// <summary>
@@ -203,7 +200,7 @@ namespace iTimeBusinessLayer.Repository.SelfService
             // start date.
             string whereCondStr = @"WHERE SSE_SSR_Id = @ruleSet AND SSE_Master = 'N' AND SSE_Period_Type = @type ORDER BY SSE_GlobalHoliday ASC, SSE_From_Date ASC";
 
-            return DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(whereCondition: whereCondStr, dataParameter: prms.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(customSQLString: whereCondStr, parameters: prms.ToArray()).Wrap();
         }
 
         /// <summary>
@@ -222,7 +219,7 @@ namespace iTimeBusinessLayer.Repository.SelfService
 
             string whereCondStr = @"WHERE SSE_SSR_Id = @ruleSet";
 
-            return DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(whereCondition: whereCondStr, dataParameter: prms.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectList<SS_ExceptionPeriodsDTO>(customSQLString: whereCondStr, parameters: prms.ToArray()).Wrap();
         }
         /// <summary>
         /// Returns all records
@@ -946,7 +943,7 @@ namespace iTimeBusinessLayer.Repository.SelfService
             // exists.
             string whereCondStr = @"WHERE SSE_Id <> @id AND SSE_SSR_Id = @ruleSet AND SSE_Period_Type = @type AND SSE_GlobalHoliday = 'Y'";
 
-            int checkCount = DataLayer.GetDataLayer.GetCount<SS_ExceptionPeriodsDTO>(whereCondition: whereCondStr, dataParameter: prms.ToArray());
+            int checkCount = DataLayer.GetDataLayer.GetCount<SS_ExceptionPeriodsDTO>(customSQLString: whereCondStr, parameters: prms.ToArray());
             if (checkCount != 0)
             {
                 return true;

@@ -2,12 +2,9 @@ using System;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
 using welrobex.Common.Data;
-using iTimeBusinessLayer.Data.Libraries;
-using iTimeBusinessLayer.Business.SelfService.BusinessHours;
 using iTimeBusinessLayer.Business.SelfService.Rotas;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Repository.SelfService;
-using iTimeBusinessLayer.Repository.SelfService.BusinessHours;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
 
 namespace iTimeBusinessLayer.Business.SelfService.Absences

@@ -1,4 +1,3 @@
-using iTimeBusinessLayer.Business.SelfService.BusinessHours;
 using iTimeBusinessLayer.Business.SelfService.Calendar;
 using System.Collections.Generic;
 

@@ -1,4 +1,4 @@
-using ISYSLogging;
+using welrobex.Common.Logging;
 using iTimeBusinessLayer.IBusiness;
 using System;
 using System.Collections.Generic;
@@ -140,7 +140,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             }
             catch (Exception ex)
             {
-                ISYSLog.Exception("Unable to generate message for Absence Request.", GetType().Name, ex);
+                WELROBEXLog.Exception("Unable to generate message for Absence Request.", GetType().Name, ex);
 
                 return false;
             }
@@ -189,7 +189,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             }
             catch (Exception ex)
             {
-                ISYSLog.Exception("Unable to generate message for Absence Request.", GetType().Name, ex);
+                WELROBEXLog.Exception("Unable to generate message for Absence Request.", GetType().Name, ex);
 
                 return false;
             }
@@ -234,7 +234,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             }
             catch (Exception ex)
             {
-                ISYSLog.Exception("Unable to generate message for Absence Cancellation.", GetType().Name, ex);
+                WELROBEXLog.Exception("Unable to generate message for Absence Cancellation.", GetType().Name, ex);
 
                 return false;
             }
@@ -305,7 +305,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             }
             catch (Exception ex)
             {
-                ISYSLog.Exception("Unable to generate message for clearing pending Absence Requests and Pending Cancellation requests.", GetType().Name, ex);
+                WELROBEXLog.Exception("Unable to generate message for clearing pending Absence Requests and Pending Cancellation requests.", GetType().Name, ex);
 
                 return false;
             }

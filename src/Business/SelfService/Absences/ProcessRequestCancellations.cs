@@ -7,7 +7,7 @@ using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Repository.SelfService;
 using iTimeBusinessLayer.Repository.SelfService.Absences;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
-using ISYSLogging;
+using welrobex.Common.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -182,7 +182,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             }
             catch (Exception ex)
             {
-                ISYSLog.Exception("Event cancel request failed", "Failure", ex);
+                WELROBEXLog.Exception("Event cancel request failed", "Failure", ex);
                 e.Response = "Failed due to: " + ex.Message;
             }
             return e;

@@ -9,7 +9,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
     using iTimeBusinessLayer.Repository.SelfService.Absences;
     using iTimeBusinessLayer.Repository.SelfService.Calendar;
     using iTimeBusinessLayer.Repository.SelfService.Rotas;
-    using WELROBEXLogging;
+    using welrobex.Common.Logging;
     using System;
     using System.Collections.Generic;
     using System.Linq;
@@ -125,7 +125,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             }
             catch (Exception ex)
             {
-                WELROBEXLogging.WELROBEXLog.Exception("Process requested absence failed", "Failure", ex);
+                WELROBEXLog.Exception("Process requested absence failed", "Failure", ex);
                 returnBookEvent.Response = "Failed - " + ex.Message;
                 return returnBookEvent;
             }
@@ -674,7 +674,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                                 breachedEntitlement = CheckAbsenceRequestEntitlement(adminRecords, arec, thisEmployee, absences);
                                 breachedEntitlementChecked = true;
 
-                                if (abook.AbsenceType == AbsenceBooking.Type.Holiday)
+                                if (abook.AbsenceType == AbsenceBooking.AType.Holiday)
                                 {
                                     // For euro holidays need to always amend days regardless of whether paid or unpaid.
                                     foreach (var holType in HolidayTypesRepository.Instance.FromCompanyCode(employeeCompanyCode))
@@ -800,7 +800,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                             breachedEntitlement = CheckAbsenceRequestEntitlement(adminRecords, arec, thisEmployee, absences);
                             breachedEntitlementChecked = true;
 
-                            if (abook.AbsenceType == AbsenceBooking.Type.Holiday)
+                            if (abook.AbsenceType == AbsenceBooking.AType.Holiday)
                             {
                                 // For euro holidays need to always amend days regardless of whether paid or unpaid.
                                 foreach (var holType in HolidayTypesRepository.Instance.FromCompanyCode(employeeCompanyCode))
@@ -844,7 +844,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             }
             catch (Exception ex)
             {
-                WELROBEXLogging.WELROBEXLog.Exception("Process requested absence failed 2", "Failure", ex);
+                WELROBEXLog.Exception("Process requested absence failed 2", "Failure", ex);
                 returnBookEvent = bkEvent;
                 returnBookEvent.Response = "Failed - " + ex.Message;
                 return returnBookEvent;
@@ -936,7 +936,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 }
                 catch (Exception ex)
                 {
-                    WELROBEXLogging.WELROBEXLog.Exception("Process requested absence failed 3", "Failure", ex);
+                    WELROBEXLog.Exception("Process requested absence failed 3", "Failure", ex);
                     returnBookEvent = bkEvent;
                     returnBookEvent.Response = "Failed - " + ex.Message;
                     return returnBookEvent;

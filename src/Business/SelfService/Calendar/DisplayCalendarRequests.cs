@@ -91,8 +91,8 @@ namespace iTimeBusinessLayer.Business.SelfService.Calendar
                                                                                             dispReq.ToDate);
 
                 //Daily Records - Late Occurences
-                var dailyRecords = DailyRecordsRepository.Instance.isys_ss_get_DailyRecordsByShiftAndClockNumber(employee.data.EMP_ClockNumber, dispReq.FromDate, dispReq.ToDate);
-                var errors = ExceptionsRepository.Instance.isys_ss_get_EarlyClockingExceptions_DateRange(employee.data.EMP_ClockNumber, dispReq.FromDate, dispReq.ToDate);
+                var dailyRecords = DailyRecordsRepository.Instance.welrobex_ss_get_DailyRecordsByShiftAndClockNumber(employee.data.EMP_ClockNumber, dispReq.FromDate, dispReq.ToDate);
+                var errors = ExceptionsRepository.Instance.welrobex_ss_get_EarlyClockingExceptions_DateRange(employee.data.EMP_ClockNumber, dispReq.FromDate, dispReq.ToDate);
 
                 var extendedView = new System.Collections.Generic.List<CalendarDisplay>();
 
@@ -269,7 +269,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Calendar
             }
             catch (Exception ex)
             {
-                ISYSLogging.ISYSLog.Exception("Calendar display request failed", "Failure", ex);
+                welrobex.Common.Logging.WELROBEXLog.Exception("Calendar display request failed", "Failure", ex);
                 dispReq.Response = "Failed due to: " + ex.Message;
                 return dispReq;
             }

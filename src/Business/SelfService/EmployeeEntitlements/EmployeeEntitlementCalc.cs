@@ -4,7 +4,7 @@ using static welrobex.Common.Data.DataLayer;
 using iTimeBusinessLayer.Business.SelfService.Absences;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Repository.SelfService.Absences;  
-using ISYSLogging;  
+using welrobex.Common.Logging;  
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -201,7 +201,7 @@ namespace iTimeBusinessLayer.Business.SelfService.EmployeeEntitlements
             {
                 // Logs the failure, then rethrows with "throw;" so the caller still gets the
                 // original exception and stack trace.
-                ISYSLog.Exception("EmployeeEntitlementCalc failed", "Exception detected", ex, default(VerbosityLevel), null);
+                WELROBEXLog.Exception("EmployeeEntitlementCalc failed", "Exception detected", ex, default(VerbosityLevel), null);
                 throw;
             }
         }

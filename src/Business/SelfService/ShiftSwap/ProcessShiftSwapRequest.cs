@@ -9,7 +9,7 @@ using iTimeBusinessLayer.Repository.SelfService.Employee;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
 using iTimeBusinessLayer.Repository.SelfService.ShiftSwap;
 
-using WELROBEXLogging;
+using welrobex.Common.Logging;
 
 namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
 {
@@ -584,7 +584,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
                 var result =
                     SS_ExceptionPeriodsRepository.Instance.ValidateShiftSwapRequestExceptions(
                         targetRequesterShift.ClockNo, this._ruleCode, targetRequesterShift.ShiftDate,
-                        out errorMessage);
+                        out errorMessage, null, null);
 
                 if (result == SS_ExceptionPeriods.ExceptionRuling.Deny ||
                     result == SS_ExceptionPeriods.ExceptionRuling.DenyByException)

@@ -4,7 +4,6 @@ using System.Linq;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Business.SelfService.Rotas;
 using iTimeBusinessLayer.Business.SelfService.Employee;
-using iTimeBusinessLayer.Helpers;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
 using iTimeBusinessLayer.Repository.SelfService.ShiftSwap;
 using iTimeBusinessLayer.Repository.SelfService.Employee;
@@ -244,7 +243,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
 
                         /*Handle acceptor*/
                         //schedule the shift for the acceptor, with the createshifts boolean set to true
-                        new ScheduleShifts().ScheduleShiftsForDay(acceptorClockNo, acceptor.data.EMP_CMP_Code, shiftDate, acceptor.data.EMP_ROT_Code, true, ss, string.Empty, string.Empty, new List<string>(), out shiftTimesModified);
+                        new ScheduleShifts().ScheduleShiftsForDay(acceptorClockNo, acceptor.data.EMP_CMP_Code, shiftDate, acceptor.data.EMP_ROT_Code, true, (ShiftSets)ss, string.Empty, string.Empty, new List<string>(), out shiftTimesModified);
                         //create the audit record for the acceptor to say that they have accepted the shift(s) in question
                         string notestr = "SelfService - Employee: " + acceptor.FullName + " has accepted to do the shift: " + workingDay.data.WKD_Name + " for employee: " + requestor.FullName;
                         Daily_NotesRepository.Instance.CreateDailyNotes(acceptorClockNo, shiftDate, ss.data.Shift_Code, "SWR", "Acceptor", processShift.data.SWS_SWR_Id, "Self Service", notestr);
@@ -531,7 +530,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
 
                 // The requester's shift set is added to the acceptor's own shift list so that
                 // clash and rest-gap checks see the combined day.
-                shSetsAcc.Add(ss);
+                shSetsAcc.Add((ShiftSets)ss);
             }
 
             foreach (SS_ExceptionPeriods sscEp in ShiftSwapExceptionPeriods)
@@ -610,7 +609,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
                     continue;
                 }
 
-                shSetsReq.Add(ss);
+                shSetsReq.Add((ShiftSets)ss);
             }
 
             //if the request and cover dates are the same, then we got to remove the shift(s) that the acceptor shangs to that are
@@ -703,7 +702,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
                     continue;
                 }
 
-                shSetsAcc.Add(ss);
+                shSetsAcc.Add((ShiftSets)ss);
             }
 
             //if the request and cover dates are the same, then we got to remove the shift(s) that the acceptor shangs to that are
@@ -788,7 +787,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
                 bool shiftTimesModified = false;
                 // createShifts passes through to ScheduleShiftsForDay; the same-day swap passes
                 // false after a rebuild.
-                new ScheduleShifts().ScheduleShiftsForDay(acceptorClockNo, cmpCode, shiftDate, rotaCode, createShifts, ss, string.Empty, string.Empty, new List<string>(), out shiftTimesModified);
+                new ScheduleShifts().ScheduleShiftsForDay(acceptorClockNo, cmpCode, shiftDate, rotaCode, createShifts, (ShiftSets)ss, string.Empty, string.Empty, new List<string>(), out shiftTimesModified);
                 string notestr = "SelfService - Employee: " + acceptorFullName + " has accepted to do the shift: " + workingDay.data.WKD_Name + " for employee: " + requesterempFullName;
                 Daily_NotesRepository.Instance.CreateDailyNotes(acceptorClockNo, shiftDate, processShift.data.SWS_Key_WKD_Code, "SWR", "Acceptor", processShift.data.SWS_SWR_Id, "Self Service", notestr);
             }

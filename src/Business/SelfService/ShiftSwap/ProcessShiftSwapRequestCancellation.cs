@@ -139,7 +139,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             SessionEmployee cSessionEmp = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(cancellerClockNo);
             SessionEmployee acceptingSessionEmp = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(recipientClockNo);
 
-            Data.SS_Message newMsg = new Data.SS_Message();
+            SS_Message newMsg = new SS_Message();
             Data.SS_MessageDTO dto = newMsg.data;
 
             if (cSessionEmp != null && acceptingSessionEmp != null)
@@ -166,7 +166,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             SessionEmployee cSessionEmp = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(cancellerClockNo);
             SessionEmployee acceptingSessionEmp = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(acceptorclockno);
 
-            Data.SS_Message newMsg = new Data.SS_Message();
+            SS_Message newMsg = new SS_Message();
             Data.SS_MessageDTO dto = newMsg.data;
 
             // No recipient is set, so delivery depends on how CreateAsEmail routes an unaddressed
@@ -191,7 +191,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             SessionEmployee cSessionEmp = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(clockNo);
             SessionEmployee acceptingSessionEmp = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(linkedClockNo);
 
-            Data.SS_Message newMsg = new Data.SS_Message();
+            SS_Message newMsg = new SS_Message();
             Data.SS_MessageDTO dto = newMsg.data;
 
             if (cSessionEmp != null && acceptingSessionEmp != null)
@@ -214,7 +214,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             SessionEmployee acceptingSessionEmp = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(linkedClockNo);
             SessionEmployee approverSessionEmp = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(approverClockNo);
 
-            Data.SS_Message newMsg = new Data.SS_Message();
+            SS_Message newMsg = new SS_Message();
             Data.SS_MessageDTO dto = newMsg.data;
 
             if (cSessionEmp != null && acceptingSessionEmp != null)

@@ -1,5 +1,4 @@
 using System;
-using iTimeBusinessLayer.Rotation;
 
 namespace iTimeBusinessLayer.IData.SelfService.Information
 {

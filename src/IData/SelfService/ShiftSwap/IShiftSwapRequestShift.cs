@@ -1,5 +1,4 @@
 using System;
-using iTimeBusinessLayer.ShiftSwap;
 
 namespace iTimeBusinessLayer.IData.SelfService.ShiftSwap
 {

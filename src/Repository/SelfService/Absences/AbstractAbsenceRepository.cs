@@ -1,6 +1,7 @@
 using System;
 using System.Dynamic;
 using welrobex.Common.Data;
+using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Business.SelfService.Absences;
 using iTimeBusinessLayer;
 

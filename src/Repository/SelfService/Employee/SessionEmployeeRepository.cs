@@ -60,9 +60,9 @@ namespace iTimeBusinessLayer.Repository.SelfService.Employee
             // Left-date rule: run now, DateAdd(dd,-1,GetDate()) gives this time yesterday. A left
             // date of today at midnight is later than that, so the employee still matches. A left
             // date of yesterday at midnight is earlier, so the employee is excluded.
-            return (SessionEmployee)DataLayer.GetDataLayer.GetObject<SessionEmployeeDTO>(wherePredicate:
+            return (SessionEmployee)DataLayer.GetDataLayer.GetObject<SessionEmployeeDTO>(customSQLString:
                 "WHERE EMP_SS_DirectoryIdentifier = @identifier AND EMP_SS_Employee = @isValid AND (EMP_Left_Date IS NULL OR EMP_Left_Date > DateAdd(dd,-1,GetDate()))",
-                dataParameters: parms.ToArray()).Wrap();
+                parameters: parms.ToArray()).Wrap();
 
         }
 
@@ -77,9 +77,9 @@ namespace iTimeBusinessLayer.Repository.SelfService.Employee
             parms.Add(new DataParameter("clockNo", clockNumber, DataParameter.ParamDirection.Input));
             parms.Add(new DataParameter("isSelfService", 'Y', DataParameter.ParamDirection.Input));
 
-            return (SessionEmployee)DataLayer.GetDataLayer.GetObject<SessionEmployeeDTO>(wherePredicate:
+            return (SessionEmployee)DataLayer.GetDataLayer.GetObject<SessionEmployeeDTO>(customSQLString:
                 "WHERE EMP_ClockNumber = @clockNo AND EMP_SS_Employee = @isSelfService",
-                dataParameters: parms.ToArray()).Wrap();
+                parameters: parms.ToArray()).Wrap();
 
         }
 
@@ -92,9 +92,9 @@ namespace iTimeBusinessLayer.Repository.SelfService.Employee
         {
             List<DataParameter> parms = new List<DataParameter>();
             parms.Add(new DataParameter("synced", 'N', DataParameter.ParamDirection.Input));
-           return (List<SessionEmployee>)DataLayer.GetDataLayer.GetObjectList<SessionEmployeeDTO>(wherePredicate:
+           return (List<SessionEmployee>)DataLayer.GetDataLayer.GetObjectList<SessionEmployeeDTO>(customSQLString:
                 "WHERE EMP_Email IS NOT NULL AND EMP_Email <> '' AND EMP_SS_Synced = @synced",
-                dataParameters: parms.ToArray()).Wrap();
+                parameters: parms.ToArray()).Wrap();
         }
 
       

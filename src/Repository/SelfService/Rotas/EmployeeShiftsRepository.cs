@@ -4,9 +4,7 @@ using System.Linq;
 using System.Linq.Expressions;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Data.SelfService.Rotas;
-using iTimeBusinessLayer.Enums;
 using iTimeBusinessLayer.Repository;
-using iTimeBusinessLayer.Utility;
 using welrobex.Common.Data;
 using static welrobex.Common.Data.DataLayer;
 using FluentValidation;
@@ -14,7 +12,6 @@ using iTimeBusinessLayer.Business.SelfService.Rotas;
 using iTimeBusinessLayer.Helper;
 using System.Web;
 using Microsoft.Win32;
-using WELROBEXLibrary;
 
 namespace iTimeBusinessLayer.Repository.SelfService.Rotas
 {
@@ -292,13 +289,13 @@ namespace iTimeBusinessLayer.Repository.SelfService.Rotas
         /// <summary>
         /// RSA2 extended shifts for one day; the time part of shiftDate is dropped.
         /// </summary>
-        public List<Business.welrobex_itime_RSA2_GetExtendedShifts> GetRSAExtendedShifts(int clockNo, DateTime shiftDate)
+        public List<Business.isys_itime_RSA2_GetExtendedShifts> GetRSAExtendedShifts(int clockNo, DateTime shiftDate)
         {
             var parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("ClockNo", clockNo));
             parameters.Add(new DataParameter("ShiftDate", shiftDate.Date));
 
-            return GetDataLayer.GetListUsingStoredProcedure<welrobex_itime_RSA2_GetExtendedShiftsDTO>(
+            return GetDataLayer.GetListUsingStoredProcedure<isys_itime_RSA2_GetExtendedShiftsDTO>(
                 "welrobex_itime_RSA2_GetExtendedShifts",
                 parameters.ToArray()).Wrap();
         }
@@ -306,13 +303,13 @@ namespace iTimeBusinessLayer.Repository.SelfService.Rotas
         /// <summary>
         /// RSA2 unscheduled shifts for one day, using the same parameters as the extended query.
         /// </summary>
-        public List<Business.welrobex_itime_RSA2_GetExtendedShifts> GetRSAUnscheduledShifts(int clockNo, DateTime shiftDate)
+        public List<Business.isys_itime_RSA2_GetExtendedShifts> GetRSAUnscheduledShifts(int clockNo, DateTime shiftDate)
         {
             var parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("ClockNo", clockNo));
             parameters.Add(new DataParameter("ShiftDate", shiftDate.Date));
 
-            return GetDataLayer.GetListUsingStoredProcedure<welrobex_itime_RSA2_GetExtendedShiftsDTO>(
+            return GetDataLayer.GetListUsingStoredProcedure<isys_itime_RSA2_GetExtendedShiftsDTO>(
                 "welrobex_itime_RSA2_GetUnscheduledShifts",
                 parameters.ToArray()).Wrap();
         }

@@ -21,8 +21,8 @@ namespace iTimeBusinessLayer.Repository.SelfService.Rotas
         /// Turns shift sets into a sequence of working day codes.
         /// </summary>
         List<string> GetRSA2WkdSequence(List<EmployeeShifts> shiftSets);
-        List<welrobex_itime_RSA2_GetExtendedShifts> GetRSAExtendedShifts(int clockNo, DateTime shiftDate);
-        List<welrobex_itime_RSA2_GetExtendedShifts> GetRSAUnscheduledShifts(int clockNo, DateTime shiftDate);
+        List<isys_itime_RSA2_GetExtendedShifts> GetRSAExtendedShifts(int clockNo, DateTime shiftDate);
+        List<isys_itime_RSA2_GetExtendedShifts> GetRSAUnscheduledShifts(int clockNo, DateTime shiftDate);
 
         List<EmployeeShiftRescheduled> ForClockNumberBetweenDates_GetEmployeeRescheduled(int ClockNo, DateTime DateFrom, DateTime DateTo);
         

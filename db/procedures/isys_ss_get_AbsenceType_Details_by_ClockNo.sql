@@ -1,0 +1,11 @@
+-- Returns the grids (id and description) of the absence types of kind Type (S, SP, A or AP) linked to the employee's company.
+SELECT DISTINCT g.[GridID], g.[Description]
+  FROM [Employees] e
+  JOIN (SELECT 'S' AS typ, l.[LC2SKT_CMP_Code] AS cmp, t.[SKT_Grid_Id] AS grid FROM [Sick Types] t JOIN [Link_CMP2SKT] l ON l.[LC2SKT_SKT_Code] = t.[SKT_Code]
+        UNION ALL SELECT 'SP', l.[LC2SKP_CMP_Code], t.[SKP_Grid_Id] FROM [Sick Paid] t JOIN [Link_CMP2SKP] l ON l.[LC2SKP_SKP_Code] = t.[SKP_Code]
+        UNION ALL SELECT 'A', l.[LC2ABT_CMP_Code], t.[ABT_Grid_Id] FROM [Absence Types] t JOIN [Link_CMP2ABT] l ON l.[LC2ABT_ABT_Code] = t.[ABT_Code]
+        UNION ALL SELECT 'AP', l.[LC2ABP_CMP_Code], t.[ABP_Grid_Id] FROM [Absence Paid] t JOIN [Link_CMP2ABP] l ON l.[LC2ABP_ABP_Code] = t.[ABP_Code]) types
+    ON types.cmp = e.[EMP_CMP_Code] AND types.typ = @Type
+  JOIN [AbsenceTypeGridDetails] g ON g.[GridID] = types.grid
+ WHERE e.[EMP_ClockNumber] = @ClockNo
+ ORDER BY g.[GridID];
