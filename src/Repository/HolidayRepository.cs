@@ -273,7 +273,7 @@ namespace iTimeBusinessLayer.Repository
                 return admin.Weekday(shiftDate);
             }
 
-            return admin.WeekdayMonday(shiftDate);
+            return (admin ?? new Admin_Company()).WeekdayMonday(shiftDate);
         }
         #endregion
     }

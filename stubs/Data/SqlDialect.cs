@@ -18,6 +18,7 @@ namespace welrobex.Common.Data
             (new Regex(@"\bWITH\s*\(\s*NOLOCK\s*\)", RegexOptions.IgnoreCase), ""),
             (new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase), "IFNULL("),
             (new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase), "datetime('now','localtime')"),
+            (new Regex(@"\bNEWID\s*\(\s*\)", RegexOptions.IgnoreCase), "random()"),
             (new Regex(@"\bLEN\s*\(", RegexOptions.IgnoreCase), "LENGTH("),
             (new Regex(@"\bSUBSTRING\s*\(", RegexOptions.IgnoreCase), "substr("),
             (new Regex(@"\b(DATEDIFF|DATEADD|DATEPART)\s*\(\s*(\w+)\s*,", RegexOptions.IgnoreCase), "$1('$2',"),

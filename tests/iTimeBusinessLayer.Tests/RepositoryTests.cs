@@ -102,5 +102,20 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Null(TerminalClockNumbersRepository.Instance.GetLastUpdate("T2"));
             }
         }
+
+        [Fact]
+        public void GivenTransactSqlRunsOnTheStandIn()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO [Cost Centres] (CC_Code, CC_Name, CC_Archive_Date) VALUES ('B', 'Bakery', NULL), ('A', 'Archive', '2001-01-01 00:00:00'), ('C', 'Cafe', '2999-01-01 00:00:00');"
+                    + "INSERT INTO Lookups (LOOK_Type, LOOK_Value) VALUES ('Tip', 'Save often'), ('Tip', 'Back up'), ('Other', 'x');");
+
+                Assert.Equal(new[] { "Bakery", "Cafe" }, CostCentresRepository.Instance.GetListAllActiveCostCentres().Select(c => c.data.CC_Name));
+                var tip = LookupsRepository.Instance.GetRandomTipOfTheDay();
+                Assert.Single(tip);
+                Assert.Contains(tip[0].data.LOOK_Value, new[] { "Save often", "Back up" });
+            }
+        }
     }
 }
