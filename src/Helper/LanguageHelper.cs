@@ -1,8 +1,4 @@
-// Most callers import only iTimeBusinessLayer.Helper, so the language namespace is made visible to all files.
-global using iTimeLanguage;
 using System;
-using System.Collections.Generic;
-using System.Globalization;
 
 namespace iTimeLanguage
 {
@@ -12,42 +8,12 @@ namespace iTimeLanguage
     /// </summary>
     public static class LanguageHelper
     {
-        // Translation tables by language name (as CultureInfo.Name), each looked up by the English text.
-        private static readonly Dictionary<string, Dictionary<string, string>> translations =
-            new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
-        private static readonly object syncRoot = new object();
-
         /// <summary>
-        /// The language the texts are translated into; when null (the default), the current UI
-        /// culture's name.
-        /// </summary>
-        public static string CurrentLanguage { get; set; }
-
-        /// <summary>
-        /// Set by the calling program: the translation table for a language, keyed by the text.
-        /// </summary>
-        public static void SetTranslations(string language, IDictionary<string, string> table)
-        {
-            lock (syncRoot)
-            {
-                translations[language ?? ""] = new Dictionary<string, string>(table);
-            }
-        }
-
-        /// <summary>
-        /// Returns the text in the current language, or the text itself when it has no translation.
+        /// Returns the text in the current language. The library's texts are written in the one
+        /// language it ships, so the text comes back as it is.
         /// </summary>
         public static string Get(string text)
         {
-            if (string.IsNullOrEmpty(text))
-                return text;
-            lock (syncRoot)
-            {
-                Dictionary<string, string> table;
-                string translated;
-                if (translations.TryGetValue(CurrentLanguage ?? CultureInfo.CurrentUICulture.Name, out table) && table.TryGetValue(text, out translated) && !string.IsNullOrEmpty(translated))
-                    return translated;
-            }
             return text;
         }
 

@@ -10,10 +10,8 @@ namespace iTimeBusinessLayer.Helper
     {
         private static string iTimeUserName = "";
 
-        /// <summary>
-        /// True while the user is logged on in support mode (see UsersRepository.ValidateLogon).
-        /// </summary>
-        public static bool iTimeSupportMode { get; private set; }
+        // True while the user is logged on in support mode (see UsersRepository.ValidateLogon).
+        private static bool iTimeSupportMode;
 
         /// <summary>
         /// The application's version, which the database version must match

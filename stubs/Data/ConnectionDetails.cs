@@ -6,12 +6,10 @@ namespace welrobex.Common.Data
     public class ConnectionDetails
     {
         public string ConnectionString { get; }
-        public DataBaseType DatabaseType { get; }
 
         public ConnectionDetails(string connectionString, DataBaseType databaseType, int poolCap, int poolMin, int poolOptimal, int poolConnectionAttempts, int poolConnectionAttemptTimeout, int poolConnectionIdleTimeout, bool enablePooling)
         {
             ConnectionString = connectionString;
-            DatabaseType = databaseType;
         }
     }
 }

@@ -8,14 +8,10 @@ namespace welrobex.Common.Data.DataAttributes
     public class TableMappingAttribute : Attribute
     {
         public string TableName { get; set; }
-        public string SchemaName { get; set; }
-        public object DatabaseName { get; set; }
 
         public TableMappingAttribute(string tableName, string schemaName = null, object databaseName = null)
         {
             TableName = tableName;
-            SchemaName = schemaName;
-            DatabaseName = databaseName;
         }
     }
 
