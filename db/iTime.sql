@@ -541,10 +541,6 @@ CREATE TABLE [Companies] (
   [CMP_Custom9] TEXT,
   [CMP_Custom10] TEXT,
   [CMP_Email] TEXT,
-  [DEP_Code] TEXT,
-  [DEP_Name] TEXT,
-  [SDP_Code] TEXT,
-  [SDP_Name] TEXT,
   [Permission] INTEGER,
   PRIMARY KEY ([CMP_Code])
 );
@@ -1260,7 +1256,6 @@ CREATE TABLE [Employees] (
   [EMP_CardSet] INTEGER,
   [EMP_CardSet2] INTEGER,
   [EMP_CardSetRawBadge] INTEGER,
-  [LOK_Date] TEXT,
   PRIMARY KEY ([EMP_ClockNumber])
 );
 CREATE TABLE [Employees Flexi] (

@@ -123,7 +123,7 @@ namespace iTimeBusinessLayer.Repository
             User_KVP user = User_KVPRepository.Instance.GetByUserNameAndType("SECUREDOOR");
             if (user.HasData() && user.data.UKV_Code == "Y")
             {
-                return DataLayer.GetDataLayer.GetObjectList<AccessProfilesDTO>(null, null, "ORDER BY ACP_Name ASC").Wrap().ToList();
+                return DataLayer.GetDataLayer.GetObjectList<AccessProfilesDTO>(null, null, "ORDER BY ACP_Name ASC").Wrap<AccessProfiles>();
             }
 
             return GetListAllAccessProfilesWithSecureDoors("", "NOT", accessProfile);
@@ -162,7 +162,7 @@ namespace iTimeBusinessLayer.Repository
             if (!string.IsNullOrWhiteSpace(includeProfile)) { sqlQuery += "OR ACP_Code = @includeProfile "; }
             // Sorting stays last because both optional filters are appended before it.
             sqlQuery += "ORDER BY ACP_Name ASC";
-            return DataLayer.GetDataLayer.GetObjectListFromSQL<AccessProfilesDTO>(null, sqlQuery, null, workingParams.ToArray()).Wrap().ToList();
+            return DataLayer.GetDataLayer.GetObjectListFromSQL<AccessProfilesDTO>(null, sqlQuery, null, workingParams.ToArray()).Wrap<AccessProfiles>();
         }
     }
 }

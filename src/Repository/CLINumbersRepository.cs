@@ -1,3 +1,4 @@
+using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
@@ -74,7 +75,7 @@ namespace iTimeBusinessLayer.Repository
                 "LEFT JOIN [Cost Centres] ON CC_Code = CLI_CC_Code " +
                 "WHERE RTRIM(LTRIM(CLI_Number)) =  @clinumber ";
 
-            return DataLayer.GetDataLayer.GetObjectListFromSQL<CLINumbersDTO>(null, strSql, null, objParameterList.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetObjectListFromSQL<CLINumbersDTO>(null, strSql, null, objParameterList.ToArray()).Wrap<CLINumbers>().FirstOrDefault();
         }
 
         public List<CLINumbers> GetListForActivityCode(string code)

@@ -77,7 +77,7 @@ namespace iTimeBusinessLayer.Repository
                                 " GETDATE() BETWEEN CCD_DueTimeEarly and CCD_DueTimeLate " +
                                 " and CCD_Group_Id like '%' + @siteid + '%'";
 
-            return DataLayer.GetDataLayer.GetObjectListFromSQL<Check_Call_DuetimeDTO>(null, sql, null, dataParameters.ToArray()).Wrap().ToList<Check_Call_Duetime>();
+            return DataLayer.GetDataLayer.GetObjectListFromSQL<Check_Call_DuetimeDTO>(null, sql, null, dataParameters.ToArray()).Wrap<Check_Call_Duetime>();
         }
     }
 }

@@ -61,7 +61,7 @@ namespace iTimeBusinessLayer.Repository
             // below must match the columns it returns for that name.
             parameters.Add(new DataParameter("@TableName", "AbsenteeRecords"));
                        
-            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewAbsenteeRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap().ToList<DayViewAbsenteeRecords>();
+            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewAbsenteeRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap<DayViewAbsenteeRecords>();
 
         }
     }

@@ -59,7 +59,7 @@ namespace iTimeBusinessLayer.Repository
             // what the procedure recognises.
             parameters.Add(new DataParameter("@TableName", "AbsenteeRequest"));
 
-            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewAbsenteeRequestDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap().ToList<DayViewAbsenteeRequest>();
+            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewAbsenteeRequestDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap<DayViewAbsenteeRequest>();
         }
     }
 }

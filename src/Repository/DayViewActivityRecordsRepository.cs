@@ -59,7 +59,7 @@ namespace iTimeBusinessLayer.Repository
             // Selects the activity records branch of the shared procedure.
             parameters.Add(new DataParameter("@TableName", "ActivityRecords"));
 
-            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewActivityRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap().ToList<DayViewActivityRecords>();
+            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewActivityRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap<DayViewActivityRecords>();
         }
         /// <summary>
         /// Same query as the method above except for the table name, which selects the
@@ -77,7 +77,7 @@ namespace iTimeBusinessLayer.Repository
             // nothing useful.
             parameters.Add(new DataParameter("@TableName", "ActivityRecordsSimul"));
 
-            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewActivityRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap().ToList<DayViewActivityRecords>();
+            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewActivityRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap<DayViewActivityRecords>();
         }
 
     }

@@ -58,7 +58,7 @@ namespace iTimeBusinessLayer.Repository
             // repository's own type name.
             parameters.Add(new DataParameter("@TableName", "ExceptionalRecords"));
 
-            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewExceptionalRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap().ToList<DayViewEXCEPTIONALRECORDS>();
+            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewExceptionalRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap<DayViewEXCEPTIONALRECORDS>();
         }
 	}
 }

@@ -56,7 +56,7 @@ namespace iTimeBusinessLayer.Repository
             parameters.Add(new DataParameter("@TableName", "OvertimeDaily"));
 
 
-            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewOvertimeRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap().ToList<DayViewOvertimeRecords>();
+            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewOvertimeRecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap<DayViewOvertimeRecords>();
         }
     }
 }

@@ -58,7 +58,7 @@ namespace iTimeBusinessLayer.Repository
             // its columns.
             parameters.Add(new DataParameter("@TableName", "ShiftRecords"));
 
-            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewShift_RecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap().ToList<DayViewShiftRecords>();
+            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<DayViewShift_RecordsDTO>("isys_GetDayViewTransactionalRecords", parameters.ToArray()).Wrap<DayViewShiftRecords>();
         }
     }
 }

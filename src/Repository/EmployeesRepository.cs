@@ -400,7 +400,7 @@ namespace iTimeBusinessLayer.Repository
             parameterList.Add(new DataParameter("clockNo", clockNo, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("badgeId", badgeId, DataParameter.ParamDirection.Input));
 
-            string sql = "WHERE EMP_ClockNumber <> @clockNo AND CON_Badge_Id = @badgeId";
+            string sql = "WHERE EMP_ClockNumber <> @clockNo AND EMP_Badge_Id = @badgeId";
 
             // The current employee is excluded, so re-saving a record with its own badge is not
             // reported as a clash.

@@ -1,3 +1,4 @@
+using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using welrobex.Common.Data;
@@ -180,7 +181,7 @@ namespace iTimeBusinessLayer.Repository
       string extra = "WHERE EMP_ClockNumber = @ClockNumber AND CC_Code = @CC_Code";
 
       // Matches on both clock number and cost centre code, so usually one link is expected.
-      return DataLayer.GetDataLayer.GetObjectList<Link_EMP2CCDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap();
+      return DataLayer.GetDataLayer.GetObjectList<Link_EMP2CCDTO>(customSQLString: extra, parameters: [.. parameters]).Wrap<Link_EMP2CC>().FirstOrDefault();
     }
   }
 }

@@ -74,7 +74,7 @@ namespace iTimeBusinessLayer.Repository
             string sql = "SELECT * FROM [Verification Messages] " +
                                  "WHERE EMP_ClockNumber = @clockNo ";
 
-            return DataLayer.GetDataLayer.GetObjectListFromSQL<VerificationMessagesDTO>(null, sql, null, parameters.ToArray()).Wrap().ToList<VerificationMessages>();                        
+            return DataLayer.GetDataLayer.GetObjectListFromSQL<VerificationMessagesDTO>(null, sql, null, parameters.ToArray()).Wrap<VerificationMessages>();                        
         }
 
         public void PutVerificationMessage(int iClockNumber, int SupervisorID, string sFilename, int iVerificationPromptID)

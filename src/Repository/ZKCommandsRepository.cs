@@ -208,7 +208,7 @@ namespace iTimeBusinessLayer.Repository
             string SQL = "WHERE ZKC_SN = @SN and ZKC_Processsed is null ORDER BY ZKC_DateTime asc";
 
             List<iTimeBusinessLayer.Business.ZKCommands> commands =
-                DataLayer.GetDataLayer.GetObjectList<ZKCommandsDTO>(null, null, SQL, null, parameters.ToArray()).Wrap().ToList();
+                DataLayer.GetDataLayer.GetObjectList<ZKCommandsDTO>(null, null, SQL, null, parameters.ToArray()).Wrap<iTimeBusinessLayer.Business.ZKCommands>();
 
             return commands;
         }
@@ -506,7 +506,7 @@ namespace iTimeBusinessLayer.Repository
             // listed models. Commands for serials with no matching terminal row are excluded by
             // the inner join.
             String SQL = "select * from ZKCommands ZKC inner join Terminals ter on zkc.ZKC_SN = ter.ter_serial where ter.TER_Make_Type = 'ZK' AND (ter.TER_Number = 'UFACE402' OR ter.TER_Number = 'S9223G' OR ter.TER_Number = 'VF380') and zkc.ZKC_DateTime > Dateadd(DAY, -1, getdate()) ORDER BY zkc.ZKC_DateTime desc";
-            List<iTimeBusinessLayer.Business.ZKCommands> commands = DataLayer.GetDataLayer.GetObjectListFromSQL<ZKCommandsDTO>(null, SQL, null, new DataParameter[] { }).Wrap().ToList();
+            List<iTimeBusinessLayer.Business.ZKCommands> commands = DataLayer.GetDataLayer.GetObjectListFromSQL<ZKCommandsDTO>(null, SQL, null, new DataParameter[] { }).Wrap<iTimeBusinessLayer.Business.ZKCommands>();
 
             return commands;
         }

@@ -65,7 +65,7 @@ namespace welrobex.Common.Data
 
         private static string ParameterName(string name)
         {
-            return "@" + (name ?? "").TrimStart('@');
+            return "@" + (name ?? "").Trim().TrimStart('@');
         }
 
         private static List<T> Query<T>(string sql, IEnumerable<DataParameter> parameters)
@@ -210,21 +210,29 @@ namespace welrobex.Common.Data
 
         /// <summary>
         /// The caller's clause as it stands; with no clause, the parameters name the columns to
-        /// match, each equal to its value.
+        /// match, each equal to its value (a name that is no column of the DTO stands for its key).
         /// </summary>
-        private static string Clause(string customSQLString, DataParameter[] parameters)
+        private static string Clause(Type type, string customSQLString, DataParameter[] parameters)
         {
             if (!string.IsNullOrWhiteSpace(customSQLString))
                 return " " + customSQLString;
             if (parameters == null || parameters.Length == 0)
                 return "";
-            return " WHERE " + string.Join(" AND ", parameters.Select(p => "[" + p.Name.TrimStart('@') + "] = " + ParameterName(p.Name)));
+            var fields = Fields(type);
+            var keys = fields.Where(f => f.IsKey).ToList();
+            return " WHERE " + string.Join(" AND ", parameters.Select(p =>
+            {
+                string name = p.Name.TrimStart('@');
+                if (!fields.Any(f => f.FieldName.Equals(name, StringComparison.OrdinalIgnoreCase)) && keys.Count == 1)
+                    name = keys[0].FieldName;
+                return "[" + name + "] = " + ParameterName(p.Name);
+            }));
         }
 
         private static string Select(Type type, string tableName, string customSQLString, IEnumerable<JoinParameters> joins, DataParameter[] parameters, int? top = null)
         {
             string table = TableName(type, tableName);
-            string sql = "SELECT " + table + ".*" + ExtraColumns(type, table, joins) + " FROM " + table + Joins(table, joins) + Clause(customSQLString, parameters);
+            string sql = "SELECT " + table + ".*" + ExtraColumns(type, table, joins) + " FROM " + table + Joins(table, joins) + Clause(type, customSQLString, parameters);
             return top.HasValue ? "SELECT * FROM (" + sql + ") LIMIT " + top.Value : sql;
         }
 
@@ -308,14 +316,17 @@ namespace welrobex.Common.Data
 
         public int GetCount<T>(string tableName = null, string customSQLString = null, ConnectionShuttle shuttle = null, params DataParameter[] parameters)
         {
+            // A clause that is a whole SELECT counts the rows that it returns.
+            if (customSQLString != null && customSQLString.TrimStart().StartsWith("SELECT", StringComparison.OrdinalIgnoreCase))
+                return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM (" + customSQLString + ")", parameters));
             string table = TableName(typeof(T), tableName);
-            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + table + Clause(customSQLString, parameters), parameters));
+            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + table + Clause(typeof(T), customSQLString, parameters), parameters));
         }
 
         public int GetCountJoin<T>(string tableName, List<JoinParameters> joinTables, string customSQLString = null, ConnectionShuttle shuttle = null, object customParams = null, params DataParameter[] parameters)
         {
             string table = TableName(typeof(T), tableName);
-            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + table + Joins(table, joinTables) + Clause(customSQLString, parameters), parameters));
+            return Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + table + Joins(table, joinTables) + Clause(typeof(T), customSQLString, parameters), parameters));
         }
 
         #endregion
@@ -409,7 +420,7 @@ namespace welrobex.Common.Data
             var field = Fields(typeof(T)).FirstOrDefault(f => f.Property.Name == memberName || f.FieldName == memberName);
             var all = (parameters ?? new DataParameter[0]).ToList();
             all.Add(value);
-            return NonQuery("UPDATE " + TableName(typeof(T), tableName) + " SET [" + (field != null ? field.FieldName : memberName) + "] = " + ParameterName(value.Name) + Clause(customSQLString, parameters), all);
+            return NonQuery("UPDATE " + TableName(typeof(T), tableName) + " SET [" + (field != null ? field.FieldName : memberName) + "] = " + ParameterName(value.Name) + Clause(typeof(T), customSQLString, parameters), all);
         }
 
         public void DeleteObject(object item)
@@ -421,7 +432,7 @@ namespace welrobex.Common.Data
 
         public int DeleteObject<T>(ConnectionShuttle shuttle = null, IDbTransaction transaction = null, string tableName = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
         {
-            return NonQuery("DELETE FROM " + TableName(typeof(T), tableName) + Clause(customSQLString, parameters), parameters);
+            return NonQuery("DELETE FROM " + TableName(typeof(T), tableName) + Clause(typeof(T), customSQLString, parameters), parameters);
         }
 
         public int ExecuteRawQuery(string sql, params DataParameter[] parameters)

@@ -1,6 +1,8 @@
 // Stand-in for the maker's data framework: carries the given T-SQL over to SQLite, and values
 // to and from SQLite's storage (dates as 'yyyy-MM-dd HH:mm:ss' text, bools as 0/1).
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Globalization;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -20,9 +22,11 @@ namespace welrobex.Common.Data
             (new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase), "datetime('now','localtime')"),
             (new Regex(@"\bNEWID\s*\(\s*\)", RegexOptions.IgnoreCase), "random()"),
             (new Regex(@"\bLEN\s*\(", RegexOptions.IgnoreCase), "LENGTH("),
+            (new Regex(@"\b(LEFT|RIGHT)\s*\(", RegexOptions.IgnoreCase), "$1STR("),
             (new Regex(@"\bSUBSTRING\s*\(", RegexOptions.IgnoreCase), "substr("),
             (new Regex(@"\b(DATEDIFF|DATEADD|DATEPART)\s*\(\s*(\w+)\s*,", RegexOptions.IgnoreCase), "$1('$2',"),
             (new Regex(@"\bCONVERT\s*\(\s*(?:DATE|DATETIME)\s*,", RegexOptions.IgnoreCase), "TODATE("),
+            (new Regex(@"\bCONVERT\s*\(\s*N?VARCHAR\s*(?:\(\s*\w+\s*\))?\s*,", RegexOptions.IgnoreCase), "TOTEXT("),
             (new Regex(@"\bCAST\s*\(([^()]*(?:\([^()]*\)[^()]*)*)\s+AS\s+DATE\s*\)", RegexOptions.IgnoreCase), "TODATE($1)"),
             (new Regex(@"\bDELETE\s+(?!FROM\b)(\[[^\]]+\]|\w+)\s+WHERE\b", RegexOptions.IgnoreCase), "DELETE FROM $1 WHERE"),
             (new Regex(@"(?<![\w@'])N'(?!')", RegexOptions.None), "'"),
@@ -32,7 +36,7 @@ namespace welrobex.Common.Data
             (new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY", RegexOptions.IgnoreCase), "last_insert_rowid()"),
         };
 
-        private static readonly Regex Top = new Regex(@"^\s*SELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+)\s*\)?\s+", RegexOptions.IgnoreCase);
+        private static readonly Regex Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+)\s*\)?\s+", RegexOptions.IgnoreCase);
         private static readonly Regex Literal = new Regex(@"'(?:[^']|'')*'");
 
         public static string Translate(string sql)
@@ -44,9 +48,69 @@ namespace welrobex.Common.Data
             // + beside a string literal joins strings in T-SQL: || in SQLite.
             sql = Literal.Replace(sql, m => "\u0001" + m.Value + "\u0001");
             sql = Regex.Replace(sql, @"\+\s*\u0001|\u0001\s*\+", m => m.Value.Replace("+", "||")).Replace("\u0001", "");
-            var top = Top.Match(sql);
-            if (top.Success)
-                sql = "SELECT " + top.Groups[1].Value + sql.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[2].Value;
+            sql = SelectAliases(sql);
+            for (var top = Top.Match(sql); top.Success; top = Top.Match(sql))
+                sql = MoveTopToLimit(sql, top);
+            return sql;
+        }
+
+        /// <summary>
+        /// SELECT TOP n ... becomes SELECT ... LIMIT n, the LIMIT put where that SELECT ends: at the
+        /// parenthesis that closes its subquery, or at the end of its statement.
+        /// </summary>
+        private static string MoveTopToLimit(string sql, Match top)
+        {
+            int depth = 0, end = top.Index + top.Length;
+            for (bool quoted = false; end < sql.Length; end++)
+            {
+                char c = sql[end];
+                if (c == '\'')
+                    quoted = !quoted;
+                else if (!quoted && c == '(')
+                    depth++;
+                else if (!quoted && ((c == ')' && depth-- == 0) || (c == ';' && depth == 0)))
+                    break;
+            }
+            return sql.Substring(0, top.Index) + "SELECT " + top.Groups[1].Value + sql.Substring(top.Index + top.Length, end - top.Index - top.Length).TrimEnd()
+                + " LIMIT " + top.Groups[2].Value + (end < sql.Length ? " " : "") + sql.Substring(end);
+        }
+
+        private static readonly Regex Select = new Regex(@"\bSELECT\b", RegexOptions.IgnoreCase);
+        private static readonly Regex AliasItem = new Regex(@"^(\s*(?:DISTINCT\s+)?)(\[\w+\]|[A-Za-z_]\w*)\s*=(?!=)\s*(.+?)\s*$", RegexOptions.Singleline);
+
+        /// <summary>T-SQL's "SELECT alias = expression" becomes "SELECT expression AS alias".</summary>
+        private static string SelectAliases(string sql)
+        {
+            foreach (Match select in Select.Matches(sql).Cast<Match>().Reverse())
+            {
+                int depth = 0, start = select.Index + select.Length, end = start;
+                var items = new List<int> { start };
+                for (bool quoted = false; end < sql.Length; end++)
+                {
+                    char c = sql[end];
+                    if (c == '\'')
+                        quoted = !quoted;
+                    else if (quoted)
+                        continue;
+                    else if (c == '(')
+                        depth++;
+                    else if (c == ')' && depth-- == 0)
+                        break;
+                    else if (depth == 0 && c == ',')
+                        items.Add(end + 1);
+                    else if (depth == 0 && (c == ';' || (Regex.IsMatch(sql.Substring(end, Math.Min(6, sql.Length - end)), @"^FROM\b", RegexOptions.IgnoreCase) && !char.IsLetterOrDigit(sql[end - 1]) && sql[end - 1] != '_')))
+                        break;
+                }
+                items.Add(end + 1);
+                var parts = new List<string>();
+                for (int i = 0; i + 1 < items.Count; i++)
+                {
+                    string item = sql.Substring(items[i], items[i + 1] - 1 - items[i]);
+                    var alias = AliasItem.Match(item);
+                    parts.Add(alias.Success ? alias.Groups[1].Value + alias.Groups[3].Value + " AS " + alias.Groups[2].Value + " " : item);
+                }
+                sql = sql.Substring(0, start) + string.Join(",", parts) + sql.Substring(end);
+            }
             return sql;
         }
 
@@ -106,6 +170,10 @@ namespace welrobex.Common.Data
             SqliteFunction.RegisterFunction(typeof(DateAddFunction));
             SqliteFunction.RegisterFunction(typeof(DatePartFunction));
             SqliteFunction.RegisterFunction(typeof(ToDateFunction));
+            SqliteFunction.RegisterFunction(typeof(ToTextFunction));
+            SqliteFunction.RegisterFunction(typeof(IsNumericFunction));
+            SqliteFunction.RegisterFunction(typeof(LeftFunction));
+            SqliteFunction.RegisterFunction(typeof(RightFunction));
         }
 
         private static DateTime? Date(object value)
@@ -201,6 +269,57 @@ namespace welrobex.Common.Data
             {
                 DateTime? date = Date(args[0]);
                 return date == null ? null : date.Value.Date.ToString(DateFormat, CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>CONVERT(varchar, x [, style]): x as text; style 23 gives a date as yyyy-MM-dd.</summary>
+        [SqliteFunction(Name = "TOTEXT", Arguments = -1, FuncType = FunctionType.Scalar)]
+        private class ToTextFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args[0] == null || args[0] == DBNull.Value)
+                    return null;
+                if (args.Length > 1 && Convert.ToInt32(args[1]) == 23)
+                    return Date(args[0]).Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                return Convert.ToString(args[0], CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>ISNUMERIC(x): 1 when x reads as a number, else 0.</summary>
+        [SqliteFunction(Name = "ISNUMERIC", Arguments = 1, FuncType = FunctionType.Scalar)]
+        private class IsNumericFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                double number;
+                return args[0] != null && args[0] != DBNull.Value && double.TryParse(Convert.ToString(args[0], CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out number) ? 1L : 0L;
+            }
+        }
+
+        /// <summary>LEFT(text, n) and RIGHT(text, n): the first or last n characters.</summary>
+        [SqliteFunction(Name = "LEFTSTR", Arguments = 2, FuncType = FunctionType.Scalar)]
+        private class LeftFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args[0] == null || args[0] == DBNull.Value)
+                    return null;
+                string text = Convert.ToString(args[0], CultureInfo.InvariantCulture);
+                return text.Substring(0, Math.Max(0, Math.Min(text.Length, Convert.ToInt32(args[1]))));
+            }
+        }
+
+        [SqliteFunction(Name = "RIGHTSTR", Arguments = 2, FuncType = FunctionType.Scalar)]
+        private class RightFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                if (args[0] == null || args[0] == DBNull.Value)
+                    return null;
+                string text = Convert.ToString(args[0], CultureInfo.InvariantCulture);
+                int n = Math.Max(0, Math.Min(text.Length, Convert.ToInt32(args[1])));
+                return text.Substring(text.Length - n);
             }
         }
     }

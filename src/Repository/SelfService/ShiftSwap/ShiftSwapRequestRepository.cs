@@ -177,7 +177,7 @@ namespace iTimeBusinessLayer.Repository.SelfService.ShiftSwap
             // without it.
             var sql = "WHERE SWR_Grouped_Cover_Request_Link = @groupLink AND SWR_ID <> @requestID";
 
-            return DataLayer.GetDataLayer.GetObjectList<ShiftSwapRequest>(null, null, sql, null, parameters.ToArray());
+            return DataLayer.GetDataLayer.GetObjectList<iTimeBusinessLayer.Data.Shift_Swap_RequestsDTO>(null, null, sql, null, parameters.ToArray()).Wrap<ShiftSwapRequest>();
         }
 
 
