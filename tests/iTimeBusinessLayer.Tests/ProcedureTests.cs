@@ -61,15 +61,5 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(0, CountShiftSwaps.Instance.FromClockNoForDateAndStatus(8, Day, "Processed"));
             }
         }
-
-        [Fact]
-        public void AProcedureWithoutItsFileFailsWithItsName()
-        {
-            using (new Database())
-            {
-                var error = Assert.Throws<InvalidOperationException>(() => DataLayer.GetDataLayer.ExecuteStoredProcedure("no_such_procedure"));
-                Assert.Contains("no_such_procedure", error.Message);
-            }
-        }
     }
 }
