@@ -3,6 +3,7 @@
 // given T-SQL passes through SqlDialect on its way to SQLite.
 using System;
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -68,12 +69,17 @@ namespace welrobex.Common.Data
             return "@" + (name ?? "").Trim().TrimStart('@');
         }
 
-        private static List<T> Query<T>(string sql, IEnumerable<DataParameter> parameters)
+        private static IList Read(Type type, string sql, IEnumerable<DataParameter> parameters)
         {
             using (var connection = Open())
             using (var command = Command(connection, sql, parameters))
             using (var reader = command.ExecuteReader())
-                return ReadAll(typeof(T), reader).Cast<T>().ToList();
+                return ReadAll(type, reader);
+        }
+
+        private static List<T> Query<T>(string sql, IEnumerable<DataParameter> parameters)
+        {
+            return Read(typeof(T), sql, parameters).Cast<T>().ToList();
         }
 
         private static object Scalar(string sql, IEnumerable<DataParameter> parameters)
@@ -115,9 +121,17 @@ namespace welrobex.Common.Data
             return Fields(members).Where(f => f.IsKey).ToList();
         }
 
+        private static readonly ConcurrentDictionary<Type, List<FieldProperty>> fieldsByType = new ConcurrentDictionary<Type, List<FieldProperty>>();
+
+        /// <summary>The mapped members of a type, read by reflection once a type.</summary>
         private static List<FieldProperty> Fields(Type type)
         {
-            return Fields(type.GetMembers());
+            return fieldsByType.GetOrAdd(type, t => Fields(t.GetMembers()));
+        }
+
+        private static List<FieldProperty> Keys(Type type)
+        {
+            return Fields(type).Where(f => f.IsKey).ToList();
         }
 
         private static List<FieldProperty> Fields(MemberInfo[] members)
@@ -219,10 +233,10 @@ namespace welrobex.Common.Data
             if (parameters == null || parameters.Length == 0)
                 return "";
             var fields = Fields(type);
-            var keys = fields.Where(f => f.IsKey).ToList();
+            var keys = Keys(type);
             return " WHERE " + string.Join(" AND ", parameters.Select(p =>
             {
-                string name = p.Name.TrimStart('@');
+                string name = ParameterName(p.Name).Substring(1);
                 if (!fields.Any(f => f.FieldName.Equals(name, StringComparison.OrdinalIgnoreCase)) && keys.Count == 1)
                     name = keys[0].FieldName;
                 return "[" + name + "] = " + ParameterName(p.Name);
@@ -251,10 +265,16 @@ namespace welrobex.Common.Data
 
         public T GetObject<T>(object key)
         {
-            var keyField = Fields(typeof(T)).FirstOrDefault(f => f.IsKey);
+            return (T)First(typeof(T), Select(typeof(T), null, FirstKeyClause(typeof(T), null), null, null, 1), new[] { new DataParameter("key", key) });
+        }
+
+        /// <summary>WHERE the record's first key field = @key.</summary>
+        private static string FirstKeyClause(Type type, string tableName)
+        {
+            var keyField = Keys(type).FirstOrDefault();
             if (keyField == null)
-                throw new InvalidOperationException(typeof(T).Name + " has no TableUniqueKey.");
-            return GetObject<T>(null, null, null, "WHERE [" + keyField.FieldName + "] = @key", null, new DataParameter("key", key));
+                throw new InvalidOperationException(type.Name + " has no TableUniqueKey.");
+            return "WHERE " + TableName(type, tableName) + ".[" + keyField.FieldName + "] = @key";
         }
 
         public T GetObject<T>(int? id = null, ConnectionShuttle shuttle = null, string tableName = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
@@ -266,9 +286,8 @@ namespace welrobex.Common.Data
         {
             if (id.HasValue)
             {
-                var keyField = Fields(type).First(f => f.IsKey);
-                customSQLString = "WHERE " + TableName(type, tableName) + ".[" + keyField.FieldName + "] = @id";
-                parameters = new[] { new DataParameter("id", id.Value) };
+                customSQLString = FirstKeyClause(type, tableName);
+                parameters = new[] { new DataParameter("key", id.Value) };
             }
             return First(type, Select(type, tableName, customSQLString, null, parameters, 1), parameters);
         }
@@ -280,13 +299,8 @@ namespace welrobex.Common.Data
 
         private static object First(Type type, string sql, DataParameter[] parameters)
         {
-            using (var connection = Open())
-            using (var command = Command(connection, sql, parameters))
-            using (var reader = command.ExecuteReader())
-            {
-                var list = ReadAll(type, reader);
-                return list.Count > 0 ? list[0] : null;
-            }
+            var list = Read(type, sql, parameters);
+            return list.Count > 0 ? list[0] : null;
         }
 
         public List<T> GetObjectList<T>(ConnectionShuttle shuttle = null, string tableName = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
@@ -340,7 +354,7 @@ namespace welrobex.Common.Data
         public void SaveObject(object item)
         {
             Type type = item.GetType();
-            var keys = Fields(type).Where(f => f.IsKey).ToList();
+            var keys = Keys(type);
             var numbered = keys.Count == 1 && IsInteger(keys[0]) ? keys[0] : null;
             if (numbered != null && IsUnset(numbered.Property.GetValue(item, null)))
                 Insert(item, type, numbered);
@@ -362,9 +376,10 @@ namespace welrobex.Common.Data
             return key.IsKey && !key.Mapping.WriteToDatabase && IsInteger(key);
         }
 
+        /// <summary>An integer key not yet given: null, zero or below.</summary>
         private static bool IsUnset(object value)
         {
-            return value == null || (value is IConvertible && !(value is string) && Convert.ToDecimal(value) <= 0) || (value is string && ((string)value).Length == 0);
+            return value == null || Convert.ToInt64(value) <= 0;
         }
 
         private static int Count(Type type, List<FieldProperty> keys, object item)
@@ -405,7 +420,7 @@ namespace welrobex.Common.Data
         public void UpdateObject(object item)
         {
             Type type = item.GetType();
-            var keys = Fields(type).Where(f => f.IsKey).ToList();
+            var keys = Keys(type);
             var fields = WrittenFields(type).Where(f => !f.IsKey && f.Property.CanRead).ToList();
             if (fields.Count == 0)
                 return;
@@ -426,7 +441,7 @@ namespace welrobex.Common.Data
         public void DeleteObject(object item)
         {
             Type type = item.GetType();
-            var keys = Fields(type).Where(f => f.IsKey).ToList();
+            var keys = Keys(type);
             NonQuery("DELETE FROM " + TableName(type) + KeyClause(keys), KeyParameters(keys, item));
         }
 

@@ -54,23 +54,43 @@ namespace welrobex.Common.Data
             return sql;
         }
 
+        private static readonly Regex From = new Regex(@"\G(?<!\w)FROM\b", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// Where the SELECT level that starts at start ends: the parenthesis that closes it, a ';'
+        /// or the end of the text, or (untilFrom) its FROM. Its top-level commas go into commas.
+        /// </summary>
+        private static int LevelEnd(string sql, int start, bool untilFrom, List<int> commas = null)
+        {
+            int depth = 0, i = start;
+            for (bool quoted = false; i < sql.Length; i++)
+            {
+                char c = sql[i];
+                if (c == '\'')
+                    quoted = !quoted;
+                else if (quoted)
+                    continue;
+                else if (c == '(')
+                    depth++;
+                else if (c == ')' && depth-- == 0)
+                    break;
+                else if (depth > 0)
+                    continue;
+                else if (c == ';' || (untilFrom && From.IsMatch(sql, i)))
+                    break;
+                else if (c == ',' && commas != null)
+                    commas.Add(i);
+            }
+            return i;
+        }
+
         /// <summary>
         /// SELECT TOP n ... becomes SELECT ... LIMIT n, the LIMIT put where that SELECT ends: at the
         /// parenthesis that closes its subquery, or at the end of its statement.
         /// </summary>
         private static string MoveTopToLimit(string sql, Match top)
         {
-            int depth = 0, end = top.Index + top.Length;
-            for (bool quoted = false; end < sql.Length; end++)
-            {
-                char c = sql[end];
-                if (c == '\'')
-                    quoted = !quoted;
-                else if (!quoted && c == '(')
-                    depth++;
-                else if (!quoted && ((c == ')' && depth-- == 0) || (c == ';' && depth == 0)))
-                    break;
-            }
+            int end = LevelEnd(sql, top.Index + top.Length, false);
             return sql.Substring(0, top.Index) + "SELECT " + top.Groups[1].Value + sql.Substring(top.Index + top.Length, end - top.Index - top.Length).TrimEnd()
                 + " LIMIT " + top.Groups[2].Value + (end < sql.Length ? " " : "") + sql.Substring(end);
         }
@@ -83,29 +103,15 @@ namespace welrobex.Common.Data
         {
             foreach (Match select in Select.Matches(sql).Cast<Match>().Reverse())
             {
-                int depth = 0, start = select.Index + select.Length, end = start;
-                var items = new List<int> { start };
-                for (bool quoted = false; end < sql.Length; end++)
-                {
-                    char c = sql[end];
-                    if (c == '\'')
-                        quoted = !quoted;
-                    else if (quoted)
-                        continue;
-                    else if (c == '(')
-                        depth++;
-                    else if (c == ')' && depth-- == 0)
-                        break;
-                    else if (depth == 0 && c == ',')
-                        items.Add(end + 1);
-                    else if (depth == 0 && (c == ';' || (Regex.IsMatch(sql.Substring(end, Math.Min(6, sql.Length - end)), @"^FROM\b", RegexOptions.IgnoreCase) && !char.IsLetterOrDigit(sql[end - 1]) && sql[end - 1] != '_')))
-                        break;
-                }
-                items.Add(end + 1);
+                int start = select.Index + select.Length;
+                var items = new List<int>();
+                int end = LevelEnd(sql, start, true, items);
+                items.Insert(0, start - 1);
+                items.Add(end);
                 var parts = new List<string>();
                 for (int i = 0; i + 1 < items.Count; i++)
                 {
-                    string item = sql.Substring(items[i], items[i + 1] - 1 - items[i]);
+                    string item = sql.Substring(items[i] + 1, items[i + 1] - items[i] - 1);
                     var alias = AliasItem.Match(item);
                     parts.Add(alias.Success ? alias.Groups[1].Value + alias.Groups[3].Value + " AS " + alias.Groups[2].Value + " " : item);
                 }
