@@ -69,6 +69,24 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void RecordsWhoseWrittenKeyIsUnsetAreNumberedByTheDatabase()
+        {
+            using (new Database())
+            {
+                var first = new MovementReason();
+                first.data.MVR_Description = "Lunch";
+                first.SaveRecord();
+                var second = new MovementReason();
+                second.data.MVR_Description = "Site visit";
+                second.SaveRecord();
+
+                Assert.NotEqual(first.data.MVR_ID, second.data.MVR_ID);
+                Assert.Equal("Lunch", MovementReasonRepository.Instance.GetDescriptionMatchingId(first.data.MVR_ID));
+                Assert.Equal("Site visit", MovementReasonRepository.Instance.GetDescriptionMatchingId(second.data.MVR_ID));
+            }
+        }
+
+        [Fact]
         public void UserSettingsBatchReplacesAndClearsKeysInOneRawQuery()
         {
             using (new Database())
