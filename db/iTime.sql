@@ -1413,10 +1413,11 @@ CREATE TABLE [FireGroup_Def] (
   [FGD_Type] TEXT
 );
 CREATE TABLE [FireGroup_Members] (
-  [FGM_FGD_Id] INTEGER PRIMARY KEY AUTOINCREMENT,
+  [FGM_FGD_Id] INTEGER,
   [FGM_TER_Key] INTEGER,
   [FGM_Trigger_Doors] TEXT,
-  [FGM_Trigger_Reports] TEXT
+  [FGM_Trigger_Reports] TEXT,
+  PRIMARY KEY ([FGM_FGD_Id], [FGM_TER_Key])
 );
 CREATE TABLE [FireGroup_Reports] (
   [FGR_ID] INTEGER PRIMARY KEY AUTOINCREMENT,
