@@ -59,7 +59,7 @@ namespace welrobex.Common.Data
             {
                 string name = ParameterName(p.Name);
                 if (!command.Parameters.Contains(name))
-                    command.Parameters.Add(new SqliteParameter(name, SqlDialect.ToDb(p.Value)));
+                    command.Parameters.Add(new SqliteParameter(name, SqlDialect.ToDb(p.Value, command.CommandText, name)));
             }
             return command;
         }

@@ -1,5 +1,6 @@
 // Stand-in for the maker's data framework: carries the given T-SQL over to SQLite, and values
-// to and from SQLite's storage (dates as 'yyyy-MM-dd HH:mm:ss' text, bools as 0/1).
+// to and from SQLite's storage (dates as 'yyyy-MM-dd HH:mm:ss' text, with '.fff' where there are
+// milliseconds; bools as 0/1).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,6 +17,8 @@ namespace welrobex.Common.Data
 
         private static readonly (Regex, string)[] Rules =
         {
+            // GETDATE() - n (or + n) is the moment n days before (after) now.
+            (new Regex(@"\bGETDATE\s*\(\s*\)\s*([-+])\s*(\d+(?:\.\d+)?)(?![\w.])", RegexOptions.IgnoreCase), "DATEADD('day', $1$2, GETDATE())"),
             (new Regex(@"\bdbo\.", RegexOptions.IgnoreCase), ""),
             (new Regex(@"\bWITH\s*\(\s*NOLOCK\s*\)", RegexOptions.IgnoreCase), ""),
             (new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase), "IFNULL("),
@@ -36,6 +39,7 @@ namespace welrobex.Common.Data
             (new Regex(@"\bSCOPE_IDENTITY\s*\(\s*\)|@@IDENTITY", RegexOptions.IgnoreCase), "last_insert_rowid()"),
         };
 
+        private static readonly Regex DayText = Compared(@"'\d{8}'");
         private static readonly Regex Top = new Regex(@"\bSELECT\s+(DISTINCT\s+)?TOP\s*\(?\s*(\d+)\s*\)?\s+", RegexOptions.IgnoreCase);
         private static readonly Regex Literal = new Regex(@"'(?:[^']|'')*'");
 
@@ -43,6 +47,8 @@ namespace welrobex.Common.Data
         {
             if (sql == null)
                 return null;
+            sql = WithoutComments(sql);
+            sql = DayText.Replace(sql, m => { DateTime day; return IsDay(m.Value.Trim('\''), out day) ? "'" + ToDb(day) + "'" : m.Value; });
             foreach (var (pattern, replacement) in Rules)
                 sql = pattern.Replace(sql, replacement);
             // + beside a string literal joins strings in T-SQL: || in SQLite.
@@ -120,12 +126,61 @@ namespace welrobex.Common.Data
             return sql;
         }
 
+        /// <summary>The SQL without its -- comments, so that a quote in a comment pairs with nothing.</summary>
+        private static string WithoutComments(string sql)
+        {
+            if (!sql.Contains("--"))
+                return sql;
+            var text = new System.Text.StringBuilder(sql.Length);
+            for (int i = 0; i < sql.Length; i++)
+            {
+                int end = sql[i] == '\'' ? sql.IndexOf('\'', i + 1) : sql[i] == '[' ? sql.IndexOf(']', i + 1) : -1;
+                if (sql[i] == '-' && i + 1 < sql.Length && sql[i + 1] == '-')
+                {
+                    // The comment runs to the end of its line; the line break stays.
+                    i = sql.IndexOf('\n', i);
+                    if (i < 0)
+                        break;
+                    text.Append('\n');
+                }
+                else if (end > i)
+                {
+                    text.Append(sql, i, end - i + 1);
+                    i = end;
+                }
+                else
+                    text.Append(sql[i]);
+            }
+            return text.ToString();
+        }
+
+        /// <summary>The operand where it is compared: beside =, &lt;, &gt;, or in BETWEEN ... AND ....</summary>
+        private static Regex Compared(string operand)
+        {
+            return new Regex(@"(?<=(?:[=<>]|\bBETWEEN|\bAND)\s*)" + operand + @"(?!\w)|(?<![\w@])" + operand + @"(?=\s*(?:[=<>!]|BETWEEN\b))", RegexOptions.IgnoreCase);
+        }
+
+        private static bool IsDay(string text, out DateTime day)
+        {
+            return DateTime.TryParseExact(text, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out day);
+        }
+
+        /// <summary>
+        /// A parameter's value for the SQL. A 'yyyyMMdd' text that the SQL compares is that day, as
+        /// SQL Server converts it for the date column it meets.
+        /// </summary>
+        public static object ToDb(object value, string sql, string name)
+        {
+            DateTime day;
+            return value is string && IsDay((string)value, out day) && Compared(Regex.Escape(name)).IsMatch(sql) ? ToDb(day) : ToDb(value);
+        }
+
         public static object ToDb(object value)
         {
             if (value == null || value == DBNull.Value)
                 return DBNull.Value;
             if (value is DateTime)
-                return ((DateTime)value).ToString(DateFormat, CultureInfo.InvariantCulture);
+                return ((DateTime)value).ToString(((DateTime)value).Millisecond == 0 ? DateFormat : DateFormat + ".fff", CultureInfo.InvariantCulture);
             if (value is bool)
                 return (bool)value ? 1L : 0L;
             if (value is char)
@@ -243,7 +298,7 @@ namespace welrobex.Common.Data
                     case "second": result = date.Value.AddSeconds(n); break;
                     default: result = date.Value.AddDays(n); break;
                 }
-                return result.ToString(DateFormat, CultureInfo.InvariantCulture);
+                return ToDb(result);
             }
         }
 
