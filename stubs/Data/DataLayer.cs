@@ -54,14 +54,53 @@ namespace welrobex.Common.Data
         private static SqliteCommand Command(SqliteConnection connection, string sql, IEnumerable<DataParameter> parameters)
         {
             var command = connection.CreateCommand();
-            command.CommandText = SqlDialect.Translate(sql);
             foreach (var p in parameters ?? Enumerable.Empty<DataParameter>())
             {
                 string name = ParameterName(p.Name);
                 if (!command.Parameters.Contains(name))
                     command.Parameters.Add(new SqliteParameter(name, SqlDialect.ToDb(p.Value)));
             }
+            command.CommandText = Batch(command, sql);
             return command;
+        }
+
+        /// <summary>
+        /// Carries a T-SQL batch over, statement by statement, and returns the SQLite text of what
+        /// is left to run. A statement that sets variables (DECLARE, SET @v, SELECT @v = ...) runs
+        /// at once, after the statements before it; its variables are then bound as parameters of
+        /// the command for the statements after it. Session options (SET NOCOUNT ON) are left out.
+        /// </summary>
+        private static string Batch(SqliteCommand command, string sql)
+        {
+            if (sql == null)
+                return null;
+            var rest = new List<string>();
+            foreach (string statement in SqlDialect.Statements(sql))
+            {
+                var variables = new List<string>();
+                string values = SqlDialect.Assignment(statement, variables);
+                if (values == null)
+                    rest.Add(SqlDialect.Translate(statement));
+                if (string.IsNullOrEmpty(values))
+                    continue;
+                if (rest.Count > 0)
+                {
+                    command.CommandText = string.Join("\n;\n", rest);
+                    command.ExecuteNonQuery();
+                    rest.Clear();
+                }
+                command.CommandText = SqlDialect.Translate(values);
+                using (var reader = command.ExecuteReader())
+                    while (reader.Read())
+                        for (int i = 0; i < variables.Count; i++)
+                        {
+                            if (!command.Parameters.Contains(variables[i]))
+                                command.Parameters.Add(new SqliteParameter(variables[i], null));
+                            command.Parameters[variables[i]].Value = reader.GetValue(i);
+                        }
+            }
+            // A batch that only sets variables leaves a statement that returns nothing.
+            return rest.Count > 0 ? string.Join("\n;\n", rest) : "SELECT NULL WHERE 0";
         }
 
         private static string ParameterName(string name)
@@ -447,6 +486,9 @@ namespace welrobex.Common.Data
 
         public int DeleteObject<T>(ConnectionShuttle shuttle = null, IDbTransaction transaction = null, string tableName = null, string customSQLString = null, object customParams = null, params DataParameter[] parameters)
         {
+            // A clause that is a whole DELETE statement runs as it stands.
+            if (customSQLString != null && customSQLString.TrimStart().StartsWith("DELETE", StringComparison.OrdinalIgnoreCase))
+                return NonQuery(customSQLString, parameters);
             return NonQuery("DELETE FROM " + TableName(typeof(T), tableName) + Clause(typeof(T), customSQLString, parameters), parameters);
         }
 

@@ -49,6 +49,7 @@ namespace welrobex.Common.Data
             sql = Literal.Replace(sql, m => "\u0001" + m.Value + "\u0001");
             sql = Regex.Replace(sql, @"\+\s*\u0001|\u0001\s*\+", m => m.Value.Replace("+", "||")).Replace("\u0001", "");
             sql = SelectAliases(sql);
+            sql = StatementForms(sql);
             for (var top = Top.Match(sql); top.Success; top = Top.Match(sql))
                 sql = MoveTopToLimit(sql, top);
             return sql;
@@ -119,6 +120,242 @@ namespace welrobex.Common.Data
             }
             return sql;
         }
+
+        #region Batches and statement forms
+
+        private static readonly HashSet<string> StatementWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "DECLARE", "SET" };
+        // After these a statement word goes on with the statement: compound SELECTs, CREATE ... AS SELECT, upserts.
+        private static readonly HashSet<string> Continuing = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
+            { "UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "DO" };
+
+        /// <summary>
+        /// The statements of a batch. T-SQL needs no ';' between them: a statement also ends where a
+        /// top-level SELECT, INSERT, UPDATE, DELETE, CREATE, DROP, DECLARE or SET begins the next,
+        /// unless it goes on with this one (a member of a compound SELECT, the rows of an INSERT,
+        /// the SET of an UPDATE).
+        /// </summary>
+        public static List<string> Statements(string sql)
+        {
+            var statements = new List<string>();
+            int depth = 0, start = 0;
+            string first = null, previous = null;
+            bool waiting = false; // an INSERT or WITH waiting for its rows, an UPDATE for its SET
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char c = sql[i];
+                if (c == '\'' || c == '"' || c == '[' || (c == '-' && i + 1 < sql.Length && sql[i + 1] == '-'))
+                {
+                    int close = sql.IndexOf(c == '[' ? "]" : c == '-' ? "\n" : c.ToString(), i + 1, StringComparison.Ordinal);
+                    i = close < 0 ? sql.Length : close;
+                }
+                else if (c == '(')
+                    depth++;
+                else if (c == ')')
+                    depth--;
+                else if (depth == 0 && c == ';')
+                {
+                    statements.Add(sql.Substring(start, i - start));
+                    start = i + 1;
+                    first = null;
+                    waiting = false;
+                }
+                else if (depth == 0 && IsWordChar(c) && (i == 0 || !(IsWordChar(sql[i - 1]) || sql[i - 1] == '.')))
+                {
+                    int end = i;
+                    while (end < sql.Length && IsWordChar(sql[end]))
+                        end++;
+                    string word = sql.Substring(i, end - i).ToUpperInvariant();
+                    if (first != null && StatementWords.Contains(word) && !waiting && !Continuing.Contains(previous))
+                    {
+                        statements.Add(sql.Substring(start, i - start));
+                        start = i;
+                        first = null;
+                    }
+                    if ((first == null && (word == "INSERT" || word == "UPDATE" || word == "WITH" || word == "REPLACE")) || (previous == "DO" && word == "UPDATE"))
+                        waiting = true;
+                    else if (word == "SELECT" || word == "VALUES" || word == "SET" || word == "DEFAULT")
+                        waiting = false;
+                    first = first ?? word;
+                    previous = word;
+                    i = end - 1;
+                }
+            }
+            statements.Add(sql.Substring(start));
+            return statements.Where(s => !string.IsNullOrWhiteSpace(s)).ToList();
+        }
+
+        private static bool IsWordChar(char c)
+        {
+            return char.IsLetterOrDigit(c) || c == '_' || c == '@' || c == '#' || c == '$';
+        }
+
+        private static readonly Regex SetOption = new Regex(@"^\s*SET\s+\w+\s+(ON|OFF)\s*$", RegexOptions.IgnoreCase);
+        private static readonly Regex SetVariable = new Regex(@"^\s*SET\s+(?:(@\w+)\s*=|CONTEXT_INFO\b)(.+)$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex Declare = new Regex(@"^\s*DECLARE\s", RegexOptions.IgnoreCase);
+        private static readonly Regex Declared = new Regex(@"^\s*(@\w+)\s+(?:AS\s+)?\w+(?:\s*\([^()]*\))?\s*(?:=(.+))?$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex SelectVariables = new Regex(@"^\s*SELECT\s+(?=@\w+\s*=(?!=))", RegexOptions.IgnoreCase);
+        private static readonly Regex Assigned = new Regex(@"^\s*(@\w+)\s*=(.+)$", RegexOptions.Singleline);
+
+        /// <summary>
+        /// A statement that sets variables: DECLARE @a type [= e], ...; SET @a = e; SELECT @a = e, ...
+        /// [FROM ...]; SET CONTEXT_INFO e (whose value is kept nowhere). Gives the SELECT of their
+        /// values, a column a variable in the order of names; "" for a session option such as
+        /// SET NOCOUNT ON, which has nothing to do here; null for any other statement.
+        /// </summary>
+        public static string Assignment(string statement, List<string> names)
+        {
+            var values = new List<string>();
+            int end = statement.Length;
+            Match match;
+            if (SetOption.IsMatch(statement))
+                return "";
+            if ((match = SetVariable.Match(statement)).Success)
+            {
+                if (match.Groups[1].Success)
+                    names.Add(match.Groups[1].Value);
+                values.Add(match.Groups[2].Value);
+            }
+            else if ((match = Declare.Match(statement)).Success)
+                foreach (string item in Items(statement, match.Length, false, out end))
+                {
+                    var declared = Declared.Match(item);
+                    names.Add(declared.Groups[1].Value);
+                    values.Add(declared.Groups[2].Success ? declared.Groups[2].Value : "NULL");
+                }
+            else if ((match = SelectVariables.Match(statement)).Success)
+                foreach (string item in Items(statement, match.Length, true, out end))
+                {
+                    var assigned = Assigned.Match(item);
+                    names.Add(assigned.Groups[1].Value);
+                    values.Add(assigned.Groups[2].Value);
+                }
+            else
+                return null;
+            return "SELECT " + string.Join(", ", values) + " " + statement.Substring(end);
+        }
+
+        /// <summary>The top-level items of a list from start (see LevelEnd); end is where the list ends.</summary>
+        private static List<string> Items(string sql, int start, bool untilFrom, out int end)
+        {
+            var commas = new List<int> { start - 1 };
+            end = LevelEnd(sql, start, untilFrom, commas);
+            commas.Add(end);
+            var items = new List<string>();
+            for (int i = 0; i + 1 < commas.Count; i++)
+                items.Add(sql.Substring(commas[i] + 1, commas[i + 1] - commas[i] - 1));
+            return items;
+        }
+
+        private static readonly (Regex, string)[] TypeRules =
+        {
+            (new Regex(@"\bAS\s+VARBINARY\s*(?:\(\s*\w+\s*\))?", RegexOptions.IgnoreCase), "AS BLOB"),
+            (new Regex(@"\b(N?VARCHAR)\s*\(\s*MAX\s*\)", RegexOptions.IgnoreCase), "$1"),
+            (new Regex(@"\bCAST\s*\(([^()]*(?:\([^()]*\)[^()]*)*)\s+AS\s+TIME\s*\)", RegexOptions.IgnoreCase), "time($1)"),
+        };
+        private static readonly Regex TempTable = new Regex(@"(?<![\w\[#@])#(\w+)");
+        private static readonly Regex CreateTemp = new Regex(@"^(\s*CREATE\s+)TABLE\s+(?=\[#)", RegexOptions.IgnoreCase);
+        // A date written into the SQL text as the client writes it (DateTime.ToString()), compared as a date.
+        private static readonly Regex DateLiteral = new Regex(@"'(\d{1,2}[./-]\d{1,2}[./-]\d{4}(?: [\d:]+(?: ?[AP]M)?)?) ?'");
+        private static readonly Regex ParenthesisedSelect = new Regex(@"(^\s*|\b(?:UNION(?:\s+ALL)?|EXCEPT|INTERSECT)\s*)\(\s*(?=SELECT\b)", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// The forms of a statement that SQLite lacks: casts to VARBINARY, VARCHAR(MAX) and TIME,
+        /// dates written as text, #temporary tables (temporary in SQLite too), a SELECT in
+        /// parentheses (as a statement or a member of a compound SELECT), UPDATE/DELETE with a FROM
+        /// join, FOR XML PATH(''), APPLY.
+        /// </summary>
+        private static string StatementForms(string sql)
+        {
+            foreach (var (pattern, replacement) in TypeRules)
+                sql = pattern.Replace(sql, replacement);
+            sql = CreateTemp.Replace(OutsideLiterals(sql, text => TempTable.Replace(text, "[#$1]")), "$1TEMP TABLE ");
+            sql = ParenthesisedSelect.Replace(sql, "$1SELECT * FROM (");
+            sql = DateLiteral.Replace(sql, m => DateTime.TryParse(m.Groups[1].Value, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime date)
+                ? "'" + date.ToString(DateFormat, CultureInfo.InvariantCulture) + "'" : m.Value);
+            return Applies(XmlPaths(JoinedWrite(sql)));
+        }
+
+        private static string OutsideLiterals(string sql, Func<string, string> change)
+        {
+            var text = new System.Text.StringBuilder();
+            int last = 0;
+            foreach (Match literal in Literal.Matches(sql))
+            {
+                text.Append(change(sql.Substring(last, literal.Index - last))).Append(literal.Value);
+                last = literal.Index + literal.Length;
+            }
+            return text.Append(change(sql.Substring(last))).ToString();
+        }
+
+        private static readonly Regex UpdateSet = new Regex(@"^\s*UPDATE\s+(\[[^\]]+\]|\w+)\s+SET\b", RegexOptions.IgnoreCase);
+        private static readonly Regex DeleteFrom = new Regex(@"^\s*DELETE\s+(?:FROM\s+)?(\[[^\]]+\]|\w+)\s+(?=FROM\b)", RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// UPDATE t SET ... FROM joins [WHERE ...] and DELETE [FROM] t FROM joins [WHERE ...]: the rows
+        /// of t that the joins select (t named again in the joins is t itself, as in T-SQL).
+        /// </summary>
+        private static string JoinedWrite(string sql)
+        {
+            var update = UpdateSet.Match(sql);
+            var match = update.Success ? update : DeleteFrom.Match(sql);
+            int from = update.Success ? LevelEnd(sql, match.Length, true) : match.Length;
+            if (!match.Success || !From.IsMatch(sql, from))
+                return sql;
+            string table = match.Groups[1].Value;
+            return (update.Success ? sql.Substring(0, from) : "DELETE FROM " + table + " ")
+                + "WHERE " + table + ".rowid IN (SELECT " + table + ".rowid " + sql.Substring(from) + ")";
+        }
+
+        private static readonly Regex ForXmlPath = new Regex(@"\s+FOR\s+XML\s+PATH\s*\(\s*''\s*\)\s*$", RegexOptions.IgnoreCase);
+
+        /// <summary>(SELECT x FROM ... FOR XML PATH('')): the rows' x joined into one text.</summary>
+        private static string XmlPaths(string sql)
+        {
+            foreach (Match select in Select.Matches(sql).Cast<Match>().Reverse())
+            {
+                int start = select.Index + select.Length, end = LevelEnd(sql, start, false);
+                var xml = ForXmlPath.Match(sql, start, end - start);
+                if (!xml.Success)
+                    continue;
+                int from = LevelEnd(sql, start, true);
+                sql = sql.Substring(0, start) + " group_concat(" + sql.Substring(start, from - start) + ", '') " + sql.Substring(from, xml.Index - from) + sql.Substring(end);
+            }
+            return sql;
+        }
+
+        private static readonly Regex Apply = new Regex(@"\b(?:OUTER|CROSS)\s+APPLY\s*\(\s*SELECT\b", RegexOptions.IgnoreCase);
+        private static readonly Regex ApplyAlias = new Regex(@"\G\)\s*(?:AS\s+)?(\[\w+\]|\w+)", RegexOptions.IgnoreCase);
+        private static readonly Regex ItemName = new Regex(@"^\s*(?:(.+?)\s+AS\s+|(?:\w+\.)?)(?:\[(\w+)\]|(\w+))\s*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        /// <summary>
+        /// OUTER/CROSS APPLY (SELECT e AS c, ... FROM ...) AS x: SQLite has no lateral join, so each
+        /// use of x.c (or c) in the statement becomes the correlated subquery (SELECT e FROM ...).
+        /// Right for an APPLY that gives one row an outer row (an aggregate), as those of the given SQL do.
+        /// </summary>
+        private static string Applies(string sql)
+        {
+            for (var apply = Apply.Match(sql); apply.Success; apply = Apply.Match(sql))
+            {
+                int from, end = LevelEnd(sql, apply.Index + apply.Length, false);
+                var alias = ApplyAlias.Match(sql, end);
+                var items = Items(sql, apply.Index + apply.Length, true, out from);
+                string rest = sql.Substring(from, end - from);
+                sql = sql.Remove(apply.Index, alias.Index + alias.Length - apply.Index);
+                string x = Regex.Escape(alias.Groups[1].Value.Trim('[', ']'));
+                foreach (string item in items)
+                {
+                    var named = ItemName.Match(item);
+                    string name = Regex.Escape(named.Groups[2].Success ? named.Groups[2].Value : named.Groups[3].Value);
+                    string subquery = "(SELECT " + (named.Groups[1].Success ? named.Groups[1].Value : item) + " " + rest + ")";
+                    var use = new Regex(@"(?<![\w.\]@#])(?<!\bAS\s+)(?:\[?" + x + @"\]?\.)?(?:\[" + name + @"\]|" + name + @"(?![\w\]]))", RegexOptions.IgnoreCase);
+                    sql = OutsideLiterals(sql, text => use.Replace(text, m => subquery));
+                }
+            }
+            return sql;
+        }
+
+        #endregion
 
         public static object ToDb(object value)
         {
