@@ -10,10 +10,10 @@ WITH RECURSIVE days(d) AS (
 emps AS (
     SELECT e.* FROM Employees e
      WHERE (e.EMP_Left_Date IS NULL OR e.EMP_Left_Date >= TODATE(@StartDate))
-       AND (IFNULL(@cCmp, '') = '' OR TRIM(e.EMP_CMP_Code) = TRIM(@cCmp))
-       AND (IFNULL(@cDep, '') = '' OR TRIM(e.EMP_DEP_Code) = TRIM(@cDep))
-       AND (IFNULL(@cSDep, '') = '' OR TRIM(e.EMP_SUB_DEP_Code) = TRIM(@cSDep))
-       AND (IFNULL(@cCos, '') = '' OR TRIM(e.EMP_CC_Code) = TRIM(@cCos))
+       AND (IFNULL(@cCmp, '') = '' OR TRIM(e.EMP_CMP_Code) = TRIM(@cCmp) COLLATE NOCASE)
+       AND (IFNULL(@cDep, '') = '' OR TRIM(e.EMP_DEP_Code) = TRIM(@cDep) COLLATE NOCASE)
+       AND (IFNULL(@cSDep, '') = '' OR TRIM(e.EMP_SUB_DEP_Code) = TRIM(@cSDep) COLLATE NOCASE)
+       AND (IFNULL(@cCos, '') = '' OR TRIM(e.EMP_CC_Code) = TRIM(@cCos) COLLATE NOCASE)
        AND (@AllEmployees = 1 OR EXISTS (SELECT 1 FROM Users WHERE USR_Name = @Username AND (USR_Administrator = 'Y' OR USR_Employees = 'Y'))
             OR EXISTS (SELECT 1 FROM [User Permissions] WHERE USP_Name = @Username
                        AND ((USP_Type = 'CMP' AND USP_Code = e.EMP_CMP_Code) OR (USP_Type = 'DEP' AND USP_Code = e.EMP_DEP_Code)
@@ -96,7 +96,7 @@ SELECT e.EMP_ClockNumber, g.d AS Shift_Date, e.EMP_Forename, e.EMP_Surname,
        g.WasWorked AS Shift_WasWorked, g.multicount, g.WasClocked AS Shift_WasClocked,
        COALESCE(g.Minutes, CASE WHEN wkd.WKD_Contracted_Mins > 0 THEN wkd.WKD_Contracted_Mins
             ELSE IFNULL(CAST(strftime('%H', wkd.WKD_Contracted_Hours) AS INTEGER) * 60 + CAST(strftime('%M', wkd.WKD_Contracted_Hours) AS INTEGER), 0) END) AS Shift_Minutes,
-       CASE WHEN g.Source = '1-SHR' AND NOT EXISTS (SELECT 1 FROM planned p WHERE p.ClockNo = g.ClockNo AND p.d = g.d AND p.WKD_Code = g.Shift_Code)
+       CASE WHEN g.Source = '1-SHR' AND NOT EXISTS (SELECT 1 FROM planned p WHERE p.ClockNo = g.ClockNo AND p.d = g.d AND p.WKD_Code = g.Shift_Code COLLATE NOCASE)
             THEN 1 ELSE 0 END AS Was_Rescheduled
   FROM grid g
   JOIN emps e ON e.EMP_ClockNumber = g.ClockNo
@@ -109,5 +109,5 @@ SELECT e.EMP_ClockNumber, g.d AS Shift_Date, e.EMP_Forename, e.EMP_Surname,
   LEFT JOIN Activities act ON act.ACT_Code = e.EMP_ACT_Code
   LEFT JOIN [Working Days] wkd ON wkd.WKD_Code = g.Shift_Code
  ORDER BY CASE @cboSortField WHEN 'EMP_ClockNumber' THEN printf('%012d', e.EMP_ClockNumber) WHEN 'EMP_Forename' THEN e.EMP_Forename
-                             WHEN 'EMP_Badge_Id' THEN e.EMP_Badge_Id WHEN 'EMP_Payroll_No' THEN e.EMP_Payroll_No ELSE e.EMP_Surname END,
+                             WHEN 'EMP_Badge_Id' THEN e.EMP_Badge_Id WHEN 'EMP_Payroll_No' THEN e.EMP_Payroll_No ELSE e.EMP_Surname END COLLATE NOCASE,
           e.EMP_Surname, e.EMP_Forename, e.EMP_ClockNumber, g.d, g.SeqNo;

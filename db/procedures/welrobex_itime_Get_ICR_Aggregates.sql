@@ -24,7 +24,7 @@ SELECT emp.EMP_ClockNumber, shr.SHR_WKD_Code, shr.SHR_Shift_Date, shr.SHR_Start_
        AND ABR_Shift_Date = shr.SHR_Shift_Date AND IFNULL(ABR_WKD_Code, shr.SHR_WKD_Code) = shr.SHR_WKD_Code AND ABR_Type = 'S' ORDER BY ABR_Id LIMIT 1)
   LEFT JOIN [Absentee Records] sp ON sp.ABR_Id = (SELECT ABR_Id FROM [Absentee Records] WHERE ABR_Clock_No = shr.SHR_Clock_No
        AND ABR_Shift_Date = shr.SHR_Shift_Date AND IFNULL(ABR_WKD_Code, shr.SHR_WKD_Code) = shr.SHR_WKD_Code AND ABR_Type = 'SP' ORDER BY ABR_Id LIMIT 1)
- WHERE (IFNULL(@CMP_Code, '') = '' OR TRIM(emp.EMP_CMP_Code) = TRIM(@CMP_Code))
-   AND (IFNULL(@DEP_Code, '') = '' OR TRIM(emp.EMP_DEP_Code) = TRIM(@DEP_Code))
-   AND (IFNULL(@SDP_Code, '') = '' OR TRIM(emp.EMP_SUB_DEP_Code) = TRIM(@SDP_Code))
+ WHERE (IFNULL(@CMP_Code, '') = '' OR TRIM(emp.EMP_CMP_Code) = TRIM(@CMP_Code) COLLATE NOCASE)
+   AND (IFNULL(@DEP_Code, '') = '' OR TRIM(emp.EMP_DEP_Code) = TRIM(@DEP_Code) COLLATE NOCASE)
+   AND (IFNULL(@SDP_Code, '') = '' OR TRIM(emp.EMP_SUB_DEP_Code) = TRIM(@SDP_Code) COLLATE NOCASE)
  ORDER BY emp.EMP_ClockNumber, shr.SHR_Shift_Date, shr.SHR_SeqNo;

@@ -4,7 +4,7 @@ FROM [Group Cover]
 INNER JOIN Employees ON EMP_ClockNumber = @clockNo
 WHERE GPC_Type = @gpcType
   AND (GPC_DateTo IS NULL OR GPC_DateTo >= TODATE(datetime('now', 'localtime')))
-  AND ((TRIM(GPC_Level) = 'CMP' AND TRIM(GPC_Level_Code) = TRIM(EMP_CMP_Code))
-    OR (TRIM(GPC_Level) = 'DEP' AND TRIM(GPC_Level_Code) = TRIM(EMP_DEP_Code))
-    OR (TRIM(GPC_Level) = 'SDP' AND TRIM(GPC_Level_Code) = TRIM(EMP_SUB_DEP_Code)))
+  AND ((TRIM(GPC_Level) = 'CMP' COLLATE NOCASE AND TRIM(GPC_Level_Code) = TRIM(EMP_CMP_Code) COLLATE NOCASE)
+    OR (TRIM(GPC_Level) = 'DEP' COLLATE NOCASE AND TRIM(GPC_Level_Code) = TRIM(EMP_DEP_Code) COLLATE NOCASE)
+    OR (TRIM(GPC_Level) = 'SDP' COLLATE NOCASE AND TRIM(GPC_Level_Code) = TRIM(EMP_SUB_DEP_Code) COLLATE NOCASE))
 ORDER BY GPC_Name;

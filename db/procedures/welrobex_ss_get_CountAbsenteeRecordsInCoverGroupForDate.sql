@@ -4,4 +4,4 @@ FROM [Absentee Records]
 INNER JOIN Employees ON EMP_ClockNumber = ABR_Clock_No
 INNER JOIN [Group Cover Working Days] ON GCW_GPC_Id = @GroupId AND GCW_Code = ABR_WKD_Code
 WHERE TODATE(ABR_Shift_Date) = TODATE(@ShiftDate)
-  AND TRIM(CASE TRIM(@GroupLevel) WHEN 'SDP' THEN EMP_SUB_DEP_Code WHEN 'DEP' THEN EMP_DEP_Code ELSE EMP_CMP_Code END) = TRIM(@GroupLevelCode);
+  AND TRIM(CASE TRIM(@GroupLevel) WHEN 'SDP' THEN EMP_SUB_DEP_Code WHEN 'DEP' THEN EMP_DEP_Code ELSE EMP_CMP_Code END) = TRIM(@GroupLevelCode) COLLATE NOCASE;

@@ -83,11 +83,11 @@ SELECT t.Source, @ClockNo AS ClockNo, t.d AS ShiftDate, t.ROT_Code AS Rota_Code,
   JOIN Employees emp ON emp.EMP_ClockNumber = @ClockNo
   LEFT JOIN [Group Cover] gpc ON gpc.GPC_Id = (
         SELECT g.GPC_Id FROM [Group Cover] g
-          JOIN [Group Cover Working Days] gcw ON gcw.GCW_GPC_Id = g.GPC_Id AND TRIM(gcw.GCW_Code) = TRIM(t.WKD_Code)
+          JOIN [Group Cover Working Days] gcw ON gcw.GCW_GPC_Id = g.GPC_Id AND TRIM(gcw.GCW_Code) = TRIM(t.WKD_Code) COLLATE NOCASE
          WHERE g.GPC_Type = 1
            AND (g.GPC_DateFrom IS NULL OR TODATE(g.GPC_DateFrom) <= t.d) AND (g.GPC_DateTo IS NULL OR g.GPC_DateTo >= t.d)
-           AND ((TRIM(g.GPC_Level) = 'CMP' AND TRIM(g.GPC_Level_Code) = TRIM(emp.EMP_CMP_Code))
-             OR (TRIM(g.GPC_Level) = 'DEP' AND TRIM(g.GPC_Level_Code) = TRIM(emp.EMP_DEP_Code))
-             OR (TRIM(g.GPC_Level) = 'SDP' AND TRIM(g.GPC_Level_Code) = TRIM(emp.EMP_SUB_DEP_Code)))
+           AND ((TRIM(g.GPC_Level) = 'CMP' COLLATE NOCASE AND TRIM(g.GPC_Level_Code) = TRIM(emp.EMP_CMP_Code) COLLATE NOCASE)
+             OR (TRIM(g.GPC_Level) = 'DEP' COLLATE NOCASE AND TRIM(g.GPC_Level_Code) = TRIM(emp.EMP_DEP_Code) COLLATE NOCASE)
+             OR (TRIM(g.GPC_Level) = 'SDP' COLLATE NOCASE AND TRIM(g.GPC_Level_Code) = TRIM(emp.EMP_SUB_DEP_Code) COLLATE NOCASE))
          ORDER BY g.GPC_AllowSwap DESC, g.GPC_Id LIMIT 1)
  ORDER BY t.d, t.SeqNo, t.StartTime;

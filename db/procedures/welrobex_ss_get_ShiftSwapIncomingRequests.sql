@@ -3,9 +3,9 @@
 WITH Groups AS (
     SELECT EMP_ClockNumber AS ClockNo, GPC_Id FROM Employees
     INNER JOIN [Group Cover] ON GPC_Type = 1
-      AND ((TRIM(GPC_Level) = 'CMP' AND TRIM(GPC_Level_Code) = TRIM(EMP_CMP_Code))
-        OR (TRIM(GPC_Level) = 'DEP' AND TRIM(GPC_Level_Code) = TRIM(EMP_DEP_Code))
-        OR (TRIM(GPC_Level) = 'SDP' AND TRIM(GPC_Level_Code) = TRIM(EMP_SUB_DEP_Code)))
+      AND ((TRIM(GPC_Level) = 'CMP' COLLATE NOCASE AND TRIM(GPC_Level_Code) = TRIM(EMP_CMP_Code) COLLATE NOCASE)
+        OR (TRIM(GPC_Level) = 'DEP' COLLATE NOCASE AND TRIM(GPC_Level_Code) = TRIM(EMP_DEP_Code) COLLATE NOCASE)
+        OR (TRIM(GPC_Level) = 'SDP' COLLATE NOCASE AND TRIM(GPC_Level_Code) = TRIM(EMP_SUB_DEP_Code) COLLATE NOCASE))
 )
 SELECT r.SWR_ID AS Request_Id, r.SWR_Clock_No AS Requester_Clock_No, TRIM(q.EMP_Forename) || ' ' || TRIM(q.EMP_Surname) AS Requester_Name,
        r.SWR_Request_Cover_Clock_No AS Target_Clock_No, r.SWR_Note AS Request_Note, r.SWR_Date_Raised AS Date_Raised,

@@ -44,7 +44,7 @@ namespace iTimeBusinessLayer.Repository
         {
             string query = @"ORDER BY TER_Code ASC";
 
-            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<Data.XML_Heartbeat_LogDTO>(null, null, query).Wrap();
+            return welrobex.Common.Data.DataLayer.GetDataLayer.GetObjectList<Data.XML_Heartbeat_LogDTO>(null, null, query);
         }
     }
 }
