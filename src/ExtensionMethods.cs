@@ -34,8 +34,8 @@ namespace iTimeBusinessLayer
             EntityAttribute attr = GetEntityClass(typeof(TDTO));
             if(attr == null)
                 return null;
-            // Builds a List of the entity type at runtime, which is why the return type is the
-            // non-generic IList.
+            // Builds a List of the entity type at runtime, which is why the return type is dynamic:
+            // callers take it as the List of their entity type.
             IList retVal = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(attr.EntityType));
             // Null items are still wrapped, unlike in the single-object Wrap.
             foreach (TDTO item in objList)

@@ -50,7 +50,7 @@ namespace iTimeBusinessLayer.Repository
         {
             EmployeeForAbsenceDTO dto = DataLayer.GetDataLayer.GetUsingStoredProcedure<EmployeeForAbsenceDTO>("welrobex_ss_Employee_For_Absence_Processing",
                      new DataParameter("ClockNo", clockNo, DataParameter.ParamDirection.Input));
-            return new Employees
+            return dto == null ? null : new Employees
             {
                 LockDate = dto.LockDate,
                 data = (EmployeesDTO)dto
@@ -1314,8 +1314,7 @@ namespace iTimeBusinessLayer.Repository
             List<DataParameter> parameterList = new List<DataParameter>();
             parameterList.Add(new DataParameter("ClockNo", clockNo, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("Date", shiftDate.Date, DataParameter.ParamDirection.Input));
-            // The procedure's returned parameters are wrapped directly as the result list.
-            return (List<isys_itime_GetEmployeeShift>)DataLayer.GetDataLayer.ExecuteStoredProcedure("welrobex_itime_GetEmployeeShift", parameterList.ToArray()).Wrap<DataParameter>();
+            return (List<isys_itime_GetEmployeeShift>)DataLayer.GetDataLayer.GetListUsingStoredProcedure<isys_itime_GetEmployeeShiftDTO>("welrobex_itime_GetEmployeeShift", parameterList.ToArray()).Wrap<isys_itime_GetEmployeeShiftDTO>();
         }
 
         public List<welrobex_itdvx_EmployeeDetails_Get> Get_EmployeeDetails(int clockNo, DateTime shiftDate)

@@ -61,7 +61,7 @@ namespace iTimeBusinessLayer.Repository
             // data layer.
             var result = DataLayer.GetDataLayer.GetObject<MovementReasonDTO>(null, null, null, temp, null, dataParams.ToArray());
 
-            if (result != null && result.HasData())
+            if (result != null)
             {
                 return result.MVR_Description;
             }

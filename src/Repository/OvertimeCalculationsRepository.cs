@@ -1534,7 +1534,7 @@ namespace iTimeBusinessLayer.Repository
                 // With no company setting the week starts on "Mon". The setting is compared with
                 // the first three letters of the English day name, so it must look like "Mon" or
                 // "Tue".
-                strSOW = strSOW == null ? "Mon" : strSOW;
+                strSOW = string.IsNullOrEmpty(strSOW) ? "Mon" : strSOW;
 
                 while (weekStart.DayOfWeek.ToString().Substring(0, 3) != strSOW)
                 {

@@ -143,7 +143,7 @@ namespace iTimeBusinessLayer.Repository
             parameters.Add(new DataParameter("ShiftDate", shiftDate.ToString("yyyyMMdd"), DataParameter.ParamDirection.Static));
             parameters.Add(new DataParameter("WKDCode", shiftcode, DataParameter.ParamDirection.Static));
           
-            return DataLayer.GetDataLayer.ExecuteStoredProcedure("isys_itime_RSA2_GetSiteCodeForDailyRow", parameters.ToArray()).Wrap();
+            return DataLayer.GetDataLayer.GetListUsingStoredProcedure<welrobex_itime_RSA2_GetSiteCodeForDailyRowDTO>("isys_itime_RSA2_GetSiteCodeForDailyRow", parameters.ToArray()).Wrap();
         }
 
         #endregion

@@ -156,7 +156,7 @@ namespace iTimeBusinessLayer.Repository
             parameters.Add(new DataParameter("p_DEP", p_DEP, DataParameter.ParamDirection.Input));
             parameters.Add(new DataParameter("p_SDP", p_SDP, DataParameter.ParamDirection.Input));
             string command = "SELECT count(*) as Count FROM [User Permissions] WHERE USP_Name = @userName AND (USP_Type = 'CMP' OR USP_Type = 'DEP' OR USP_Type = 'SDP') AND (USP_Code = @p_CMP OR USP_Code = @p_DEP OR USP_Code = @p_SDP)";
-            return GetDataLayer.GetObjectListFromSQL<CountDTO>(null, command, null, parameters.ToArray()).Wrap().Count;
+            return GetDataLayer.GetObjectListFromSQL<CountDTO>(null, command, null, parameters.ToArray())[0].Count;
         }
 
         #endregion

@@ -34,10 +34,11 @@ namespace iTimeBusinessLayer.Business.SelfService.RSA2
         }
 
         /// <summary>
-        /// A single id read back from a query or procedure (column _returnID).
+        /// A single id read back from a query or procedure (column SLR_Id).
         /// </summary>
         public class ReturnID
         {
+            [welrobex.Common.Data.DataAttributes.DataMapping("SLR_Id")]
             public int _returnID { get; set; }
         }
 
@@ -80,7 +81,7 @@ namespace iTimeBusinessLayer.Business.SelfService.RSA2
         /// </summary>
         private int LatestSlotRecordId(int clockNo, DateTime shiftDate, string wkdCode, int seqNo)
         {
-            string sql = "SELECT SLR_Id AS _returnID FROM Slot_Records WHERE SLR_SHR_Clock_No = @ClockNo" +
+            string sql = "SELECT SLR_Id FROM Slot_Records WHERE SLR_SHR_Clock_No = @ClockNo" +
                 " AND SLR_SHR_Shift_Date = @ShiftDate AND SLR_SHR_WKD_Code = @ShiftCode" +
                 (seqNo > 0 ? " AND SLR_Shift_SeqNo = @SeqNo" : "") +
                 " ORDER BY SLR_Id DESC";
