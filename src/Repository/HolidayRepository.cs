@@ -184,7 +184,7 @@ namespace iTimeBusinessLayer.Repository
                 // company's week start.
                 string weekday = "GPC_Day" + GetCoverDayOfWeek(company, shiftDate).ToString();
 
-                sql += "SELECT GPC_Id, SUM(Group_Cover_Totals.EMP_Total) AS EMP_COUNT," + weekday + ", GPC_AllowRequest " +
+                sql += "SELECT GPC_Id, SUM(Group_Cover_Totals.EMP_Total) AS EMP_COUNT," + weekday + " AS DAY_FIELD, GPC_AllowRequest " +
                             "\n FROM (SELECT GPC_Id, ISNULL(EMP.Total, 0) AS EMP_Total ," + weekday + ", GPC_AllowRequest " +
                             "\n FROM [Group Cover] " +
                             "\nINNER JOIN [Group Cover Working Days] ON GPC_Id = GCW_GPC_Id " +

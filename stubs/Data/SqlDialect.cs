@@ -308,6 +308,8 @@ namespace welrobex.Common.Data
             (new Regex(@"\bAS\s+VARBINARY\s*(?:\(\s*\w+\s*\))?", RegexOptions.IgnoreCase), "AS BLOB"),
             (new Regex(@"\b(N?VARCHAR)\s*\(\s*MAX\s*\)", RegexOptions.IgnoreCase), "$1"),
             (new Regex(@"\bCAST\s*\(([^()]*(?:\([^()]*\)[^()]*)*)\s+AS\s+TIME\s*\)", RegexOptions.IgnoreCase), "time($1)"),
+            // Dates are stored as text in one form, which a date written into the SQL is put into below.
+            (new Regex(@"\bCAST\s*\(([^()]*(?:\([^()]*\)[^()]*)*)\s+AS\s+DATETIME\s*\)", RegexOptions.IgnoreCase), "($1)"),
         };
         private static readonly Regex TempTable = new Regex(@"(?<![\w\[#@])#(\w+)");
         private static readonly Regex CreateTemp = new Regex(@"^(\s*CREATE\s+)TABLE\s+(?=\[#)", RegexOptions.IgnoreCase);
@@ -316,7 +318,7 @@ namespace welrobex.Common.Data
         private static readonly Regex ParenthesisedSelect = new Regex(@"(^\s*|\b(?:UNION(?:\s+ALL)?|EXCEPT|INTERSECT)\s*)\(\s*(?=SELECT\b)", RegexOptions.IgnoreCase);
 
         /// <summary>
-        /// The forms of a statement that SQLite lacks: casts to VARBINARY, VARCHAR(MAX) and TIME,
+        /// The forms of a statement that SQLite lacks: casts to VARBINARY, VARCHAR(MAX), TIME and DATETIME,
         /// dates written as text, #temporary tables (temporary in SQLite too), a SELECT in
         /// parentheses (as a statement or a member of a compound SELECT), UPDATE/DELETE with a FROM
         /// join, FOR XML PATH(''), APPLY.

@@ -55,6 +55,30 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void HolidayGroupCoverCountsTheBookedHolidaysOfItsShifts()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Users (USR_Name, USR_Employees) VALUES ('clerk', 'Y');"
+                    + "INSERT INTO [Holiday Types] (HLT_Code, HLT_Name, HLT_ICR) VALUES (1, 'Annual', 1);"
+                    + "INSERT INTO [Group Cover] (GPC_Id, GPC_Level, GPC_Level_Code, GPC_Type, GPC_DateFrom, GPC_DateTo, GPC_Day1, GPC_Day2, GPC_AllowRequest)"
+                    + " VALUES (5, 'CMP', 'C1', 2, '2026-01-01 00:00:00', '2026-12-31 00:00:00', 3, 4, '1');"
+                    + "INSERT INTO [Group Cover Working Days] (GCW_GPC_Id, GCW_Code) VALUES (5, 'D1');"
+                    + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code) VALUES (1, '2026-05-05 00:00:00', 'D1'), (2, '2026-05-05 00:00:00', 'D1'), (3, '2026-05-05 00:00:00', 'N1');"
+                    + "INSERT INTO [Absentee Records] (ABR_Clock_No, ABR_Shift_Date, ABR_WKD_Code, ABR_Type, ABR_Code, ABR_Days) VALUES"
+                    + " (1, '2026-05-05 00:00:00', 'D1', 'H', 1, 1), (3, '2026-05-05 00:00:00', 'N1', 'H', 1, 1);");
+                AddEmployee(1, "Ann", "Lee");
+                AddEmployee(2, "Bob", "Ray");
+                AddEmployee(3, "Cy", "Fox");
+                iTimeSettingsHelper.SetiTimeUserName("clerk");
+
+                // Tuesday 5 May 2026 is day 2 of a week that starts on Monday.
+                Assert.True(HolidayRepository.Instance.GetHolidayGroup("C1", new DateTime(2026, 5, 5), 5, "CMP", "C1", out int cover, out int booked, out bool allow));
+                Assert.Equal(new object[] { 4, 1, true }, new object[] { cover, booked, allow });
+            }
+        }
+
+        [Fact]
         public void CostCentresOfEveryLiveCompanyAreListedAndTheUserContextIsSet()
         {
             using (new Database())
