@@ -25,7 +25,7 @@ namespace iTimeBusinessLayer.Tests
                     + "INSERT INTO [Risk Assessment List] (RAL_Code, RAL_Name) VALUES (1, 'Ladders'), (2, 'Forklifts'), (3, 'Chemicals');"
                     + "INSERT INTO Link_CMP2RAL (LC2RAL_CMP_Code, LC2RAL_RAL_Code) VALUES ('C1', 1), ('C1', 3), ('C2', 2);"
                     + "INSERT INTO Addresses (ADD_Id, ADD_Line1) VALUES (1, 'Mill Lane'), (2, 'Dock Road'), (3, 'Bank Street');");
-                Contact_AddressesRepository.Instance.AddCodesListByContact(5, new List<string> { "2" });
+                Contact_AddressesRepository.Instance.AddCodesListByContact(5, new List<string> { "2", "3" });
 
                 Assert.Equal(new[] { "Buddhist", "Sikh" }, ReligionRepository.Instance.GetListAllReligion().Select(r => r.data.REL_Description));
                 Assert.True(ReligionRepository.Instance.CheckReligionNameExists(1, "Buddhist"));
@@ -45,8 +45,8 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Null(LabelsRepository.Instance.GetLabelsValueByType("DEP"));
 
                 Assert.Equal(new[] { "Bank Street", "Dock Road", "Mill Lane" }, AddressesRepository.Instance.GetListAllAddresses().Select(a => a.data.ADD_Line1));
-                Assert.Equal(new[] { "Dock Road" }, AddressesRepository.Instance.GetListCurrentAddresses(5).Select(a => a.data.ADD_Line1));
-                Assert.Equal(new[] { "Bank Street", "Mill Lane" }, AddressesRepository.Instance.GetListAvailableAddresses(5).Select(a => a.data.ADD_Line1));
+                Assert.Equal(new[] { "Bank Street", "Dock Road" }, AddressesRepository.Instance.GetListCurrentAddresses(5).Select(a => a.data.ADD_Line1));
+                Assert.Equal(new[] { "Mill Lane" }, AddressesRepository.Instance.GetListAvailableAddresses(5).Select(a => a.data.ADD_Line1));
             }
         }
 
