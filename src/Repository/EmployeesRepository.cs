@@ -581,6 +581,7 @@ namespace iTimeBusinessLayer.Repository
                 // time / 60 is integer division. 90 minutes removes 1 and 59 minutes removes
                 // nothing.
                 GeneralHelper.SetDynamicProperty(employee.data, field, GeneralHelper.GetDynamicProperty(employee.data, field) - (time / 60));
+                employee.data.Save();
             }
         }
 

@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using iTimeBusinessLayer.Business;
+using iTimeBusinessLayer.Data;
+using iTimeBusinessLayer.Helper;
+using iTimeBusinessLayer.Repository;
+using welrobex.Common.Data;
+using Xunit;
+
+namespace iTimeBusinessLayer.Tests
+{
+    /// <summary>Overtime and exceptions: daily overtime, groups, apportionment, exceptional items
+    /// (TransactSqlValueTests holds the date-text lookups of overtime rows and apportionment).</summary>
+    public class OvertimeTests
+    {
+        private static readonly DateTime Day = new DateTime(2026, 5, 4);
+
+        private static OvertimeDailyDTO Overtime(int code)
+        {
+            return DataLayer.GetDataLayer.GetObject<OvertimeDailyDTO>(code);
+        }
+
+        private static int SaveOvertime(int minutes, string type = "DF", string category = "OT1", DateTime? day = null)
+        {
+            var overtime = new OvertimeDaily(new OvertimeDailyDTO { OTD_Clock_No = 7, OTD_Shift_Date = day ?? Day, OTD_Type = type, OTD_OVC_Code = category, OTD_Mins = minutes });
+            overtime.SaveRecord();
+            return overtime.data.OTD_Code;
+        }
+
+        [Fact]
+        public void DailyOvertimeBeyondTheContractedDayFillsTheWorkingDaysBandsAtTheirRates()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Employees (EMP_ClockNumber, EMP_CMP_Code, EMP_Pay_Select, EMP_Hourly_Rate) VALUES (7, 'C1', 'E', 10);"
+                    + "INSERT INTO [Working Days] (WKD_Code, WKD_Contracted, WKD_Contracted_Hours, WKD_OTFixed_H1, WKD_OTFixed_C1, WKD_OTFixed_H2, WKD_OTFixed_C2)"
+                    + " VALUES ('D', 'Y', '1899-12-30 07:30:00', '1899-12-30 01:00:00', 'OT1', '1899-12-30 02:00:00', 'OT2');"
+                    + "INSERT INTO [Overtime Categories] (OVC_Code, OVC_Factor, OVC_Min_Hrs) VALUES ('OT1', 150, 0);"
+                    + "INSERT INTO [Overtime Categories] (OVC_Code, OVC_Rate, OVC_Min_Hrs) VALUES ('OT2', 30, 0);"
+                    + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code) VALUES (7, '2026-05-04 00:00:00', 'D');"
+                    + "INSERT INTO [Activity Records] (ACR_Clock_No, ACR_Shift_Date, ACR_WKD_Code, ACR_Time) VALUES (7, '2026-05-04 00:00:00', 'D', 400), (7, '2026-05-04 00:00:00', 'D', 200);");
+                Func<string[]> daily = () => OvertimeDailyRepository.Instance.GetForClockAndDateRange(7, Day, Day).Select(o => o.data)
+                    .Where(o => o.OTD_Type == "DF").Select(o => o.OTD_OVC_Code + ":" + o.OTD_Mins + ":" + o.OTD_Hourly_Rate).ToArray();
+
+                // 600 worked less 450 contracted: 60 in the first band at 150% of 10, 90 in the second at 30 less the basic 10.
+                OvertimeCalculationsRepository.Instance.CalculateOvertime(7, Day, "D");
+                Assert.Equal(new[] { "OT1:60:15", "OT2:90:20" }, daily());
+                db.Execute("INSERT INTO [Activity Records] (ACR_Clock_No, ACR_Shift_Date, ACR_WKD_Code, ACR_Time) VALUES (7, '2026-05-04 00:00:00', 'D', 30);");
+                OvertimeCalculationsRepository.Instance.CalculateOvertime(7, Day, "D");
+                Assert.Equal(new[] { "OT1:60:15", "OT2:120:20" }, daily());
+            }
+        }
+
+        [Fact]
+        public void OvertimeIsAuthorisedUnauthorisedAndTotalledByDay()
+        {
+            using (new Database())
+            {
+                int first = SaveOvertime(90), shift = SaveOvertime(30, "SF"), weekly = SaveOvertime(45, "WK"), next = SaveOvertime(20, "DZ", day: Day.AddDays(1));
+                iTimeSettingsHelper.SetiTimeUserName("ann");
+                try
+                {
+                    OvertimeDailyRepository.Instance.UnauthoriseOvertimeDailyRecord(first);
+                    OvertimeDailyRepository.Instance.UpdateOvertimeDailyValidAndInvalidMin(first);
+                    Assert.Equal(new object[] { 'Y', 'Y', 0, 90, "ann" }, new object[] { Overtime(first).OTD_Authorised, Overtime(first).OTD_Authorised1, Overtime(first).OTD_Valid_MIns, Overtime(first).OTD_Invalid_Mins, Overtime(first).OTD_Id });
+                    OvertimeDailyRepository.Instance.authoriseOvertimeDailyRecord(first, true, false);
+                    OvertimeDailyRepository.Instance.UpdateOvertimeDailyValidAndInvalidMin(first);
+                    Assert.Equal(new object[] { 'Y', '\0', 90, 0 }, new object[] { Overtime(first).OTD_Authorised, Overtime(first).OTD_Authorised1, Overtime(first).OTD_Valid_MIns, Overtime(first).OTD_Invalid_Mins });
+                }
+                finally
+                {
+                    iTimeSettingsHelper.SetiTimeUserName("");
+                }
+
+                Assert.Equal(new[] { "120", "20" }, OvertimeDailyRepository.Instance.getDailyOvertimeTotalsRecords(7, Day, Day.AddDays(6)).Select(o => o.data.OTD_Mins.ToString()));
+                Assert.Equal(new[] { first, shift, next }, OvertimeDailyRepository.Instance.CheckOTExits(7, Day, Day.AddDays(6)).Select(o => o.data.OTD_Code));
+                OvertimeDailyRepository.Instance.DeleteOverTimeDailyRecordsinDateRange(7, Day, Day.AddDays(1), "WK", "");
+                OvertimeDailyRepository.Instance.DeleteOverTimeDailyRecordsinDateRange(7, Day, Day.AddDays(1), "D", "");
+                Assert.Equal(new[] { first, shift }, DataLayer.GetDataLayer.GetObjectList<OvertimeDailyDTO>().Select(o => o.OTD_Code));
+                Assert.Null(Overtime(weekly));
+            }
+        }
+
+        [Fact]
+        public void ApportionedOvertimeBecomesAnExtraPayItemAndLeaveAndIsTakenBack()
+        {
+            using (new Database())
+            {
+                new EmployeesDTO { EMP_ClockNumber = 7, EMP_HOL_Entitled1 = 10 }.Save();
+                new OvertimeCategoriesDTO { OVC_Code = "OT1", OVC_Apportion = 1 }.Save();
+                int item = new EXCEPTIONALITEMSTYPESDTO { EXI_Name = "Bonus", EXI_MoneyDefault = 5, EXI_Locked = 'Y' }.Save().EXI_Code;
+                int code = SaveOvertime(200);
+                OvertimeDailyRepository.Instance.authoriseOvertimeDailyRecord(code, true, true);
+                Assert.Equal(new[] { 1 }, OvertimeCategoriesRepository.Instance.AllowApportionment(0, code.ToString()).Select(c => c.data.OVC_Apportion));
+
+                Func<string, int, string, string> apportion = (type, minutes, grid) => OvertimeApportionmentRepository.Instance.CreateOvertimeApportionment(code, 7, Day,
+                    new List<OvertimeApportionmentRepository.oaRecord> { new OvertimeApportionmentRepository.oaRecord { type = type, code = item, toilType = "HOL", gridId = grid, minutes = minutes } });
+                Func<string[]> splits = () => OvertimeApportionmentRepository.Instance.GetListAllOvertimeApportionmentForCode(code).Select(a => a.data.OTA_Type + ":" + a.data.OTA_Time).ToArray();
+
+                Assert.Equal("Success", apportion("EI", 30, ""));
+                Assert.Equal(new[] { "E:30" }, splits());
+                var extra = EXCEPTIONALRECORDSRepository.Instance.GetForClockAndDateRange(7, Day, Day).Single().data;
+                Assert.Equal(new object[] { 30m, 5m, true }, new object[] { extra.EXR_Mins, extra.EXR_Money, extra.EXR_Is_Locked });
+                Assert.Equal(new int?[] { 170, 170 }, new[] { Overtime(code).OTD_Mins, Overtime(code).OTD_Valid_MIns });
+
+                // Apportioning again replaces the extra pay item: two hours become holiday entitlement.
+                Assert.Equal("Success", apportion("TOIL", 120, "1"));
+                Assert.Equal(new[] { "T:120" }, splits());
+                Assert.Empty(EXCEPTIONALRECORDSRepository.Instance.GetForClockAndDateRange(7, Day, Day));
+                Assert.Equal(12f, new Employees(7).data.EMP_HOL_Entitled1);
+                Assert.Equal(new int?[] { 80, 80 }, new[] { Overtime(code).OTD_Mins, Overtime(code).OTD_Valid_MIns });
+
+                OvertimeApportionmentRepository.Instance.DeleteApportionmentForCodeAndClockNo(code, 7);
+                Assert.Empty(OvertimeApportionmentRepository.Instance.GetListAllOvertimeApportionmentForCode(code));
+                Assert.Equal(10f, new Employees(7).data.EMP_HOL_Entitled1);
+                Assert.Equal(new int?[] { 200, 200 }, new[] { Overtime(code).OTD_Mins, Overtime(code).OTD_Valid_MIns });
+            }
+        }
+
+        [Fact]
+        public void OvertimeGroupsAreCheckedListedByCompanyAndFoundForAnEmployeesDay()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Companies (CMP_Code) VALUES ('C1'), ('C2');"
+                    + "INSERT INTO Link_CMP2CGR (LC2CGR_CMP_Code, LC2CGR_CGR_ID) VALUES ('C1', 1), ('C2', 1);"
+                    + "INSERT INTO Link_ORG2CGR (LO2C_ORG_ID, LO2C_CGR_ID) VALUES (1, 1);"
+                    + "INSERT INTO [Overtime Group Day] (OGD_Code, OGD_Name) VALUES ('G1', 'Weekday'), ('G2', 'Weekend');"
+                    + "INSERT INTO Link_CMP2OGD (LC2O_CMP_Code, LC2O_OGD_Code) VALUES ('C2', 'G2');"
+                    + "INSERT INTO [Overtime Group Week] (OGW_Code, OGW_Name) VALUES ('W1', 'Standard week'), ('W2', 'Long week');"
+                    + "INSERT INTO Link_CMP2OGW (LC2O_CMP_Code, LC2O_OGW_Code) VALUES ('C1', 'W2');"
+                    + "INSERT INTO Overtime_Group_Shift (OGS_Code, OGS_Name) VALUES ('S1', 'Nights'), ('S2', 'Earlies');"
+                    + "INSERT INTO Link_CMP2OGS (LC2O_CMP_Code, LC2O_OGS_Code) VALUES ('C2', 'S1');"
+                    + "INSERT INTO [User Permissions] (USP_Name, USP_Type, USP_Code) VALUES ('ann', 'CMP', 'C1');"
+                    + "INSERT INTO Employees (EMP_ClockNumber, EMP_ROT_Code) VALUES (7, 'R1');"
+                    + "INSERT INTO Rotas (ROT_Code, ROT_OGW_Code) VALUES ('R1', 'W2');"
+                    + "INSERT INTO [Daily Records] (DYR_Clock_No, DYR_Shift_Date, DYR_OGD_Code) VALUES (7, '2026-05-04 00:00:00', 'G2');"
+                    + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code, SHR_OGS_Code) VALUES (7, '2026-05-04 00:00:00', 'N', 'S1');");
+
+                Assert.True(OvertimeGroupDayRepository.Instance.CheckOvertimeGroupDayCodeExists("G1"));
+                Assert.True(OvertimeGroupDayRepository.Instance.CheckOvertimeGroupDayNameExists("G1", "Weekend"));
+                Assert.False(OvertimeGroupDayRepository.Instance.CheckOvertimeGroupDayNameExists("G2", "Weekend"));
+                Assert.True(OvertimeGroupWeekRepository.Instance.CheckOvertimeGroupWeekNameExists("W1", "Long week"));
+                Assert.False(Overtime_Group_ShiftRepository.Instance.CheckOvertimeGroupShiftCodeExists("S3"));
+                Assert.True(Overtime_Group_ShiftRepository.Instance.CheckOvertimeGroupDayNameExists("S1", "Earlies"));
+                Assert.Equal(new[] { "G2" }, OvertimeGroupDayRepository.Instance.GetListAllOvertimeGroupDayForCompaniesList(new List<string> { "C2" }).Select(g => g.data.OGD_Code));
+                Assert.Equal(new[] { "G1", "G2" }, OvertimeGroupDayRepository.Instance.GetListAllOvertimeGroupDayForCompaniesList(new List<string> { "C1", "C2" }).Select(g => g.data.OGD_Code));
+                iTimeSettingsHelper.SetiTimeUserName("ann");
+                try
+                {
+                    Assert.Equal(new[] { "W2" }, OvertimeGroupWeekRepository.Instance.GetListAllOvertimeGroupWeekForUser().Select(g => g.data.OGW_Code));
+                    Assert.Empty(Overtime_Group_ShiftRepository.Instance.GetListAllOvertime_Group_ShiftForUser());
+                }
+                finally
+                {
+                    iTimeSettingsHelper.SetiTimeUserName("");
+                }
+
+                Assert.Equal("Weekend", OvertimeGroupDayRepository.Instance.GetOvertimeGroupDayForClockNoDate(7, Day).data.OGD_Name);
+                Assert.Null(OvertimeGroupDayRepository.Instance.GetOvertimeGroupDayForClockNoDate(7, Day.AddDays(1)));
+                Assert.Equal("Long week", OvertimeGroupWeekRepository.Instance.GetOvertimeGroupWeekForClockNo(7).data.OGW_Name);
+                Assert.Equal("Nights", Overtime_Group_ShiftRepository.Instance.GetOvertime_Group_Shift_For_ClockNo_Date_Shift(7, Day, "N").data.OGS_Name);
+                Assert.Null(Overtime_Group_ShiftRepository.Instance.GetOvertime_Group_Shift_For_ClockNo_Date_Shift(7, Day, "D"));
+            }
+        }
+
+        [Fact]
+        public void OvertimeCategoriesAreCheckedAndListedForACompanyAndTheUser()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO [Overtime Categories] (OVC_Code, OVC_Name) VALUES ('A', 'Double'), ('B', 'Time and a half'), ('C', 'Bank holiday');"
+                    + "INSERT INTO Link_CMP2OVC (LC2OVC_CMP_Code, LC2OVC_OVC_Code) VALUES ('C1', 'A'), ('C1', 'B'), ('C2', 'C');"
+                    + "INSERT INTO [User Permissions] (USP_Name, USP_Type, USP_Code) VALUES ('ann', 'CMP', 'C2');");
+
+                Assert.True(OvertimeCategoriesRepository.Instance.CheckOvertimeCategoriesCodeExists("B"));
+                Assert.False(OvertimeCategoriesRepository.Instance.CheckOvertimeCategoriesCodeExists("D"));
+                Assert.True(OvertimeCategoriesRepository.Instance.CheckOvertimeCategoriesNameExists("A", "Bank holiday"));
+                Assert.False(OvertimeCategoriesRepository.Instance.CheckOvertimeCategoriesNameExists("C", "Bank holiday"));
+                Assert.Equal(new[] { "Bank holiday", "Double", "Time and a half" }, OvertimeCategoriesRepository.Instance.GetListAllOvertimeCategories().Select(c => c.data.OVC_Name));
+                Assert.Equal(new[] { "A", "B" }, OvertimeCategoriesRepository.Instance.GetListAllOvertimeCategoriesForCompany("C1 ").Select(c => c.data.OVC_Code).OrderBy(c => c));
+                iTimeSettingsHelper.SetiTimeUserName("ann");
+                try
+                {
+                    Assert.Equal(new[] { "C" }, OvertimeCategoriesRepository.Instance.GetListOvertimeCategoriesForCurrentUser().Select(c => c.data.OVC_Code));
+                }
+                finally
+                {
+                    iTimeSettingsHelper.SetiTimeUserName("");
+                }
+            }
+        }
+
+        [Fact]
+        public void ExceptionalItemTypesAreValidatedLinkedListedAndTheirRecordsAuthorised()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Companies (CMP_Code) VALUES ('C1'), ('C2');");
+                var group = new Exceptional_Item_Groups(new Exceptional_Item_GroupsDTO { EIG_Name = "Allowances" });
+                group.Validate();
+                group.SaveRecord();
+                Assert.Equal("Value already exists", Assert.Throws<ApplicationException>(() => new Exceptional_Item_Groups(new Exceptional_Item_GroupsDTO { EIG_Name = "Allowances" }).Validate()).Message);
+
+                var meal = new EXCEPTIONALITEMSTYPES(new EXCEPTIONALITEMSTYPESDTO { EXI_Name = "Meal", EXI_Locked = 'Y', EXI_Apportion = 1 });
+                meal.Validate(new List<string> { "C1" });
+                meal.SaveRecord(new List<string> { "C1", "C2" }, new Link_EIG2EXI(new Link_EIG2EXIDTO { LEG2EI_EIG_ID = group.data.EIG_ID }));
+                new EXCEPTIONALITEMSTYPES(new EXCEPTIONALITEMSTYPESDTO { EXI_Name = "Fuel", EXI_Locked = 'N' }).SaveRecord(new List<string> { "C1" }, new Link_EIG2EXI());
+                Assert.Equal("Value already exists", Assert.Throws<ApplicationException>(() => new EXCEPTIONALITEMSTYPES(new EXCEPTIONALITEMSTYPESDTO { EXI_Name = "Meal" }).Validate(new List<string> { "C1" })).Message);
+                Assert.Equal("Field is mandatory", Assert.Throws<ApplicationException>(() => new EXCEPTIONALITEMSTYPES(new EXCEPTIONALITEMSTYPESDTO { EXI_Name = "Tools" }).Validate(new List<string>())).Message);
+
+                Assert.Equal(new[] { "Fuel", "Meal" }, EXCEPTIONALITEMSTYPESRepository.Instance.GetListAllEXCEPTIONALITEMSTYPES().Select(t => t.data.EXI_Name));
+                Assert.Equal(new[] { "Meal" }, EXCEPTIONALITEMSTYPESRepository.Instance.GetListAllEXCEPTIONALITEMSTYPESForCompanyAndLocked("C2", true).Select(t => t.data.EXI_Name));
+                Assert.Equal(new[] { "Fuel" }, EXCEPTIONALITEMSTYPESRepository.Instance.GetListAllEXCEPTIONALITEMSTYPESForCompanyAndLocked("C1", false).Select(t => t.data.EXI_Name));
+                Assert.Equal(new[] { "Meal" }, EXCEPTIONALITEMSTYPESRepository.Instance.GetListAllEXCEPTIONALITEMSTYPESForCompanyAndApportion("C1", true).Select(t => t.data.EXI_Name));
+                Assert.Equal(new[] { "Fuel", "Meal" }, EXCEPTIONALITEMSTYPESRepository.Instance.GetListAllEXCEPTIONALITEMSTYPESForCompanyAndApportion("C1", false).Select(t => t.data.EXI_Name));
+                Assert.Equal(new[] { meal.data.EXI_Code }, DataLayer.GetDataLayer.GetObjectList<Link_EIG2EXIDTO>().Select(l => l.LEG2EI_EXI_Code));
+
+                var record = new EXCEPTIONALRECORDS(new EXCEPTIONALRECORDSDTO { EXR_Clock_No = 7, EXR_EXI_Code = meal.data.EXI_Code, EXR_Date = Day, EXR_Is_Authorised1 = "", EXR_Is_Authorised2 = "" });
+                record.Validate();
+                record.SaveRecord();
+                Assert.Equal("No Exception Item selected?", Assert.Throws<ApplicationException>(() => new EXCEPTIONALRECORDS(new EXCEPTIONALRECORDSDTO()).Validate()).Message);
+                Func<string> flags = () => { var r = new EXCEPTIONALRECORDS(record.data.EXR_ID).data; return r.EXR_Is_Authorised1 + "/" + r.EXR_Is_Authorised2; };
+                EXCEPTIONALRECORDSRepository.Instance.UnauthoriseExceptionalRecord(record.data.EXR_ID);
+                Assert.Equal("Y/Y", flags());
+                EXCEPTIONALRECORDSRepository.Instance.authoriseExceptionalRecord(record.data.EXR_ID, false, true);
+                Assert.Equal("Y/", flags());
+                Assert.Equal(new[] { record.data.EXR_ID }, EXCEPTIONALRECORDSRepository.Instance.GetForClockAndDateRange(7, Day.AddDays(-1), Day).Select(r => r.data.EXR_ID));
+                Assert.Empty(EXCEPTIONALRECORDSRepository.Instance.GetForClockAndDateRange(7, Day.AddDays(1), Day.AddDays(2)));
+            }
+        }
+    }
+}
