@@ -163,6 +163,24 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void MovementReasonsAreAddedEditedFoundAndDeleted()
+        {
+            using (new Database())
+            {
+                MovementReasonRepository.Instance.AddUpdateMovementReason(0, "20", "Access granted");
+                MovementReasonRepository.Instance.AddUpdateMovementReason(0, "33", "Training expired");
+                int expired = MovementReasonRepository.Instance.GetMovementsContainingDescription("expired").Single().data.MVR_ID;
+                MovementReasonRepository.Instance.AddUpdateMovementReason(expired, "34", "Training out of date");
+
+                Assert.Equal(new[] { "34:Training out of date" }, new[] { MovementReasonRepository.Instance.GetCodeMatchingId(expired) + ":" + MovementReasonRepository.Instance.GetDescriptionMatchingId(expired) });
+                Assert.Equal(2, MovementReasonRepository.Instance.GetMovementsContainingDescription(null).Count);
+                MovementReasonRepository.Instance.DeleteMovementReason(expired);
+                Assert.Equal(new object[] { "-1", "" }, new object[] { MovementReasonRepository.Instance.GetCodeMatchingId(expired), MovementReasonRepository.Instance.GetDescriptionMatchingId(expired) });
+                Assert.Equal(new[] { "20" }, MovementReasonRepository.Instance.GetMovementsContainingDescription("a").Select(r => r.data.MVR_Code));
+            }
+        }
+
+        [Fact]
         public void VisitorsAreFoundByBadgeAndTheirBadgesCheckedAgainstOthers()
         {
             using (new Database())

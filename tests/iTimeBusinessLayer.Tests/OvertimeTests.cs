@@ -193,6 +193,30 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void ExceptionsAreRaisedByTheirLinkGroupListedByShiftDateAndDeletedByShift()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Exceptions (EXC_Code, EXC_Clock_No, EXC_Raise, EXC_Shift_Date, EXC_WKD_Code) VALUES (1, 7, 'N', '2026-05-04 00:00:00', 'D'), (2, 7, 'N', '2026-05-04 00:00:00', 'N'),"
+                    + " (3, 7, 'N', '2026-05-05 00:00:00', 'D'), (4, 8, 'N', '2026-05-04 00:00:00', 'D');"
+                    + "INSERT INTO Link_Grouped_Exceptions (LGE_Link_Id, LGE_EXC_Code) VALUES ('0f8fad5b-d9cb-469f-a165-70867728950e', 1), ('0f8fad5b-d9cb-469f-a165-70867728950e', 3);");
+                Func<string> raised = () => string.Concat(DataLayer.GetDataLayer.GetObjectList<ExceptionsDTO>().OrderBy(e => e.EXC_Code).Select(e => e.EXC_Raise == 'Y' ? e.EXC_Code.ToString() : ""));
+
+                Assert.Equal(new[] { 1, 3 }, ExceptionsRepository.Instance.GetListExceptionsLinkedByOriginId(3).Select(e => e.data.EXC_Code));
+                Assert.Null(ExceptionsRepository.Instance.GetListExceptionsLinkedByOriginId(2));
+                ExceptionsRepository.Instance.UpdateExceptionsRaiseFieldForExceptionCode(1, true);
+                Assert.Equal("13", raised());
+                ExceptionsRepository.Instance.UpdateExceptionsRaiseFieldForExceptionCode(4, true);
+                ExceptionsRepository.Instance.UpdateExceptionsRaiseFieldForExceptionCode(3, false);
+                Assert.Equal("4", raised());
+
+                Assert.Equal(new[] { 1, 2 }, ExceptionsRepository.Instance.GetListExceptionsForClockandDateRange(7, Day, Day).Select(e => e.data.EXC_Code));
+                ExceptionsRepository.Instance.DeleteExceptionsRecord(7, Day.AddHours(9), "D");
+                Assert.Equal(new[] { 2, 3 }, ExceptionsRepository.Instance.GetListExceptionsForClockandDateRange(7, Day, Day.AddDays(1)).Select(e => e.data.EXC_Code));
+            }
+        }
+
+        [Fact]
         public void ExceptionalItemTypesAreValidatedLinkedListedAndTheirRecordsAuthorised()
         {
             using (var db = new Database())
