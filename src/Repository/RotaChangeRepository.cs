@@ -53,6 +53,7 @@ namespace iTimeBusinessLayer.Repository
                 parms.Add(new DataParameter("startDate", startDate.Value.Date));
 
             parms.Add(new DataParameter("processed", processed));
+            parms.Add(new DataParameter("username", iTimeSettingsHelper.GetiTimeUserName()));
 
             // DO THE QUERY
             string query = "SELECT DISTINCT RC.EMP_Clocknumber, EMP_Forename, EMP_Surname, ROT_Code, StartDate, RCS_AutoAdjust, RCS_RaiseAnomaly " +
