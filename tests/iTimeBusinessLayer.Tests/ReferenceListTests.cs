@@ -152,6 +152,9 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { "Baker", "Welder" }, lookups.GetListAllLookupsForType("Job").Select(l => l.data.LOOK_Value));
                 Assert.Equal("Baker", lookups.GetEmployeeJobType("Job", 7));
                 Assert.Equal("", lookups.GetEmployeeJobType("Job", 9));
+                db.Execute("INSERT INTO [Training Template] (TPT_Code, TPT_Name, TPT_JobType_Code) VALUES (5, 'Welding basics', 1);"
+                    + "INSERT INTO Link_CMP2LOOK (LC2LK_CMP_Code, LC2LK_Look_Code) VALUES ('C1', 1);");
+                Assert.Equal(Tuple.Create(4, "Welder"), lookups.GetTrainingTemplateLookupJobType("C1", 5));
             }
         }
 

@@ -268,6 +268,10 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { "T1" }, relays.CheckTimedRelays(monday.AddHours(12), "WHERE TER_Active = 'Y'").Select(r => r.data.REL_TER_Code));
                 Assert.Equal(monday.AddDays(1).AddHours(8), relays.GetNextTimedRelay(monday.AddHours(19), "WHERE TER_Active = 'Y'").data.REL_Time);
 
+                db.Execute(string.Concat(new[] { "Mon", "Tue", "Wed", "Thu", "Fri", "Sat", "Sun" }.Select(d => $"INSERT INTO [Timed Relays] (REL_TER_Code, REL_Day, REL_Time, REL_OpenClose, REL_Relay) VALUES ('T2', '{d}', '1900-01-01 00:00:00', 'Close', 1);")));
+                Assert.Equal(0, relays.GetTimedRelayStatus("T2", 1, true));
+                Assert.Equal(-1, relays.GetTimedRelayStatus("T2", 2, true));
+
                 relays.DeleteRelaysByCode("T1", 2);
                 Assert.Equal(3, relays.GetListTimedRelaysByTerminalCode("T1", 1).Count);
                 Assert.Empty(relays.GetListTimedRelaysByTerminalCode("T1", 2));
