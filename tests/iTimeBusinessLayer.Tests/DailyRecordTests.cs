@@ -94,6 +94,8 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { "E", "L" }, shifts.GetListAllShiftRecords(7, Day.AddHours(8), null).Select(s => s.data.SHR_WKD_Code));
                 Assert.Equal(new[] { "L" }, shifts.GetListAllShiftRecords(7, Day, "L").Select(s => s.data.SHR_WKD_Code));
                 Assert.Equal(new[] { "E" }, shifts.GetShrWkdCode(7, Day).Select(s => s.data.SHR_WKD_Code));
+                Assert.True(shifts.CheckIsShiftOT(7, Day, "L"));
+                Assert.False(shifts.CheckIsShiftOT(7, Day, "E"));
                 Assert.Equal(3, shifts.GetShiftRecords(7, Day, Day.AddDays(1)).Count);
             }
         }
