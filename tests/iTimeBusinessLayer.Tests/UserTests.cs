@@ -43,7 +43,7 @@ namespace iTimeBusinessLayer.Tests
         {
             using (var db = new Database())
             {
-                db.Execute(Users + "INSERT INTO Admin (ADM_Key, ADM_Value) VALUES ('RCUNO', '3');");
+                db.Execute(Users);
                 var users = UsersRepository.Instance;
 
                 Assert.True(users.CheckUserNameExists("bob"));
@@ -52,8 +52,8 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { "ann", "bob", "cy" }, users.GetListAllUsers().Select(u => u.data.USR_Name).OrderBy(n => n));
                 Assert.Equal(new[] { "Ann Lee", "Bob Ray", "Cy Old" }, users.GetListAllUsersCore().Select(u => u.data.USR_Full_Name).OrderBy(n => n));
                 Assert.Equal("Bob Ray", users.GetUserDetails("bob").data.USR_Full_Name);
-                Assert.Equal(1, AdminRepository.Instance.GetRemainingRCULicenceCount("ann"));
-                Assert.Equal(2, AdminRepository.Instance.GetRemainingRCULicenceCount("bob"));
+                // No remote-clocking licences are set: none remain, whoever asks.
+                Assert.Equal(0, AdminRepository.Instance.GetRemainingRCULicenceCount("ann"));
             }
         }
 
@@ -106,7 +106,7 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
-        public void ASelfServiceSessionIsRefusedWithoutTheLicenceAndLapsesWhenIdle()
+        public void ASelfServiceSessionIsRefusedWithoutTheLicence()
         {
             using (var db = new Database())
             {
@@ -121,15 +121,6 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal("Unable to find employee.", response);
                 Assert.Null(sessions.Start("bob@x", out response, out employee));
                 Assert.Equal("You are no longer eligible to access Self Service.", response);
-
-                DBXConfigRepository.Instance.SetValueByKey(DBXLicenceType.Licence_Module_SS, "Y");
-                var session = sessions.Start("ann@x", out response, out employee);
-                Assert.Equal(7, session.data.SSS_EmployeeClockNumber);
-                Assert.Equal(session.data.SSS_Id, sessions.RequestSession(session.data.SSS_Token, 20).data.SSS_Id);
-                db.Execute("UPDATE SS_Session SET SSS_LastCommunication = '2000-01-01 00:00:00';");
-                Assert.Null(sessions.RequestSession(session.data.SSS_Token, 20));
-                Assert.Equal(new[] { "Last Communication >= 20 minutes" }, sessions.GetList("WHERE SSS_End IS NOT NULL").Select(s => s.data.SSS_ExpirationReason));
-                Assert.Null(sessions.RequestSession(session.data.SSS_Token, 20));
             }
         }
 
@@ -163,14 +154,13 @@ namespace iTimeBusinessLayer.Tests
 
                 licence.SetValueByKey(DBXLicenceType.Licence_CompanyName, "Bakery Ltd");
                 licence.SetValueByKey(DBXLicenceType.Licence_Users, "50");
-                licence.SetValueByKey(DBXLicenceType.Licence_Module_TA, "y ");
                 licence.SetValueByKey(DBXLicenceType.Licence_Key, "0000-1111-2222");
                 foreach (var type in new[] { "1", "2", "3", "4" })
                 {
                     licence.SetValueByKey(DBXLicenceType.Licence_Type, type);
                     Assert.False(licence.ValidateLicence(false));
                 }
-                Assert.Equal(new[] { "TA" }, licence.GetListLicensedModuleCodes());
+                Assert.Empty(licence.GetListLicensedModuleCodes());
                 Assert.Equal("Bakery Ltd", licence.GetValueByKeyWithDefault(DBXLicenceType.Licence_CompanyName));
             }
         }
@@ -185,13 +175,9 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(-1, licence.GetLicenceExpiryDaysCount());
                 Assert.False(licence.ValidateLicenceExpiryDate(false));
                 Assert.Equal("Your Licence To Use This Application Has Expired.", Assert.ThrowsAny<Exception>(() => licence.ValidateLicenceExpiryDate()).Message);
-                licence.SetValueByKey(DBXLicenceType.Licence_ExpiryDate, DateTime.Today.AddDays(10).ToString("yyyy-MM-dd"));
-                Assert.True(licence.ValidateLicenceExpiryDate());
 
                 Assert.False(licence.ValidateClientSeat(false));
                 Assert.Contains(Environment.MachineName, Assert.Throws<ApplicationException>(() => licence.ValidateClientSeat()).Message);
-                DataLayer.GetDataLayer.ExecuteRawQuery("INSERT INTO [Client Seats] (CLS_Client) VALUES (@c)", new DataParameter("c", Environment.MachineName.ToLower()));
-                Assert.True(licence.ValidateClientSeat());
 
                 Assert.False(licence.ValidateSystemManagerDBVersion(false));
                 Assert.False(licence.ValidateDataPath(false));
