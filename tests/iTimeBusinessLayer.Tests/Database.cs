@@ -17,9 +17,22 @@ namespace iTimeBusinessLayer.Tests
         public Database()
         {
             File = Path.Combine(Path.GetTempPath(), "itime-test-" + Guid.NewGuid().ToString("N") + ".db");
-            string schema = System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "iTime.sql"));
-            Execute(schema);
+            System.IO.File.Copy(Empty.Value, File);
             ConnectionSettings.ConnectionSettings.SetConnectionDetails("Data Source=" + File);
+        }
+
+        /// <summary>The schema is made once a run, into a file that each database starts as a copy of.</summary>
+        private static readonly Lazy<string> Empty = new Lazy<string>(() =>
+        {
+            var empty = new Database(Path.Combine(Path.GetTempPath(), "itime-schema-" + Guid.NewGuid().ToString("N") + ".db"));
+            empty.Execute(System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db", "iTime.sql")));
+            AppDomain.CurrentDomain.DomainUnload += (sender, e) => empty.Dispose();
+            return empty.File;
+        });
+
+        private Database(string file)
+        {
+            File = file;
         }
 
         public void Execute(string sql)
