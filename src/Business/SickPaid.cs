@@ -19,7 +19,7 @@ namespace iTimeBusinessLayer.Business
         }
         public SickPaid(string key)
         {
-            data = DataLayer.GetDataLayer.GetObject<SickPaidDTO>(key);
+            data = DataLayer.GetDataLayer.GetObject<SickPaidDTO>(null, null, null, "WHERE SKP_Name = @name", null, new DataParameter("name", key, DataParameter.ParamDirection.Input));
         }
         public SickPaid(int code)
         {

@@ -19,7 +19,7 @@ namespace iTimeBusinessLayer.Business
         }
         public SickTypes(string key)
         {
-            data = DataLayer.GetDataLayer.GetObject<SickTypesDTO>(key);
+            data = DataLayer.GetDataLayer.GetObject<SickTypesDTO>(null, null, null, "WHERE SKT_Name = @name", null, new DataParameter("name", key, DataParameter.ParamDirection.Input));
         }
         public SickTypes(int code)
         {

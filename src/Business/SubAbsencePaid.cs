@@ -19,7 +19,7 @@ namespace iTimeBusinessLayer.Business
         }
         public SubAbsencePaid(string key)
         {
-            data = DataLayer.GetDataLayer.GetObject<SubAbsencePaidDTO>(key);
+            data = DataLayer.GetDataLayer.GetObject<SubAbsencePaidDTO>(null, null, null, "WHERE SAP_Name = @name", null, new DataParameter("name", key, DataParameter.ParamDirection.Input));
         }
         #endregion
         #region Properties

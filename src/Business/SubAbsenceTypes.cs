@@ -19,7 +19,7 @@ namespace iTimeBusinessLayer.Business
         }
         public SubAbsenceTypes(string key)
         {
-            data = DataLayer.GetDataLayer.GetObject<SubAbsenceTypesDTO>(key);
+            data = DataLayer.GetDataLayer.GetObject<SubAbsenceTypesDTO>(null, null, null, "WHERE SAT_Name = @name", null, new DataParameter("name", key, DataParameter.ParamDirection.Input));
         }
         #endregion
         #region Properties

@@ -19,7 +19,7 @@ namespace iTimeBusinessLayer.Business
         }
         public SubSickPaid(string key)
         {
-            data = DataLayer.GetDataLayer.GetObject<SubSickPaidDTO>(key);
+            data = DataLayer.GetDataLayer.GetObject<SubSickPaidDTO>(null, null, null, "WHERE SSP_Name = @name", null, new DataParameter("name", key, DataParameter.ParamDirection.Input));
         }
         #endregion
         #region Properties

@@ -19,7 +19,7 @@ namespace iTimeBusinessLayer.Business
         }
         public SubSickTypes(string key)
         {
-            data = DataLayer.GetDataLayer.GetObject<SubSickTypesDTO>(key);
+            data = DataLayer.GetDataLayer.GetObject<SubSickTypesDTO>(null, null, null, "WHERE SST_Name = @name", null, new DataParameter("name", key, DataParameter.ParamDirection.Input));
         }
         #endregion
         #region Properties

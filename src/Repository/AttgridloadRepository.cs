@@ -470,7 +470,7 @@ namespace iTimeBusinessLayer.Repository
             "LEFT JOIN Departments ON Employees.EMP_DEP_Code = Departments.DEP_Code " +
             "LEFT JOIN [Sub Departments] ON Employees.EMP_SUB_DEP_Code = [Sub Departments].SDP_Code " +
             "LEFT JOIN Activities ON Employees.EMP_ACT_Code = Activities.ACT_Code " +
-            "LEFT JOIN [Cost Centres] ON Employees.EMP_CC_Code = [Cost Centres].CC_Code ";
+            "LEFT JOIN [Cost Centres] ON Employees.EMP_CC_Code = [Cost Centres].CC_Code WHERE 1 = 1 ";
 
             switch (p_type)
             {

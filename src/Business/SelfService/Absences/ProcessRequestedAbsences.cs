@@ -113,6 +113,11 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             try
             {
                 thisEmployee = EmployeesRepository.Instance.GetEmployeeForAbsenceProcessing(clockNo);
+                if (thisEmployee == null)
+                {
+                    returnBookEvent.Response = string.Format("Employee for Clocknumber: {0} has not been found.", clockNo);
+                    return returnBookEvent;
+                }
                 hltrecs = HolidayTypesRepository.Instance.FromCompanyCode(thisEmployee.data.EMP_CMP_Code);
                 abprecs = AbsencePaidRepository.Instance.FromCompanyCode(thisEmployee.data.EMP_CMP_Code);
                 abtrecs = AbsenceTypesRepository.Instance.FromCompanyCode(thisEmployee.data.EMP_CMP_Code);
@@ -127,12 +132,6 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             {
                 WELROBEXLog.Exception("Process requested absence failed", "Failure", ex);
                 returnBookEvent.Response = "Failed - " + ex.Message;
-                return returnBookEvent;
-            }
-
-            if (thisEmployee == null)
-            {
-                returnBookEvent.Response = string.Format("Employee for Clocknumber: {0} has not been found.", clockNo);
                 return returnBookEvent;
             }
 
