@@ -475,6 +475,7 @@ namespace welrobex.Common.Data
             SqliteFunction.RegisterFunction(typeof(IsNumericFunction));
             SqliteFunction.RegisterFunction(typeof(LeftFunction));
             SqliteFunction.RegisterFunction(typeof(RightFunction));
+            SqliteFunction.RegisterFunction(typeof(LikeFunction));
         }
 
         private static DateTime? Date(object value)
@@ -608,6 +609,26 @@ namespace welrobex.Common.Data
                     return null;
                 string text = Convert.ToString(args[0], CultureInfo.InvariantCulture);
                 return text.Substring(0, Math.Max(0, Math.Min(text.Length, Convert.ToInt32(args[1]))));
+            }
+        }
+
+        /// <summary>
+        /// text LIKE pattern as T-SQL reads it: % and _, the character sets [abc], [0-9] and
+        /// [^abc], and no regard to case. SQLite calls like(pattern, text) for the operator.
+        /// </summary>
+        [SqliteFunction(Name = "LIKE", Arguments = 2, FuncType = FunctionType.Scalar)]
+        private class LikeFunction : SqliteFunction
+        {
+            private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, Regex> patterns = new System.Collections.Concurrent.ConcurrentDictionary<string, Regex>();
+
+            public override object Invoke(object[] args)
+            {
+                if (args[0] == null || args[0] == DBNull.Value || args[1] == null || args[1] == DBNull.Value)
+                    return null;
+                Regex like = patterns.GetOrAdd(Convert.ToString(args[0], CultureInfo.InvariantCulture), pattern =>
+                    new Regex("^" + Regex.Replace(pattern, @"\[\^?[^\]]*\]|.", m => m.Value == "%" ? ".*" : m.Value == "_" ? "." : m.Length > 1 ? m.Value.Replace("\\", "\\\\") : Regex.Escape(m.Value), RegexOptions.Singleline) + "$",
+                        RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.CultureInvariant));
+                return like.IsMatch(Convert.ToString(args[1], CultureInfo.InvariantCulture)) ? 1L : 0L;
             }
         }
 

@@ -165,6 +165,21 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void AMultiRotationNameClashesWithTheNumberedNamesOfAnotherRotasRotations()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Rotas (ROT_Code, ROT_Name, ROT_RotationParentRota) VALUES ('M-002', 'Multi-002', 'M'), ('N-002', 'Nights-2', 'N');");
+                var rotas = RotasRepository.Instance;
+
+                Assert.True(rotas.CheckRotasMultiNameExists("B", "multi"));
+                Assert.False(rotas.CheckRotasMultiNameExists("M", "Multi"));
+                Assert.False(rotas.CheckRotasMultiNameExists("B", "Nights"));
+                Assert.False(rotas.CheckRotasMultiNameExists("B", "Multi-0"));
+            }
+        }
+
+        [Fact]
         public void ARotationsLevelsAreRenamedAndRemoved()
         {
             using (var db = new Database())
