@@ -130,10 +130,9 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             else
             {
                 //check that the acceptor is not already assigned the shift(s) to cover
-                List<ShiftSets> coverShiftSets = ShiftSetsRepository.Instance.FromClockNumberForDates(sswr.data.SWR_Request_Cover_Clock_No, sswr.data.SWR_Shift_Date, sswr.data.SWR_Shift_Date);
-                // For cover, the shifts already held by the SWR_Request_Cover_Clock_No employee
-                // are handed to the collision check as well, which CollisionsForClockNumberOnDay
-                // then takes into account.
+                // The acceptor's own shifts: a request to the whole cover group has no cover clock
+                // number (0), whose shifts would be none.
+                List<ShiftSets> coverShiftSets = ShiftSetsRepository.Instance.FromClockNumberForDates(acceptorClockNo, sswr.data.SWR_Shift_Date, sswr.data.SWR_Shift_Date);
                 List<ShiftSets> collisions = ShiftSetsRepository.Instance.CollisionsForClockNumberOnDay(acceptorClockNo, sswr.data.SWR_Shift_Date, requestShifts.Select(x => x.data.SWS_Key_WKD_Code), coverShiftSets);
                 if (collisions.Count > 0)
                 {

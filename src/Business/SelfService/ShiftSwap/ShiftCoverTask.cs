@@ -208,6 +208,10 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             }
             else
             {
+                // swapHistory is the same object as the reset below, so the email is built first,
+                // while it still holds the acceptor and the failure notes.
+                CreateFailureMessage(processorRequest.data.SWR_ID, processorRequest.data.SWR_Clock_No, processorRequest.data.SWR_Shift_Date, 0, swapHistory.data.SWH_Accepted_By_Clock_No, processorRequest.data.SWR_Shift_Date, approvingUser, swapHistory.data.SWH_Notes);
+
                 // With no swap link and no cover clock number, the request goes back to "Waiting"
                 // with no acceptor so it can be accepted again.
                 if (processorRequest.data.SWR_Request_Cover_Clock_No == 0)
@@ -220,10 +224,6 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
                     resetHistory.data.SWH_Notes = null;
                     resetHistory.SaveRecord();
                 }
-
-                // swapHistory is the same object, so after a reset the acceptor here is 0 and the
-                // notes are null. The email is then built from those reset values.
-                CreateFailureMessage(processorRequest.data.SWR_ID, processorRequest.data.SWR_Clock_No, processorRequest.data.SWR_Shift_Date, 0, swapHistory.data.SWH_Accepted_By_Clock_No, processorRequest.data.SWR_Shift_Date, approvingUser, swapHistory.data.SWH_Notes);
             }
 
         }
