@@ -1,5 +1,11 @@
--- Returns the employee's calendar entries from STARTDATE to FINISHDATE: booked absences (bold) and requested ones with their type's name and colour, and late days when LATENESS is 'Y'.
-WITH abs AS (
+-- Returns the employee's calendar from STARTDATE to FINISHDATE, one entry for each day: booked absences (bold) and requested ones with their type's name and colour,
+-- a plain entry for a day without one, and late days when LATENESS is 'Y'.
+WITH RECURSIVE days(d) AS (
+    SELECT TODATE(@STARTDATE)
+    UNION ALL
+    SELECT DATEADD('day', 1, d) FROM days WHERE d < TODATE(@FINISHDATE)
+),
+abs AS (
     SELECT r.[ABR_Clock_No] AS clk, r.[ABR_Shift_Date] AS dt, r.[ABR_Type] AS typ, r.[ABR_Code] AS code, 1 AS bold
       FROM [Absentee Records] r
      WHERE r.[ABR_Clock_No] = @ClockNo AND r.[ABR_Shift_Date] BETWEEN TODATE(@STARTDATE) AND @FINISHDATE
@@ -18,6 +24,10 @@ SELECT abs.clk AS c_CLOCKNO, abs.dt AS c_DATE,
   LEFT JOIN [Sick Paid] skp ON skp.[SKP_Code] = abs.code
   LEFT JOIN [Absence Types] abt ON abt.[ABT_Code] = abs.code
   LEFT JOIN [Absence Paid] abp ON abp.[ABP_Code] = abs.code
+UNION ALL
+SELECT @ClockNo, days.d, NULL, NULL, NULL, 0
+  FROM days
+ WHERE NOT EXISTS (SELECT 1 FROM abs WHERE TODATE(abs.dt) = days.d)
 UNION ALL
 SELECT dyr.[DYR_Clock_No], dyr.[DYR_Shift_Date], 'Late', NULL, NULL, 0
   FROM [Daily Records] dyr

@@ -706,7 +706,8 @@ namespace iTimeBusinessLayer.Business.SelfService
             try
             {
                 var employee = EmployeesRepository.Instance.GetFullFromClockNumber(information.ClockNo);
-                if (employee == null)
+                // The repository always returns an Employees; an unknown clock number leaves its data null.
+                if (employee == null || employee.data == null)
                 {
                     information.Response = string.Format("Failed due to: The Employee for Clocknumber: {0} has not been found!", information.ClockNo.ToString());
                     return information;
