@@ -130,8 +130,8 @@ namespace iTimeBusinessLayer.Repository
                     dataParameters.Add(new DataParameter("sitecode", site, DataParameter.ParamDirection.Input));
 
                     // With a non-empty status list, two sites and three statuses insert up to six
-                    // rows.
-                    string where = status.Count == 0 ? "" : "WHERE SST_Code IN (" + GeneralHelper.GetSQLStringInListFromList(status, true) + ")";
+                    // rows; an empty list takes every status type.
+                    string where = status.Count == 0 ? "WHERE 1 = 1" : "WHERE SST_Code IN (" + GeneralHelper.GetSQLStringInListFromList(status, true) + ")";
 
                     string sqlInsert = "INSERT INTO Employee_Site_Status (ESS_Clock_No, ESS_SIT_Code, ESS_SST_Code) SELECT @clockno, @sitecode, SST_Code FROM [Site_Status_Type] " + where + " AND NOT EXISTS (SELECT 'already there' FROM Employee_Site_Status WHERE SST_Code = ESS_SST_Code AND ESS_SIT_Code = @sitecode AND ESS_Clock_No = @clockno)";
                     DataLayer.GetDataLayer.ExecuteRawQuery(sqlInsert, dataParameters.ToArray());
