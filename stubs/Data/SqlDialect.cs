@@ -22,7 +22,6 @@ namespace welrobex.Common.Data
             (new Regex(@"\bdbo\.", RegexOptions.IgnoreCase), ""),
             (new Regex(@"\bWITH\s*\(\s*NOLOCK\s*\)", RegexOptions.IgnoreCase), ""),
             (new Regex(@"\bISNULL\s*\(", RegexOptions.IgnoreCase), "IFNULL("),
-            (new Regex(@"\bGETDATE\s*\(\s*\)", RegexOptions.IgnoreCase), "datetime('now','localtime')"),
             (new Regex(@"\bNEWID\s*\(\s*\)", RegexOptions.IgnoreCase), "random()"),
             (new Regex(@"\bLEN\s*\(", RegexOptions.IgnoreCase), "LENGTH("),
             (new Regex(@"\b(LEFT|RIGHT)\s*\(", RegexOptions.IgnoreCase), "$1STR("),
@@ -469,6 +468,7 @@ namespace welrobex.Common.Data
             registered = true;
             SqliteFunction.RegisterFunction(typeof(DateDiffFunction));
             SqliteFunction.RegisterFunction(typeof(DateAddFunction));
+            SqliteFunction.RegisterFunction(typeof(GetDateFunction));
             SqliteFunction.RegisterFunction(typeof(DatePartFunction));
             SqliteFunction.RegisterFunction(typeof(ToDateFunction));
             SqliteFunction.RegisterFunction(typeof(ToTextFunction));
@@ -539,6 +539,16 @@ namespace welrobex.Common.Data
                     default: result = date.Value.AddDays(n); break;
                 }
                 return ToDb(result);
+            }
+        }
+
+        /// <summary>GETDATE(): now, to the millisecond as SQL Server keeps it, stored as dates are.</summary>
+        [SqliteFunction(Name = "GETDATE", Arguments = 0, FuncType = FunctionType.Scalar)]
+        private class GetDateFunction : SqliteFunction
+        {
+            public override object Invoke(object[] args)
+            {
+                return ToDb(DateTime.Now);
             }
         }
 

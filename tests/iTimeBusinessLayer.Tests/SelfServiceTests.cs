@@ -88,6 +88,8 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { day, day.AddDays(1), day.AddDays(2) }, shown.DisplayList.Select(d => d.Date));
                 Assert.Equal(new[] { true, false, true }, new[] { shown.HolidayEnabled, shown.SicknessPaidEnabled, shown.ShiftSwapEnabled });
                 Assert.Equal("Failed due to: The Employee for Clocknumber: 9 has not been found!", DisplayCalendarRequests.Instance.DisplayCalendarRequest(new DisplayRequest(9, day, day)).Response);
+                var events = Repository.SelfService.Calendar.EventRequestRepository.Instance;
+                Assert.Equal(new[] { true, false, true, false }, new[] { events.ValidateAbsenceType("AP"), events.ValidateAbsenceType("h"), events.ValidateSelectedPeriod(" cf "), events.ValidateSelectedPeriod("Z") });
             }
         }
 

@@ -138,6 +138,61 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void ACoverNeedingApprovalWaitsUntilAManagerDeclinesOrApprovesIt()
+        {
+            using (var db = TwoColleagues())
+            {
+                db.Execute("UPDATE SS_Rules SET SRS_Value = '1' WHERE SRS_Flag = 'ShCovICR';"
+                    + "INSERT INTO Users (USR_Name, USR_Full_Name) VALUES ('boss', 'Pat Boss');");
+                List<string> errors;
+                string error;
+                foreach (string decision in new[] { "Declined", "Processed" })
+                {
+                    Cover(8).Process();
+                    int id = DataLayer.GetDataLayer.GetObjectList<Shift_Swap_RequestsDTO>(customSQLString: "ORDER BY SWR_ID DESC").First().SWR_ID;
+                    Assert.True(new CoverRequestActionInvoker(8, "accept", id).ExecuteAction(out errors), string.Join(";", errors));
+                    Assert.Equal("Waiting Approval", ShiftSwapRequestsHistoryRepository.Instance.GetLatestHistoryForRequest(id).data.SWH_Status);
+                    Assert.Equal("", Shifts(8, Day));
+                    Assert.Equal(new[] { id }, ShiftSwapRequestShiftRepository.Instance.GetShiftSwapShiftCoverRequestRecords_New(7, Day, Day).Select(r => r.data.SWR_ID));
+
+                    ShiftSwapRequestShiftRepository.Instance.InsertShiftSwapShiftCoverRequest(id, decision == "Processed" ? 0 : 1, "boss");
+                    var next = ShiftSwapRequestRepository.Instance.GetNextShiftSwapForProcessor();
+                    Assert.Equal(id, next.data.SWR_ID);
+                    Assert.True(ShiftCoverTask.Instance.Process(next, out error), error);
+                    Assert.Equal(decision, ShiftSwapRequestsHistoryRepository.Instance.GetLatestHistoryForRequest(id).data.SWH_Status);
+                    Assert.Null(ShiftSwapRequestRepository.Instance.GetNextShiftSwapForProcessor());
+                }
+
+                Assert.Equal(new[] { "E,L", "OFF" }, new[] { Shifts(8, Day), Shifts(7, Day) });
+                Assert.Contains("Approver: Pat Boss has declined Bob Ray's request to cover your shift on: " + Day.ToShortDateString(), Messages(7));
+                Assert.Contains("This request has been approved by Pat Boss.", SS_MessageRepository.Instance.GetList("WHERE SSM_Recipient_ClockNumber = 7 ORDER BY SSM_Id DESC").First().data.SSM_Body);
+            }
+        }
+
+        [Fact]
+        public void WhenOneOfSeveralColleaguesTakesTheCoverTheOthersRequestsAreCancelled()
+        {
+            using (var db = TwoColleagues())
+            {
+                db.Execute("INSERT INTO Employees (EMP_ClockNumber, EMP_Forename, EMP_Surname, EMP_CMP_Code, EMP_ROT_Code, EMP_SS_Employee, EMP_SS_RuleSet) VALUES (9, 'Cy', 'Dee', 'C1', 'R2', 'Y', 1);");
+                Request(ProcessShiftSwapRequest.RequestTypeOptions.Cover, new List<TargetEmployee> { new TargetEmployee { ClockNo = 8, Selected = true }, new TargetEmployee { ClockNo = 9, Selected = true } }, new List<TargetShift>()).Process();
+                var requests = DataLayer.GetDataLayer.GetObjectList<Shift_Swap_RequestsDTO>(customSQLString: "ORDER BY SWR_ID");
+                Assert.Equal(new[] { 8, 9 }, requests.Select(r => r.SWR_Request_Cover_Clock_No));
+                Assert.Equal(requests[0].SWR_Grouped_Cover_Request_Link, requests[1].SWR_Grouped_Cover_Request_Link);
+                Assert.NotNull(requests[0].SWR_Grouped_Cover_Request_Link);
+
+                List<string> errors;
+                Assert.True(new CoverRequestActionInvoker(9, "accept", requests[1].SWR_ID).ExecuteAction(out errors), string.Join(";", errors));
+
+                var history = ShiftSwapRequestsHistoryRepository.Instance.GetLatestHistoryForRequest(requests[0].SWR_ID).data;
+                Assert.Equal("Cancelled Cover already accepted by: Cy Dee", history.SWH_Status + " " + history.SWH_Notes);
+                Assert.Equal("Processed", ShiftSwapRequestsHistoryRepository.Instance.GetLatestHistoryForRequest(requests[1].SWR_ID).data.SWH_Status);
+                Assert.False(new CoverRequestActionInvoker(8, "accept", requests[0].SWR_ID).ExecuteAction(out errors));
+                Assert.Equal(new[] { "Request " + requests[0].SWR_ID + " can no longer be accepted." }, errors);
+            }
+        }
+
+        [Fact]
         public void CancellingASwapClosesBothSidesAndRejectingACoverTellsTheRequester()
         {
             using (TwoColleagues())
