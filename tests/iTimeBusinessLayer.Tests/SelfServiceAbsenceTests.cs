@@ -73,7 +73,7 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Empty(Shift_RecordsRepository.Instance.GetShiftRecords(7, Day, Day));
                 Assert.Null(AbsenteeRecordsRepository.Instance.FromKey(clearance).data.ABR_Request_Code);
                 Assert.Equal(1, Refused_HolidayRepository.Instance.GetRefusedHoliday(7, Day).Single().data.RFH_SetBySystem);
-                Assert.Equal(new[] { 11 }, result.DisplayList.Select(d => d.Date.Day));
+                Assert.Equal(new[] { 4, 11 }, result.DisplayList.Select(d => d.Date.Day));
                 Assert.Equal(1, SS_MessageRepository.Instance.GetNewMessageCount(7));
             }
         }
