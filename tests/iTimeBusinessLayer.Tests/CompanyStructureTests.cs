@@ -164,6 +164,31 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void CompanyListsFollowTheHierarchyAndTheCompanyLinks()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Organisation (ORG_ID, ORG_Name) VALUES (1, 'North');"
+                    + "INSERT INTO Company_Group (CGR_ID, CGR_Name) VALUES (3, 'Retail');"
+                    + "INSERT INTO Link_ORG2CGR (LO2C_ORG_ID, LO2C_CGR_ID) VALUES (1, 3);"
+                    + "INSERT INTO Companies (CMP_Code, CMP_Name, CMP_RsaAvailability) VALUES ('C1', 'Alpha', 1), ('C2', 'Beta', NULL);"
+                    + "INSERT INTO Link_CMP2CGR (LC2CGR_CMP_Code, LC2CGR_CGR_ID) VALUES ('C1', 3);"
+                    + "INSERT INTO Departments (DEP_Code, DEP_Name, DEP_CMP_Code) VALUES ('D1', 'Stores', 'C1');"
+                    + "INSERT INTO [Sub Departments] (SDP_Code, SDP_DEP_Code, SDP_Name) VALUES ('S1', 'D1', 'Goods in'), ('S2', 'D1', 'Dispatch');"
+                    + "INSERT INTO Link_CMP2SKL (LC2SKL_CMP_Code, LC2SKL_SKL_Code) VALUES ('C1', 5), ('C2', 5), ('C2', 6);");
+
+                Assert.Equal(new[] { "0///Beta", "1/North/Retail/Alpha" }, it5_List_OrgCgrCmpRepository.Instance.GetListOrganisationsCompanyGroupsCompanies()
+                    .Select(c => c.data.ORG_ID + "/" + c.data.ORG_Name + "/" + c.data.CGR_Name + "/" + c.data.CMP_Name));
+                Assert.Equal(new[] { "Beta//:0", "Alpha/Stores/Dispatch:1", "Alpha/Stores/Goods in:1" }, it5_CompanyList_AllRepository.Instance.GetListAllLevels()
+                    .Select(c => c.data.CMP_Name + "/" + c.data.DEP_Name + "/" + c.data.SDP_Name + ":" + c.data.CMP_RsaAvailability));
+
+                Assert.Equal(new[] { "C1", "C2" }, isys_TV5LinkedCompaniesRepository.Instance.GetListLinkedCompanies("SKL", "5").Select(c => c.data.CMPCODE));
+                Assert.Equal(new[] { "C2" }, isys_TV5LinkedCompaniesRepository.Instance.GetListLinkedCompanies("SKL", "6").Select(c => c.data.CMPCODE));
+                Assert.Equal(new[] { "C1" }, isys_TV5LinkedCompaniesRepository.Instance.GetListLinkedCompanies("CGR", "3").Select(c => c.data.CMPCODE));
+            }
+        }
+
+        [Fact]
         public void AUserSeesTheCompaniesOfTheirPermittedEmployeesWithTheirGroups()
         {
             using (var db = new Database())

@@ -28,6 +28,11 @@ namespace iTimeBusinessLayer.Tests
             return overtime.data.OTD_Code;
         }
 
+        private static string FromToday(int days)
+        {
+            return DateTime.Today.AddDays(days).ToString("yyyy-MM-dd 00:00:00");
+        }
+
         [Fact]
         public void DailyOvertimeBeyondTheContractedDayFillsTheWorkingDaysBandsAtTheirRates()
         {
@@ -252,6 +257,41 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal("Y/", flags());
                 Assert.Equal(new[] { record.data.EXR_ID }, EXCEPTIONALRECORDSRepository.Instance.GetForClockAndDateRange(7, Day.AddDays(-1), Day).Select(r => r.data.EXR_ID));
                 Assert.Empty(EXCEPTIONALRECORDSRepository.Instance.GetForClockAndDateRange(7, Day.AddDays(1), Day.AddDays(2)));
+            }
+        }
+
+        [Fact]
+        public void OvertimeSplitsExceptionsAndFlexitimeAreGatheredForTheirKeys()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO [EXCEPTIONAL ITEMS TYPES] (EXI_Code, EXI_Name) VALUES (1, 'Bonus'), (2, 'Call out');"
+                    + "INSERT INTO [EXCEPTIONAL RECORDS] (EXR_ID, EXR_Clock_No, EXR_EXI_Code) VALUES (10, 7, 2);"
+                    + "INSERT INTO [Overtime Apportionment] (OTA_OTD_Code, OTA_Clock_No, OTA_Shift_Date, OTA_Type, OTA_Type_Id, OTA_Time) VALUES (5, 7, '2026-05-04 00:00:00', 'E', 10, 90);"
+                    + "INSERT INTO Employees (EMP_ClockNumber, EMP_Forename, EMP_Surname, EMP_CMP_Code, EMP_ROT_Code) VALUES (7, 'Ann', 'Lee', 'C1', 'R1'), (8, 'Bob', 'Ray', 'C1', NULL), (9, 'Cy', 'Ash', 'C2', NULL);"
+                    + "INSERT INTO [Exception Types] (EXT_Code, EXT_Name) VALUES ('L', 'Late');"
+                    + "INSERT INTO Exceptions (EXC_Code, EXC_EXT_Code, EXC_Clock_No, EXC_Shift_Date) VALUES"
+                    + " (1, 'L', 8, '2026-05-04 00:00:00'), (2, 'L', 7, '2026-05-04 00:00:00'), (3, 'L', 9, '2026-05-04 00:00:00'), (4, 'L', 7, '2026-05-05 00:00:00');"
+                    + "INSERT INTO Rotas (ROT_Code, ROT_Date, ROT_Days, ROT_Flexi_Period) VALUES ('R1', '2026-01-01 00:00:00', 1, 'Rota');"
+                    + "INSERT INTO [Working Days] (WKD_Code, WKD_Contracted_Hours) VALUES ('D', '1899-12-30 08:00:00');"
+                    + "INSERT INTO Working_Day_Shifts (WDS_WRD_ROT_Code, WDS_WRD_No, WDS_WKD_Code, WDS_SeqNo) VALUES ('R1', 1, 'D', 1);"
+                    + "INSERT INTO Flexitime (FLX_Clock_No, FLX_Period_From, FLX_Period_To, FLX_Manual, FLX_Carried) VALUES"
+                    + " (7, '" + FromToday(-4) + "', '" + FromToday(-3) + "', 10, 30), (7, '" + FromToday(-2) + "', '" + FromToday(2) + "', 0, 0), (7, '" + FromToday(3) + "', '" + FromToday(9) + "', 5, 0);"
+                    + "INSERT INTO [Activity Records] (ACR_Clock_No, ACR_Shift_Date, ACR_Time) VALUES (7, '" + FromToday(-4) + "', 500), (7, '" + FromToday(-1) + "', 400);"
+                    + "INSERT INTO [Absentee Records] (ABR_Clock_No, ABR_Shift_Date, ABR_Time) VALUES (7, '" + FromToday(-3) + "', 60);");
+
+                Assert.Equal(new[] { "Bonus 0", "Call out 90" }, EXCEPTIONALITEMSTYPESOvertimeApportionmentRepository.Instance.GetListForIdAndType(5, "E")
+                    .Select(i => i.data.EXI_Name + " " + i.data.OTA_Time));
+                Assert.All(EXCEPTIONALITEMSTYPESOvertimeApportionmentRepository.Instance.GetListForIdAndType(6, "E"), i => Assert.Equal(0, i.data.OTA_Time));
+
+                Assert.Equal(new[] { "Ann Lee Late", "Bob Ray Late" }, ExceptionsEmployeesRepository.Instance.GetListExceptionsByCompanyAndDate("C1", new DateTime(2026, 5, 4, 15, 0, 0))
+                    .Select(e => e.data.EMP_Forename + " " + e.data.EMP_Surname + " " + e.data.EXT_Name));
+
+                // Two days of 480 scheduled in the first period, three (up to today) in the current one.
+                var flexi = Flexitime_CalculationsRepository.Instance.getFlexiCaculatedRecordsByClockNoDate(7, DateTime.Today.AddDays(-4), DateTime.Today);
+                Assert.Equal(2, flexi.data.FlexitimeList.Count);
+                Assert.Equal(new double[] { 2400, 960, 10, 30 + 960 + 10 - 2400, 400 }, new[] { flexi.data.Scheduled, flexi.data.Worked, flexi.data.Adjust, flexi.data.Balance, flexi.data.Current });
+                Assert.True(flexi.data.IsCurrent);
             }
         }
     }

@@ -321,5 +321,39 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Single(repository.GetListAllCostCentreEthnicForCostCentre("B"));
             }
         }
+
+        [Fact]
+        public void ReferenceListsComeByNameAndNamesAreCheckedAgainstOtherRecords()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Religion (REL_Id, REL_Description) VALUES (1, 'Sikh'), (2, 'Buddhist');"
+                    + "INSERT INTO [Risk Assessment List] (RAL_Code, RAL_Name) VALUES (1, 'Ladders'), (2, 'Forklifts'), (3, 'Chemicals');"
+                    + "INSERT INTO Link_CMP2RAL (LC2RAL_CMP_Code, LC2RAL_RAL_Code) VALUES ('C1', 1), ('C1', 3), ('C2', 2);"
+                    + "INSERT INTO Addresses (ADD_Id, ADD_Line1) VALUES (1, 'Mill Lane'), (2, 'Dock Road'), (3, 'Bank Street');");
+                Contact_AddressesRepository.Instance.AddCodesListByContact(5, new List<string> { "2", "3" });
+
+                Assert.Equal(new[] { "Buddhist", "Sikh" }, ReligionRepository.Instance.GetListAllReligion().Select(r => r.data.REL_Description));
+                Assert.True(ReligionRepository.Instance.CheckReligionNameExists(1, "Buddhist"));
+                Assert.False(ReligionRepository.Instance.CheckReligionNameExists(2, "Buddhist"));
+
+                Assert.Equal(new[] { "Chemicals", "Forklifts", "Ladders" }, RiskAssessmentListRepository.Instance.GetListAllRiskAssessmentList().Select(r => r.data.RAL_Name));
+                Assert.Equal(new[] { "Chemicals", "Ladders" }, RiskAssessmentListRepository.Instance.GetListRiskAssessmentListForCompany("C1").Select(r => r.data.RAL_Name));
+                Assert.True(RiskAssessmentListRepository.Instance.CheckRiskAssessmentListNameExists(1, "Forklifts"));
+                Assert.False(RiskAssessmentListRepository.Instance.CheckRiskAssessmentListNameExists(2, "Forklifts"));
+
+                LabelsRepository.Instance.AddOrUpdate("EMP", "Staff");
+                LabelsRepository.Instance.AddOrUpdate("CMP", "Firm");
+                LabelsRepository.Instance.AddOrUpdate("EMP", "Colleague");
+                Assert.Equal(new[] { "CMP Firm", "EMP Colleague" }, LabelsRepository.Instance.GetAll().Select(l => l.data.LAB_Type + " " + l.data.LAB_Caption));
+                Assert.Equal("Colleague", LabelsRepository.Instance.GetLabelsByType("EMP").data.LAB_Caption);
+                Assert.Equal("Firm", LabelsRepository.Instance.GetLabelsValueByType("CMP"));
+                Assert.Null(LabelsRepository.Instance.GetLabelsValueByType("DEP"));
+
+                Assert.Equal(new[] { "Bank Street", "Dock Road", "Mill Lane" }, AddressesRepository.Instance.GetListAllAddresses().Select(a => a.data.ADD_Line1));
+                Assert.Equal(new[] { "Bank Street", "Dock Road" }, AddressesRepository.Instance.GetListCurrentAddresses(5).Select(a => a.data.ADD_Line1));
+                Assert.Equal(new[] { "Mill Lane" }, AddressesRepository.Instance.GetListAvailableAddresses(5).Select(a => a.data.ADD_Line1));
+            }
+        }
     }
 }

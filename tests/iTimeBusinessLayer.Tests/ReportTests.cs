@@ -9,7 +9,7 @@ using Xunit;
 namespace iTimeBusinessLayer.Tests
 {
     /// <summary>Reports and schedules: scheduled reports, the report queue, fire-group reports
-    /// (AccessControlRepositoryTests holds the fire group report outputs).</summary>
+    /// (AccessControlTests holds the fire group report outputs).</summary>
     public class ReportTests
     {
         private static int Schedule(string description)

@@ -403,5 +403,56 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal("C:" + queued[1].CommandId + ":DATA DELETE USERINFO PIN=9\n\n", queued[1].Commands);
             }
         }
+
+        [Fact]
+        public void TerminalDownloadTimesNumbersLogonsAndSiteCodesAreKept()
+        {
+            using (new Database())
+            {
+                int nightly = new DownloadTimesDTO { dlt_type = "C", dlt_day = "Mon", dlt_time = new DateTime(1900, 1, 1, 2, 30, 0), DLD_Group_Description = "Nightly" }.Save().dlt_id;
+                int early = new DownloadTimesDTO { dlt_type = "E", dlt_day = "Mon", dlt_time = new DateTime(1900, 1, 1, 1, 0, 0), DLD_Group_Description = "Early" }.Save().dlt_id;
+                new DownloadTimesDTO { dlt_type = "X", dlt_day = "Tue", dlt_time = new DateTime(1900, 1, 1, 2, 30, 0), DLD_Group_Description = "Other" }.Save();
+                Assert.Equal(new[] { early, nightly }, DownloadTimesRepository.Instance.GetListDownloadTimesByDownloadTypeList(new List<char> { 'C', 'E' }).Select(x => x.data.dlt_id));
+                Assert.True(DownloadTimesRepository.Instance.CheckDownloadDescriptionExists(early, "Nightly"));
+                Assert.False(DownloadTimesRepository.Instance.CheckDownloadDescriptionExists(nightly, "Nightly"));
+                Assert.True(DownloadTimesRepository.Instance.CheckDownloadTimeExists(0, new DateTime(2026, 5, 5, 2, 30, 0), "Mon"));
+                Assert.False(DownloadTimesRepository.Instance.CheckDownloadTimeExists(nightly, new DateTime(2026, 5, 5, 2, 30, 0), "Mon"));
+                Assert.False(DownloadTimesRepository.Instance.CheckDownloadTimeExists(0, new DateTime(2026, 5, 5, 2, 31, 0), "Mon"));
+
+                new DownloadTimes_DetailDTO { DLT_FK_ID = nightly, DLD_TER_Code = "T2" }.Save();
+                new DownloadTimes_DetailDTO { DLT_FK_ID = nightly, DLD_TER_Code = "T1" }.Save();
+                new DownloadTimes_DetailDTO { DLT_FK_ID = early, DLD_TER_Code = "T1" }.Save();
+                Assert.Equal(new[] { "T1", "T2" }, DownloadTimes_DetailRepository.Instance.GetListDownloadTimes_DetailByDLT_FK_Id(nightly).Select(x => x.data.DLD_TER_Code));
+                Assert.Equal(new[] { nightly, early }, DownloadTimes_DetailRepository.Instance.GetListDownloadTimes_DetailByTER_Code("T1").Select(x => x.data.DLT_FK_ID));
+                DownloadTimes_DetailRepository.Instance.DeleteDownloadTimes_DetailByDLT_FK_Id(nightly);
+                DownloadTimesRepository.Instance.DeleteDownloadTimesByDLT_Id(nightly);
+                Assert.Equal(new[] { early }, DownloadTimes_DetailRepository.Instance.GetListDownloadTimes_DetailByTER_Code("T1").Select(x => x.data.DLT_FK_ID));
+                Assert.Equal(new[] { early }, DownloadTimesRepository.Instance.GetListDownloadTimesByDownloadTypeList(new List<char> { 'C', 'E' }).Select(x => x.data.dlt_id));
+
+                new MobileNumbersDTO { MOB_TER_Code = "T1", MOB_Number = "07700 900001" }.Save();
+                new MobileNumbersDTO { MOB_TER_Code = "T2", MOB_Number = "07700 900002" }.Save();
+                MobileNumbersRepository.Instance.DeleteMobileNumbersByTerminalCode("T2");
+                Assert.Equal(new[] { "07700 900001" }, MobileNumbersRepository.Instance.GetListMobileNumbersByTerminalCode("T1").Select(x => x.data.MOB_Number));
+                Assert.Empty(MobileNumbersRepository.Instance.GetListMobileNumbersByTerminalCode("T2"));
+
+                new Terminals_UserDTO { TEU_TER_Code = "T1", TEU_Username = "gate", TEU_Password = "s3cret" }.Save();
+                string terminal;
+                Assert.True(Terminal_UserRepository.Instance.ValidateLogon("gate", "s3cret", out terminal));
+                Assert.Equal("T1", terminal);
+                Assert.False(Terminal_UserRepository.Instance.ValidateLogon("gate", "wrong", out terminal));
+
+                var first = new Terminals_SettingsDTO { TSET_Site_Code = 20 };
+                first.Save();
+                new Terminals_SettingsDTO { TSET_Site_Code = 10 }.Save();
+                Assert.Equal(20, Terminals_SettingsRepository.Instance.GetTerminals_Settings().data.TSET_Site_Code);
+                Assert.Equal(new[] { 10, 20 }, Terminals_SettingsRepository.Instance.GetListTerminals_Settings().Select(x => x.data.TSET_Site_Code));
+                Assert.True(Terminals_SettingsRepository.Instance.CheckTerminalsSettingsSiteCodeExists(first.TSET_ID, 10));
+                Assert.False(Terminals_SettingsRepository.Instance.CheckTerminalsSettingsSiteCodeExists(first.TSET_ID, 20));
+                new EmployeesDTO { EMP_ClockNumber = 1, EMP_CardSet = first.TSET_ID, EMP_CardSetRawBadge = first.TSET_ID }.Save();
+                new ContractorsDTO { CON_CardSet = first.TSET_ID }.Save();
+                new ContractorsDTO { CON_CardSet = first.TSET_ID + 1 }.Save();
+                Assert.Equal(3, Terminals_SettingsRepository.Instance.CountBadgeUseBySiteCode(first.TSET_ID));
+            }
+        }
     }
 }

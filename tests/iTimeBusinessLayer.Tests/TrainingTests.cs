@@ -5,6 +5,7 @@ using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Helper;
 using iTimeBusinessLayer.Repository;
+using welrobex.Common.Data;
 using Xunit;
 
 namespace iTimeBusinessLayer.Tests
@@ -15,6 +16,12 @@ namespace iTimeBusinessLayer.Tests
         private static string Refusal(Action action)
         {
             return Assert.ThrowsAny<Exception>(action).Message;
+        }
+
+        private static IEnumerable<string> Links()
+        {
+            return DataLayer.GetDataLayer.GetObjectList<Link_STR_SupersessionDTO>(customSQLString: "ORDER BY LST_STR_Code")
+                .Select(l => l.LST_STR_Code + ">" + l.LST_Supersede_Code);
         }
 
         [Fact]
@@ -228,6 +235,29 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { "A1 2026-01-01 0 1", "A1  1 0" }, checks.OrderByDescending(c => c.data.AT_Date_Review)
                     .Select(c => c.data.AT_ACS_Code + " " + c.data.AT_Date_Review?.ToString("yyyy-MM-dd") + " " + c.data.AT_Missing_Error + " " + c.data.AT_Expired_Error));
                 Assert.Empty(TrainingRepository.Instance.welrobex_itime_fms_CheckAccessTraining("T2", 7, new DateTime(2026, 5, 4)));
+            }
+        }
+
+        [Fact]
+        public void TrainingLinksAreRemovedByEitherCodeAndJobTypesListTheirTraining()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Link_STR_Supersession (LST_STR_Code, LST_Supersede_Code) VALUES (1, 2), (1, 3), (2, 3), (4, 1);"
+                    + "INSERT INTO [Training List] (TRL_Code, TRL_Name, TRL_Training_Cycle) VALUES (1, 'First aid', '12'), (2, 'Forklift', '24'), (3, 'Fire', '6');"
+                    + "INSERT INTO [Training Template] (TPT_Code, TPT_Name, TPT_JobType_Code) VALUES (1, 'Warehouse', 40), (2, 'Office', 41);"
+                    + "INSERT INTO [Training Template List] (TPL_TPT_Code, TPL_TRL_Code) VALUES (1, 1), (1, 2), (2, 3);"
+                    + "INSERT INTO Link_CMP2TRL (LC2TRL_CMP_Code, LC2TRL_TRL_Code) VALUES ('C1', 1), ('C2', 1), ('C1', 3);");
+
+                Link_STR_SupersessionRepository.Instance.DeleteAllSupersessionsForCode(1);
+                Assert.Equal(new[] { "2>3", "4>1" }, Links());
+                Link_STR_SupersessionRepository.Instance.DeleteAllLinkedSupersessionsForCode(3);
+                Assert.Equal(new[] { "4>1" }, Links());
+
+                var training = its_sm_JobTypeTrainingRepository.Instance.GetListJobTrainingType(40);
+                Assert.Equal(new[] { "First aid 12 C1", "First aid 12 C2", "Forklift 24 " },
+                    training.Select(t => t.data.TRL_Name + " " + t.data.TRL_Training_Cycle + " " + t.data.LC2TRL_CMP_Code));
+                Assert.Empty(its_sm_JobTypeTrainingRepository.Instance.GetListJobTrainingType(42));
             }
         }
     }

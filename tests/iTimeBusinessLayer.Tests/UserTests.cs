@@ -106,6 +106,46 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void SubAdminSettingsSingleSignOnAndHistoryFollowTheUser()
+        {
+            using (new Database())
+            {
+                User_SubAdminRepository.Instance.User_SubAdminBatchAddEditDelete("ann", new List<KeyValuePair<User_SubAdminSettingsType, string>> {
+                    new KeyValuePair<User_SubAdminSettingsType, string>(User_SubAdminSettingsType.UACTRL, "Y"),
+                    new KeyValuePair<User_SubAdminSettingsType, string>(User_SubAdminSettingsType.UNOTES, "Y"),
+                    new KeyValuePair<User_SubAdminSettingsType, string>(User_SubAdminSettingsType.URCU1, "N") });
+                User_SubAdminRepository.Instance.User_SubAdminBatchAddEditDelete("ann", new List<KeyValuePair<User_SubAdminSettingsType, string>> {
+                    new KeyValuePair<User_SubAdminSettingsType, string>(User_SubAdminSettingsType.UNOTES, "") });
+                User_SubAdminRepository.Instance.User_SubAdminBatchAddEditDelete("bob", new List<KeyValuePair<User_SubAdminSettingsType, string>> {
+                    new KeyValuePair<User_SubAdminSettingsType, string>(User_SubAdminSettingsType.UNOTES, "Y") });
+                Assert.Equal(new[] { "UACTRL:Y", "URCU1:N" }, User_SubAdminRepository.Instance.GetListAllForUser("ann").Select(x => x.data.USA_Type + ":" + x.data.USA_Code));
+
+                new Users_SSODTO { USR_Name = "ann", USR_SSO_Name = @"CORP\ann" }.Save();
+                iTimeSettingsHelper.SetiTimeUserName("ann");
+                try
+                {
+                    Assert.True(User_SubAdminRepository.Instance.IsEnabled(User_SubAdminSettingsType.UACTRL));
+                    Assert.False(User_SubAdminRepository.Instance.IsEnabled(User_SubAdminSettingsType.URCU1));
+                    Assert.False(User_SubAdminRepository.Instance.IsEnabled(User_SubAdminSettingsType.UNOTES));
+                    Assert.Equal(@"CORP\ann", Users_SSORepository.Instance.GetWindowsUsername());
+                }
+                finally
+                {
+                    iTimeSettingsHelper.SetiTimeUserName("");
+                }
+
+                User_SubAdminRepository.Instance.DeleteAllByUser("ann");
+                Assert.Empty(User_SubAdminRepository.Instance.GetListAllForUser("ann"));
+                Assert.Single(User_SubAdminRepository.Instance.GetListAllForUser("bob"));
+
+                new P2P_Authentication_HistoryDTO { P2PAH_Users_Usrname = "ann", P2PAH_Datestamp = DateTime.Now, P2PAH_Action = 'L' }.Save();
+                new P2P_Authentication_HistoryDTO { P2PAH_Users_Usrname = "bob", P2PAH_Datestamp = DateTime.Now, P2PAH_Action = 'L' }.Save();
+                P2P_Authentication_HistoryRepository.Instance.DeleteAllByUser("ann");
+                Assert.Equal(new[] { "bob" }, DataLayer.GetDataLayer.GetObjectList<P2P_Authentication_HistoryDTO>().Select(x => x.P2PAH_Users_Usrname));
+            }
+        }
+
+        [Fact]
         public void ASelfServiceSessionIsRefusedWithoutTheLicence()
         {
             using (var db = new Database())
