@@ -32,6 +32,7 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(1, SS_MessageRepository.Instance.GetNewMessageCount(7));
             }
         }
+
         [Fact]
         public void MessagesAreSearchedPagedReadAndQueuedAsEmails()
         {
@@ -61,38 +62,19 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
-        public void MessagesAreListedSearchedPagedAndCountedForTheirRecipient()
+        public void ArchivedMessagesAreLeftOutAndTheRestListedForDisplay()
         {
             using (var db = new Database())
             {
-                db.Execute("INSERT INTO Users (USR_Name, USR_Full_Name) VALUES ('boss', 'Jane Boss');"
-                    + "INSERT INTO Employees (EMP_ClockNumber, EMP_Forename, EMP_Surname) VALUES (8, 'Bob', 'Ray');"
-                    + "INSERT INTO SS_Message (SSM_Id, SSM_Author_UserName, SSM_Author_ClockNumber, SSM_Recipient_ClockNumber, SSM_Subject, SSM_Body, SSM_Created, SSM_Read, SSM_Archived) VALUES"
-                    + " (1, 'boss', NULL, 7, 'Pay rise', 'Well done', '2026-05-01 09:00:00', 'Y', 'N'),"
-                    + " (2, NULL, 8, 7, 'Cover on Friday', 'Can you cover?', '2026-05-02 09:00:00', 'N', 'N'),"
-                    + " (3, 'boss', NULL, 7, 'Pay date', 'Paid early', '2026-05-03 09:00:00', 'N', 'N'),"
-                    + " (4, 'boss', NULL, 7, 'Pay slip', 'Old', '2026-05-04 09:00:00', 'N', 'Y'),"
-                    + " (5, 'boss', NULL, 9, 'Pay rise', 'Not yours', '2026-05-05 09:00:00', 'N', 'N');");
-                var columns = new List<string> { "SSM_Subject", "Author" };
-                var oldestFirst = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("SSM_Created", "ASC") };
+                db.Execute("INSERT INTO SS_Message (SSM_Id, SSM_Recipient_ClockNumber, SSM_Subject, SSM_Created, SSM_Read, SSM_Archived) VALUES"
+                    + " (1, 7, 'Pay rise', '2026-05-01 09:00:00', 'N', 'N'), (2, 7, 'Pay slip', '2026-05-04 09:00:00', 'N', 'Y'), (3, 9, 'Pay rise', '2026-05-05 09:00:00', 'N', 'N');");
+                var messages = DataListMessageRepository.Instance;
 
-                Assert.Equal(new[] { 3, 2 }, DataListMessageRepository.Instance.GetNewMessages(7, 5).Select(m => m.data.SSM_Id));
-                Assert.Equal(new[] { 3 }, DataListMessageRepository.Instance.GetNewMessages(7, 1).Select(m => m.data.SSM_Id));
-
-                Assert.Equal(new[] { "1 Jane Boss", "3 Jane Boss" }, DataListMessageRepository.Instance.GetMessagesForDataList(7, "Pay", columns, oldestFirst, 0, 10)
-                    .Select(m => m.data.SSM_Id + " " + m.data.Author));
-                Assert.Equal(new[] { 3 }, DataListMessageRepository.Instance.GetMessagesForDataList(7, "Pay", columns, oldestFirst, 1, 1).Select(m => m.data.SSM_Id));
-                Assert.Equal(new[] { 2 }, DataListMessageRepository.Instance.GetMessagesForDataList(7, "Ray", columns, null, 0, 10).Select(m => m.data.SSM_Id));
-                Assert.Equal(2, DataListMessageRepository.Instance.GetRecordCount(7, "Pay", columns));
-                Assert.Equal(3, DataListMessageRepository.Instance.GetRecordCount(7, "", columns));
-
-                Assert.Equal(new[] { 5 }, DataListMessageRepository.Instance.GetListForDisplay("WHERE SSM_Recipient_ClockNumber = @clockNo", "SSM_Id DESC", false, new DataParameter("clockNo", 9))
+                Assert.Equal(new[] { 1 }, messages.GetNewMessages(7, 5).Select(m => m.data.SSM_Id));
+                Assert.Equal(1, messages.GetRecordCount(7, "", new List<string> { "SSM_Subject" }));
+                Assert.Null(messages.GetMessageBody(2, 7));
+                Assert.Equal(new[] { 3 }, messages.GetListForDisplay("WHERE SSM_Recipient_ClockNumber = @clockNo", "SSM_Id DESC", false, new DataParameter("clockNo", 9))
                     .Select(m => m.data.SSM_Id));
-
-                var message = DataListMessageRepository.Instance.GetMessageBody(2, 7);
-                Assert.Equal("Can you cover? / Bob Ray", message.data.SSM_Body + " / " + message.data.Author);
-                Assert.Null(DataListMessageRepository.Instance.GetMessageBody(2, 9));
-                Assert.Null(DataListMessageRepository.Instance.GetMessageBody(4, 7));
             }
         }
 
