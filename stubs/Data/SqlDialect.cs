@@ -329,7 +329,7 @@ namespace welrobex.Common.Data
             sql = CreateTemp.Replace(OutsideLiterals(sql, text => TempTable.Replace(text, "[#$1]")), "$1TEMP TABLE ");
             sql = ParenthesisedSelect.Replace(sql, "$1SELECT * FROM (");
             sql = DateLiteral.Replace(sql, m => DateTime.TryParse(m.Groups[1].Value, CultureInfo.CurrentCulture, DateTimeStyles.None, out DateTime date)
-                ? "'" + date.ToString(DateFormat, CultureInfo.InvariantCulture) + "'" : m.Value);
+                ? "'" + ToDb(date) + "'" : m.Value);
             return Applies(XmlPaths(JoinedWrite(sql)));
         }
 
@@ -580,7 +580,7 @@ namespace welrobex.Common.Data
             public override object Invoke(object[] args)
             {
                 DateTime? date = Date(args[0]);
-                return date == null ? null : date.Value.Date.ToString(DateFormat, CultureInfo.InvariantCulture);
+                return date == null ? null : ToDb(date.Value.Date);
             }
         }
 
