@@ -2001,7 +2001,7 @@ CREATE TABLE [Overtime Apportionment] (
   [OTA_Time] INTEGER,
   [OTA_TOIL_Type] TEXT COLLATE NOCASE,
   [OTA_TOIL_GridId] INTEGER,
-  PRIMARY KEY ([OTA_OTD_Code], [OTA_Clock_No], [OTA_Shift_Date])
+  PRIMARY KEY ([OTA_OTD_Code], [OTA_Clock_No], [OTA_Shift_Date], [OTA_Type], [OTA_Type_Id])
 );
 CREATE TABLE [Overtime Categories] (
   [OVC_Code] TEXT COLLATE NOCASE,

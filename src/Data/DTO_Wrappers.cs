@@ -959,12 +959,14 @@ namespace iTimeBusinessLayer.Data
         /// <summary>
         /// Column Name: ota_type,  Base Type: character (1 Chars)
         /// </summary>
+        [TableUniqueKey]
         [DataMapping("OTA_Type", true, false, null, null)]
         public Char OTA_Type { get; set; }
 
         /// <summary>
         /// Column Name: ota_type_id,  Base Type: integer
         /// </summary>
+        [TableUniqueKey]
         [DataMapping("OTA_Type_Id", true, false, null, null)]
         public int OTA_Type_Id { get; set; }
 
@@ -988,8 +990,9 @@ namespace iTimeBusinessLayer.Data
 
 
         /// <summary>
-        /// The key is the combination of OTA_OTD_Code, OTA_Clock_No and OTA_Shift_Date, so one
-        /// clock number can hold several rows on the same shift date under different codes.
+        /// The key is the combination of OTA_OTD_Code, OTA_Clock_No, OTA_Shift_Date, OTA_Type and
+        /// OTA_Type_Id, so one overtime row can hold several splits, each told apart by the record
+        /// it created.
         /// OTA_Shift_Date is non-nullable, so an unset instance carries DateTime.MinValue in a key
         /// column.
         /// </summary>

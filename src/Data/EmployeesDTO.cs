@@ -798,8 +798,8 @@ namespace iTimeBusinessLayer.Data
         }
         /// <summary>
         /// Builds a partial record from the slimmer absence view. Only the identity, contact,
-        /// organisation-code, name, holiday-hours, rate, join-date, rotation, shift-date and
-        /// rule-set fields are copied. Every other property keeps its constructor default or stays
+        /// organisation-code, name, holiday-hours, rate, join-date, rotation, shift-date,
+        /// rule-set, pay-basis and badge fields are copied. Every other property keeps its constructor default or stays
         /// null/zero. If v is null, reading its first member throws a NullReferenceException.
         /// </summary>
         public static explicit operator EmployeesDTO(SelfService.Employee.EmployeeForAbsenceDTO v)
@@ -824,7 +824,9 @@ namespace iTimeBusinessLayer.Data
                 EMP_ROT_Code = v.EMP_ROT_Code,
                 EMP_Shift_Date = v.EMP_Shift_Date,
                 EMP_Surname = v.EMP_Surname,
-                EMP_SS_RuleSet = v.EMP_SS_RuleSet
+                EMP_SS_RuleSet = v.EMP_SS_RuleSet,
+                EMP_Pay_Select = v.EMP_Pay_Select,
+                EMP_Badge_Id = v.EMP_Badge_Id
             };
         }
     }

@@ -124,6 +124,28 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void SeveralSplitsOfOneOvertimeRowAreAllKeptAndAllGivenBack()
+        {
+            using (new Database())
+            {
+                new EmployeesDTO { EMP_ClockNumber = 7 }.Save();
+                int meal = new EXCEPTIONALITEMSTYPESDTO { EXI_Name = "Meal" }.Save().EXI_Code;
+                int fuel = new EXCEPTIONALITEMSTYPESDTO { EXI_Name = "Fuel" }.Save().EXI_Code;
+                int code = SaveOvertime(90);
+
+                Assert.Equal("Success", OvertimeApportionmentRepository.Instance.CreateOvertimeApportionment(code, 7, Day, new List<OvertimeApportionmentRepository.oaRecord> {
+                    new OvertimeApportionmentRepository.oaRecord { type = "EI", code = meal, gridId = "", minutes = 30 },
+                    new OvertimeApportionmentRepository.oaRecord { type = "EI", code = fuel, gridId = "", minutes = 20 } }));
+                Assert.Equal(new[] { "E:20", "E:30" }, OvertimeApportionmentRepository.Instance.GetListAllOvertimeApportionmentForCode(code).Select(a => a.data.OTA_Type + ":" + a.data.OTA_Time).OrderBy(t => t));
+                Assert.Equal(40, Overtime(code).OTD_Mins);
+
+                OvertimeApportionmentRepository.Instance.DeleteApportionmentForCodeAndClockNo(code, 7);
+                Assert.Equal(90, Overtime(code).OTD_Mins);
+                Assert.Empty(EXCEPTIONALRECORDSRepository.Instance.GetForClockAndDateRange(7, Day, Day));
+            }
+        }
+
+        [Fact]
         public void OvertimeGroupsAreCheckedListedByCompanyAndFoundForAnEmployeesDay()
         {
             using (var db = new Database())

@@ -352,7 +352,7 @@ namespace iTimeBusinessLayer.Tests
         {
             using (var db = new Database())
             {
-                db.Execute(Shifts + Rota + "INSERT INTO Employees (EMP_ClockNumber, EMP_Forename, EMP_Surname, EMP_CMP_Code, EMP_ROT_Code) VALUES (7, 'Ann', 'Lee', 'C1', 'R1');"
+                db.Execute(Shifts + Rota + "INSERT INTO Employees (EMP_ClockNumber, EMP_Forename, EMP_Surname, EMP_CMP_Code, EMP_ROT_Code, EMP_Badge_Id) VALUES (7, 'Ann', 'Lee', 'C1', 'R1', 'B7');"
                     + "INSERT INTO [Daily Records] (DYR_Clock_No, DYR_Shift_Date, DYR_WKD_Code) VALUES (7, '2026-05-04 00:00:00', 'E'), (7, '2026-05-05 00:00:00', 'N');"
                     + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code, SHR_Start_Time) VALUES (7, '2026-05-04 00:00:00', 'E', NULL), (7, '2026-05-05 00:00:00', 'N', '1900-01-01 22:00:00');");
                 var changes = RotaChangeRepository.Instance;
@@ -362,6 +362,7 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Empty(Shift_RecordsRepository.Instance.GetShiftRecords(7, Day, Day));
 
                 Assert.True(changes.ResetRotaDay(7, Day.AddDays(1), out message));
+                Assert.StartsWith("Ann Lee(B7 ClockNo=7)", message);
                 Assert.EndsWith("Cannot update shift, clocking records already exist.", message);
                 Assert.Single(Shift_RecordsRepository.Instance.GetShiftRecords(7, Day.AddDays(1), Day.AddDays(1)));
             }

@@ -4,8 +4,10 @@ using System.Linq;
 using iTimeBusinessLayer.Business;
 using iTimeBusinessLayer.Business.SelfService;
 using iTimeBusinessLayer.Business.SelfService.Calendar;
+using iTimeBusinessLayer.Business.SelfService.Information;
 using iTimeBusinessLayer.Business.SelfService.ShiftSwap;
 using iTimeBusinessLayer.Data;
+using iTimeBusinessLayer.Data.SelfService.Information;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Repository.SelfService;
 using iTimeBusinessLayer.Repository.SelfService.Rotas;
@@ -172,6 +174,21 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { "01/06/2026 05:58 Gate IN", "01/06/2026 10:00 Gate Clock to: Stores" }, info.ClockingRecords.Select(r => string.Join(" ", r.DateTime, r.Terminal, r.Action)));
                 Assert.Equal(new[] { "False 00:00" }, info.FlexiTimeRecords.Select(r => r.isFlexiUser + " " + r.Balance));
                 Assert.Equal("Failed due to: The Employee for Clocknumber: 9 has not been found!", new DisplayInformationRequests().DisplayInformationRequest(new DisplayInformation(9, DateTime.Today, DateTime.Today)).Response);
+            }
+        }
+
+        [Fact]
+        public void SelfServiceOvertimePaysTheCategorysExcessOverTheEmployeesOwnRate()
+        {
+            using (new Database())
+            {
+                new EmployeesDTO { EMP_ClockNumber = 7, EMP_Pay_Select = 'E', EMP_Hourly_Rate = 10 }.Save();
+                new OvertimeCategoriesDTO { OVC_Code = "HI", OVC_Rate = 15, OVC_Factor = 100 }.Save();
+                new OvertimeCategoriesDTO { OVC_Code = "LO", OVC_Rate = 8, OVC_Factor = 100 }.Save();
+                foreach (var category in new[] { "HI", "LO" })
+                    OvertimeDaily_SSRepository.Instance.InsertOverTimeDailyRecord(new OvertimeDaily_SS(new OvertimeDailyDTO_SS { OTD_Clock_No = 7, OTD_Shift_Date = new DateTime(2026, 5, 4), OTD_Type = "DF", OTD_OVC_Code = category, OTD_Mins = 45 }));
+
+                Assert.Equal(new[] { "HI 5", "LO 0" }, DataLayer.GetDataLayer.GetObjectList<OvertimeDailyDTO>().Select(o => o.OTD_OVC_Code + " " + o.OTD_Hourly_Rate.Value.ToString("0.##")).OrderBy(o => o));
             }
         }
 

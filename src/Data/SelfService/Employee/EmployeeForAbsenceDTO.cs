@@ -119,6 +119,18 @@ namespace iTimeBusinessLayer.Data.SelfService.Employee
         public Nullable<int> EMP_SS_RuleSet { get; set; }
 
         /// <summary>
+        /// EMP_Pay_Select
+        /// </summary>
+        [DataMapping("EMP_Pay_Select")]
+        public char? EMP_Pay_Select { get; set; }
+
+        /// <summary>
+        /// EMP_Badge_Id
+        /// </summary>
+        [DataMapping("EMP_Badge_Id")]
+        public string EMP_Badge_Id { get; set; }
+
+        /// <summary>
         /// LOK_Date
         /// </summary>
         [DataMapping("LOK_Date")]
