@@ -799,8 +799,9 @@ namespace iTimeBusinessLayer.Data
         /// <summary>
         /// Builds a partial record from the slimmer absence view. Only the identity, contact,
         /// organisation-code, name, holiday-hours, rate, join-date, rotation, shift-date,
-        /// rule-set, pay-basis and badge fields are copied. Every other property keeps its constructor default or stays
-        /// null/zero. If v is null, reading its first member throws a NullReferenceException.
+        /// rule-set, pay-basis and badge fields are copied. Every other property keeps its
+        /// constructor default or stays null/zero. If v is null, reading its first member throws a
+        /// NullReferenceException.
         /// </summary>
         public static explicit operator EmployeesDTO(SelfService.Employee.EmployeeForAbsenceDTO v)
         {
