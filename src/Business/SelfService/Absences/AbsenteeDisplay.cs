@@ -142,8 +142,8 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
 
         /// <summary>
         /// Builds rows from pending requests, sorted by OrderingStartDate. Returns an empty list
-        /// for null or empty input. Each row triggers a schedule lookup unless its shift date
-        /// matches the previous row's, so input grouped by shift date needs fewer lookups.
+        /// for null or empty input. Each row triggers a schedule lookup unless its shift date and
+        /// clock number match the previous row's, so input grouped by shift date needs fewer lookups.
         /// </summary>
         public static List<AbsenteeDisplay> GenerateFromAbsenteeRequests(List<AbsenteeRequest> pendingRequests,
                                                                          string companyCode,
@@ -157,9 +157,9 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 return new List<AbsenteeDisplay>();
             }
 
-            // The cache key is only the shift date, not the clock number, so two requests for
-            // different employees on the same date reuse the first employee's schedule.
+            // The cache key is the shift date together with the clock number.
             var dates = default(DateTime);
+            var clockNo = pendingRequests[0].data.ABQ_Clock_No.GetValueOrDefault();
             var shiftSets = default(List<ShiftSets>);
 
             foreach (var request in pendingRequests)
@@ -167,7 +167,8 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 // Get the schedule for the selected day
                 // was null or not the right day, go and get the schedule for the right date
                 if (shiftSets == null ||
-                    dates != request.data.ABQ_Shift_Date)
+                    dates != request.data.ABQ_Shift_Date ||
+                    clockNo != request.data.ABQ_Clock_No.GetValueOrDefault())
                 {
                     // get day's schedule
                     shiftSets = ShiftSetsRepository.Instance.FromClockNumberForDates(request.data.ABQ_Clock_No.GetValueOrDefault(),
@@ -175,6 +176,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                                                                                             request.data.ABQ_Shift_Date.GetValueOrDefault());  // get that shift
                     // keep track of which schedule is grabbed
                     dates = request.data.ABQ_Shift_Date.GetValueOrDefault();
+                    clockNo = request.data.ABQ_Clock_No.GetValueOrDefault();
                 }
                 // create a display object for the absence
                 AbsenteeDisplay requestDisplay = new AbsenteeDisplay(dateFormat)
@@ -252,9 +254,9 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 }
                 requestDisplay.Note = request.data.ABQ_Notes;
                 // Days is converted through its string form, so the parse depends on the current
-                // culture and throws if ABQ_Days is null.
+                // culture; a null ABQ_Days counts as zero.
                 requestDisplay.Description = DisplayCalendarRequests.Instance.DeriveFullHolidayType(request.data.ABQ_Type.Trim(),
-                                                double.Parse(request.data.ABQ_Days.ToString()), request.data.ABQ_Period.GetValueOrDefault());
+                                                double.Parse(request.data.ABQ_Days.GetValueOrDefault().ToString()), request.data.ABQ_Period.GetValueOrDefault());
                 requestDisplay.Detail = GetAbsenceDetail(request.data.ABQ_Type, request.data.ABQ_Code.GetValueOrDefault(), companyCode);
                 requestDisplay.Type = GetAbsencePeriod(request.data.ABQ_Period.GetValueOrDefault(), request.data.ABQ_Days.GetValueOrDefault());
                 // Duration starts at zero, so this is the request's paid time plus its unpaid
@@ -293,6 +295,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             }
 
             var dates = default(DateTime);
+            var clockNo = absences[0].data.ABR_Clock_No.GetValueOrDefault();
             var shiftSets = default(List<ShiftSets>);
 
             foreach (var request in absences)
@@ -300,7 +303,8 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 // Get the schedule for the selected day
                 // was null or not the right day, go and get the schedule for the right date
                 if (shiftSets == null ||
-                    dates != request.data.ABR_Shift_Date)
+                    dates != request.data.ABR_Shift_Date ||
+                    clockNo != request.data.ABR_Clock_No.GetValueOrDefault())
                 {
                     // get day's schedule
                     shiftSets = ShiftSetsRepository.Instance.FromClockNumberForDates(request.data.ABR_Clock_No.GetValueOrDefault(),
@@ -308,6 +312,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                                                                                             request.data.ABR_Shift_Date.GetValueOrDefault());  // get that shift
                     // keep track of which schedule is grabbed
                     dates = request.data.ABR_Shift_Date.GetValueOrDefault();
+                    clockNo = request.data.ABR_Clock_No.GetValueOrDefault();
                 }
                 // create a display object for the absence
                 AbsenteeDisplay requestDisplay = new AbsenteeDisplay(dateFormat)
@@ -378,7 +383,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 }
                 requestDisplay.Note = request.data.ABR_Notes;
                 requestDisplay.Description = DisplayCalendarRequests.Instance.DeriveFullHolidayType(request.data.ABR_Type.Trim(),
-                                                double.Parse(request.data.ABR_Days.ToString()), request.data.ABR_Period.GetValueOrDefault());
+                                                double.Parse(request.data.ABR_Days.GetValueOrDefault().ToString()), request.data.ABR_Period.GetValueOrDefault());
                 requestDisplay.Detail = GetAbsenceDetail(request.data.ABR_Type, request.data.ABR_Code.GetValueOrDefault(), companyCode);
                 requestDisplay.Type = GetAbsencePeriod(request.data.ABR_Period.GetValueOrDefault(), request.data.ABR_Days.GetValueOrDefault());
                 requestDisplay.Duration = requestDisplay.Duration + TimeSpan.FromMinutes(request.ABR_Time_plus_Time_Unpaid);
