@@ -42,12 +42,12 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
 
                 foreach (CancellationRequest cR in clearRequests)
                 {
-                    // A null record is not rejected here; the lookups below then read
-                    // absenceRecordForClearance.data and throw, which ends up in the catch.
+                    // A missing record is skipped and flagged in the same way as one belonging
+                    // to another clock number.
                     AbsenteeRecords absenceRecordForClearance = AbsenteeRecordsRepository.Instance.FromKey(cR.AbsenteeId);
                     // A record belonging to another clock number is skipped and flagged rather
                     // than aborting the batch, so the remaining requests are still processed.
-                    if (absenceRecordForClearance != null && absenceRecordForClearance.data.ABR_Clock_No != employee.ClockNumber)
+                    if (absenceRecordForClearance == null || absenceRecordForClearance.data.ABR_Clock_No != employee.ClockNumber)
                     {
                         e.ErrorsWithDates = true;
                         e.Response = "There was a problem with some dates.";
@@ -169,24 +169,24 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                         {
                             absenceRecordForClearance.SaveRecord();
                         }
-                        // This recalculates the calendar for every date collected so far, so
-                        // earlier dates are added to DisplayList again on each later request. Hsa
-                        // ends up taken from the last date.
-                        for (int i = 0; i < dates.Count; i++)
-                        {
-                            DisplayRequest _displayRequest = DisplayCalendarRequests.Instance.DisplayCalendarRequest(new DisplayRequest(employee.data.EMP_ClockNumber, dates[i], dates[i]));
-                            e.DisplayList.AddRange(_displayRequest.DisplayList);
-                            if (i == dates.Count - 1)
-                            {
-                                e.Hsa = _displayRequest.Hsa;
-                            }
-                        }
                         clearedAbsencesRecords.Add(absenceRecordForClearance);
                     }
                     else
                     {
                         e.ErrorsWithDates = true;
                         e.Response = "There was a problem with some dates.";
+                    }
+                }
+
+                // The calendar is recalculated once for each date collected, after every request
+                // has been handled. Hsa ends up taken from the last date.
+                for (int i = 0; i < dates.Count; i++)
+                {
+                    DisplayRequest _displayRequest = DisplayCalendarRequests.Instance.DisplayCalendarRequest(new DisplayRequest(employee.data.EMP_ClockNumber, dates[i], dates[i]));
+                    e.DisplayList.AddRange(_displayRequest.DisplayList);
+                    if (i == dates.Count - 1)
+                    {
+                        e.Hsa = _displayRequest.Hsa;
                     }
                 }
 
