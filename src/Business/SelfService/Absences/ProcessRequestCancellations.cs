@@ -37,10 +37,10 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 List<ShiftRecordsDelete> shiftsToDelete = new List<ShiftRecordsDelete>();
                 foreach (CancellationRequest cR in absenceRequests)
                 {
-                    // The same ownership check is used as for clearances. A missing request still
-                    // falls through and throws on the dereference below.
+                    // The same ownership check is used as for clearances. A missing request is
+                    // reported and skipped.
                     AbsenteeRequest absenceRecord = AbsenteeRequestRepository.Instance.FromKey(cR.AbsenteeId);
-                    if (absenceRecord != null && absenceRecord.data.ABQ_Clock_No != employeeClockNo)
+                    if (absenceRecord == null || absenceRecord.data.ABQ_Clock_No != employeeClockNo)
                     {
                         e.ErrorsWithDates = true;
                         e.Response = "There was a problem with some dates.";
@@ -52,7 +52,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                     List<EmployeeShifts> workingShifts = EmployeeShiftsRepository.Instance.ForClockNumberShiftBetweenDates(employeeClockNo, cR.RequestDate, cR.RequestDate).OrderBy(x=>x.data.Shift_Code).ToList();
                     List<Shift_Records> shiftRecords = Shift_RecordsRepository.Instance.GetShiftRecords(employeeClockNo, cR.RequestDate, cR.RequestDate).OrderBy(x => x.data.SHR_WKD_Code).ToList();
                     // This is looked up before the request is deleted because it is keyed on the
-                    // request's id. If it is null, the DeleteRecord calls below throw.
+                    // request's id. If it is null, no note is deleted below.
                     var dailyRecord = Daily_NotesRepository.Instance.GetDaily_NotesByClockNoAndOriginIdAndShiftDateAndWKDCode(employeeClockNo, absenceRecord.data.ABQ_Id, cR.RequestDate, absenceRecord.data.ABQ_WKD_Code);
                     int count = 0;
                     bool shiftRecordsUnrequired = false;
@@ -89,7 +89,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                             {
                                 if ((requestRecord.data.ABR_WKD_Code != shiftRecord.data.SHR_WKD_Code) && !shiftRecordsUnrequired)
                                 {
-                                    dailyRecord.DeleteRecord();
+                                    dailyRecord?.DeleteRecord();
                                     shiftsToDelete.Add(new ShiftRecordsDelete { clock = employeeClockNo, shiftDate = shiftRecord.data.SHR_Shift_Date, ShiftCode = shiftRecord.data.SHR_WKD_Code });
                                 }
                             }
@@ -102,7 +102,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                         {
                             if (shiftRecord.data.SHR_WKD_Code == absenceRecord.data.ABQ_WKD_Code && shiftRecord.data.SHR_Clock_No == absenceRecord.data.ABQ_Clock_No && !shiftRecordsUnrequired)
                             {
-                                dailyRecord.DeleteRecord();
+                                dailyRecord?.DeleteRecord();
                                 shiftsToDelete.Add(new ShiftRecordsDelete { clock = employeeClockNo, shiftDate = shiftRecord.data.SHR_Shift_Date, ShiftCode = shiftRecord.data.SHR_WKD_Code });
                             }
                         }
@@ -151,7 +151,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 foreach (CancellationRequest cR in clearanceRequests)
                 {
                     AbsenteeRecords record = iTimeBusinessLayer.Repository.AbsenteeRecordsRepository.Instance.FromKey(cR.AbsenteeId);
-                    if (record != null && record.data.ABR_Clock_No != employeeClockNo)
+                    if (record == null || record.data.ABR_Clock_No != employeeClockNo)
                     {
                         e.ErrorsWithDates = true;
                         e.Response = "There was a problem with some dates.";
