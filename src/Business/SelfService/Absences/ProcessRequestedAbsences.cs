@@ -354,6 +354,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             DateTime currentDate = DateTime.Today;
             bool first = true;
             string currentPeriod = "";
+            List<string> datePeriods = new List<string>();
             eventIndex = 0;
 
             // Date and DayType check.
@@ -368,21 +369,28 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 else if (abook.Date.CompareTo(currentDate) == 0)
                 {
                     // Clock bookings may share a date with other bookings. For other periods, a
-                    // second booking on the same date clashes when the earlier one was a whole day
-                    // ("D") or has the same period. For example, "M" followed by "A" is allowed,
-                    // but "D" followed by "M" is not.
+                    // further booking on the same date clashes when it or any earlier one on that
+                    // date is a whole day ("D"), or an earlier one has the same period. For
+                    // example, "M" with "A" is allowed, but "D" with "M" is not, in either order.
                     if(abook.ShortDayType != "CM" && abook.ShortDayType != "CF")
                     {
-                        if (currentPeriod == "D" || currentPeriod == abook.ShortDayType)
+                        if (datePeriods.Any(p => p == "D" || p == abook.ShortDayType || abook.ShortDayType == "D"))
                         {
-                            // eventIndex counts bookings after sorting and filtering, not the
-                            // original events. A message may therefore attach to a different event
-                            // than the one that caused it, or go past the end of Events when there
-                            // are more bookings than events.
-                            bkEvent.Events[eventIndex].ReturnMessages.Add("More than one request for a Date/DayType");
+                            // The message goes to the event with the booking's date and period.
+                            bkEvent.Events.First(e => e.Date == abook.Date && e.SelectedPeriod == abook.ShortDayType).ReturnMessages.Add("More than one request for a Date/DayType");
                             ok = false;
                         }
                     }
+                }
+
+                if (abook.Date.CompareTo(currentDate) != 0)
+                {
+                    datePeriods.Clear();
+                }
+
+                if (abook.ShortDayType != "CM" && abook.ShortDayType != "CF")
+                {
+                    datePeriods.Add(abook.ShortDayType);
                 }
 
                 currentDate = abook.Date;
@@ -411,11 +419,11 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             {
                 if (absence.State == AbsenceBooking.AVRState.Denied)
                 {
+                    // The reasons go to the event with the booking's date and period.
+                    var deniedEvent = bkEvent.Events.First(e => e.Date == absence.Date && e.SelectedPeriod == absence.ShortDayType);
                     foreach (var reason in absence.Reasons)
                     {
-                        // The same index caveat applies here: eventIndex counts bookings, and one
-                        // event can produce several shift bookings.
-                        bkEvent.Events[eventIndex].ReturnMessages.Add(reason);
+                        deniedEvent.ReturnMessages.Add(reason);
                     }
 
                     ok = false;
@@ -712,7 +720,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                                         Refused_HolidayRepository.Instance.WriteRefusalRecordFromABQ(AbstractAbsenceRepository.Instance.ConvertToAbsenteeRequest(arec), 1);
                                     }
 
-                                    bkEvent.Events[eventIndex].ReturnMessages.Add("Employee Entitlement Reached.");
+                                    bkEvent.Events.First(e => e.Date == abook.Date && e.SelectedPeriod == abook.ShortDayType).ReturnMessages.Add("Employee Entitlement Reached.");
                                     ignoreAbsence = true;
                                     ok = false;
                                 }
@@ -831,7 +839,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                                     Refused_HolidayRepository.Instance.WriteRefusalRecordFromABQ(AbstractAbsenceRepository.Instance.ConvertToAbsenteeRequest(arec), 1);
                                 }
 
-                                bkEvent.Events[eventIndex].ReturnMessages.Add("Employee Entitlement Reached.");
+                                bkEvent.Events.First(e => e.Date == abook.Date && e.SelectedPeriod == abook.ShortDayType).ReturnMessages.Add("Employee Entitlement Reached.");
                                 ignoreAbsence = true;
                                 ok = false;
                             }
