@@ -135,29 +135,30 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
 
         private void CalculateFromJoinDate()
         {
+            // Anniversaries are counted from the join date itself, so a join date of 29 February
+            // becomes 28 February in a year that is not a leap year.
+            int years = ShiftDate.Date.Year - EmployeeJoinDate.Year;
             if (this.NotShowHSAEntitlementFromJoindate)
             {
-                // A join date of 29 February throws here when the shift year is not a leap year.
-                YearDateBegin = new DateTime(ShiftDate.Date.Year, EmployeeJoinDate.Month, EmployeeJoinDate.Day);
+                YearDateBegin = EmployeeJoinDate.Date.AddYears(years);
             }
             else
             {
-                YearDateBegin = new DateTime(ShiftDate.Date.Year, EmployeeJoinDate.Month, EmployeeJoinDate.Day);
+                YearDateBegin = EmployeeJoinDate.Date.AddYears(years);
             }
 
             // Moves the begin back a year so the range always contains the shift date, e.g. join
             // 10/09 with shift 01/05/2024 starts 10/09/2023.
-            if (ShiftDate < YearDateBegin) YearDateBegin = YearDateBegin.AddYears(-1);
+            if (ShiftDate < YearDateBegin) YearDateBegin = EmployeeJoinDate.Date.AddYears(--years);
 
             if (this.NotShowHSAEntitlementFromJoindate)
             {
                 YearDateEnd = YearDateBegin;
-                YearDateEnd = YearDateBegin.AddYears(1);
+                YearDateEnd = EmployeeJoinDate.Date.AddYears(years + 1);
             }
             else
             {
-                YearDateEnd = new DateTime(ShiftDate.Date.Year, EmployeeJoinDate.Month, EmployeeJoinDate.Day);
-                YearDateEnd = YearDateBegin.AddYears(1);
+                YearDateEnd = EmployeeJoinDate.Date.AddYears(years + 1);
             }
 
             // End is the day before the next anniversary, e.g. begin 10/09/2023 ends 09/09/2024.
