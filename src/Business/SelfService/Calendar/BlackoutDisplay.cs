@@ -276,18 +276,22 @@ namespace iTimeBusinessLayer.Business.SelfService.Calendar
         /// <param name="_setAbsenceBlackout">The _set absence blackout.</param>
         private void AddBlackout(List<BlackoutDay> blackOuts, DateTime date, int? maximumDays, SS_ExceptionPeriods.AllDaysInPeriodEnum? period, bool _setHolidayBlackout, bool _setSickBlackout, bool _setAbsenceBlackout)
         {
-            // Only the first blackout period to reach a date decides its flags; a later period
-            // covering the same date, even one that denies, leaves the existing entry unchanged.
-            if (blackOuts.FirstOrDefault(x => x.Date.Date == date.Date) == null)
+            // An existing entry for the date is reused, so a later period covering the same date
+            // that denies still sets the flags; flags are never cleared here.
+            BlackoutDay blackOuteday = blackOuts.FirstOrDefault(x => x.Date.Date == date.Date);
+            if (blackOuteday == null)
             {
-                BlackoutDay blackOuteday = new BlackoutDay()
+                blackOuteday = new BlackoutDay()
                 {
                     Date = date
                 };
+                blackOuts.Add(blackOuteday);
+            }
+            {
 
                 // A day is blocked when the maximum is exactly zero or the period says Deny. A
-                // null maximum with no period, or a maximum of 3, adds the date with every flag
-                // false.
+                // null maximum with no period, or a maximum of 3, leaves the date's flags as they
+                // are, so a new entry keeps every flag false.
                 if ((maximumDays.HasValue && maximumDays.Value == 0) || (period.HasValue && period.Value == SS_ExceptionPeriods.AllDaysInPeriodEnum.Deny))
                 {
                     // Each flag copies whether that leave type is allowed at all, so a type with
@@ -296,8 +300,6 @@ namespace iTimeBusinessLayer.Business.SelfService.Calendar
                     blackOuteday.SickBlackout = _setSickBlackout;
                     blackOuteday.AbsenceBlackout = _setAbsenceBlackout;
                 }
-
-                blackOuts.Add(blackOuteday);
             }
         }
 
@@ -310,7 +312,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Calendar
         /// <param name="period">The period.</param>
         private void AddShiftSwapBlackout(List<BlackoutDay> blackOuts, DateTime date, int? maximumDays, SS_ExceptionPeriods.AllDaysInPeriodEnum? period)
         {
-            // Unlike AddBlackout, this reuses an existing entry for the date, so a day already
+            // Like AddBlackout, this reuses an existing entry for the date, so a day already
             // added by a leave blackout also gains the shift swap flag. ShiftSwapBlackout is only
             // ever set true here, never cleared.
             BlackoutDay blackOuteday = blackOuts.FirstOrDefault(x => x.Date.Date == date.Date);
