@@ -288,9 +288,9 @@ namespace iTimeBusinessLayer.Business.SelfService
 
                             if (sr.data.SHR_Finish_Time != null && sr.data.SHR_Start_Time != null)
                             {
-                                // Duration is overwritten rather than summed, so it ends up as the
-                                // minutes of the last complete record for the date.
-                                shiftRecordDate.Duration = TimeSpan.FromMinutes(sr.data.SHR_Minutes);
+                                // Duration is summed, so it ends up as the total minutes of every
+                                // complete record for the date.
+                                shiftRecordDate.Duration += TimeSpan.FromMinutes(sr.data.SHR_Minutes);
                             }
                         }
 
