@@ -64,13 +64,11 @@ namespace iTimeBusinessLayer.Business.SelfService.EmployeeEntitlements
         }
 
         /// <summary>
-        /// Runs its body only while ShiftDate still holds DateTime.MinValue. After the first call
-        /// on an instance, the shift date and all summary objects are kept, and later Calculate
-        /// calls add onto the same objects.
+        /// Sets the shift date and creates new summary objects on every call, so each Calculate
+        /// starts from empty totals.
         /// </summary>
         private void Initialize(DateTime shiftDate)
         {
-            if (ShiftDate == DateTime.MinValue)
             {
                 ShiftDate          = shiftDate.Date;
                 HolidayInfo        = new AbsenceTypeInfo(AbsenceGroup.Holiday);
@@ -290,7 +288,7 @@ namespace iTimeBusinessLayer.Business.SelfService.EmployeeEntitlements
 
             if (entitlements != null)
             {
-                result = entitlements.Find(x => x.GridID.Equals(gridID)).CloneMe();
+                result = entitlements.Find(x => x.GridID.Equals(gridID))?.CloneMe() ?? new HsaSummary();
                 result = ConvertSummaryMinutesToHoursandMinutes(result);
             }
             else
@@ -738,7 +736,7 @@ namespace iTimeBusinessLayer.Business.SelfService.EmployeeEntitlements
                 qty = abq.TimePaid +  abq.TimeUnpaid ;
             }
 
-            // Adds to the total, so repeated calls on one instance keep adding.
+            // Adds to the total, so each matching request adds its quantity.
             summary.Requested += qty;
         }
 
@@ -1445,12 +1443,12 @@ namespace iTimeBusinessLayer.Business.SelfService.EmployeeEntitlements
 
 
         /// <summary>
-        /// Starts from the object GetSummary returns and adds each grid into it, then converts the
-        /// total for display.
+        /// Starts from a copy of the object GetSummary returns and adds each grid into it, then
+        /// converts the total for display.
         /// </summary>
         private HsaSummary AccumulateGridValues(AbsenceType abs, List<HsaSummary> gridEntitlements)
         {
-            HsaSummary result = GetSummary(abs);
+            HsaSummary result = GetSummary(abs).CloneMe();
 
             foreach (var gridItem in gridEntitlements)
             {

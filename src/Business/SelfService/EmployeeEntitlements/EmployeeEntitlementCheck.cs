@@ -50,7 +50,6 @@ namespace iTimeBusinessLayer.Business.SelfService.EmployeeEntitlements
         /// </summary>
         public bool CheckAbsenceRequestEntitlements(List<Admin_Company> adminRecords, decimal days, TimeSpan time, Employees employee, AbstractAbsence request, bool includeRequested)
         {
-            // A new calculator each call, since Calculate adds onto an instance's earlier totals.
             var calc = new EmployeeEntitlementCalc();
             calc.Calculate(adminRecords, employee, employee.data.EMP_Join_Date.GetValueOrDefault(), request.Shift_Date);
 
