@@ -91,7 +91,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
         #region public functions
 
         /// <summary>
-        /// Any exception is logged and swallowed, so the result comes from Problems alone; records
+        /// Any exception is logged and recorded as an error in Problems, so the result is false; records
         /// saved before the throw are kept.
         /// </summary>
         public bool Process()
@@ -106,6 +106,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             catch (Exception e)
             {
                 WELROBEXLog.Exception("Process Shift Swap / Cover Request Error: ", "Request Swap Error", e, VerbosityLevel.Info);
+                this.Problems.Errors.Add("The request could not be processed or saved.");
             }
 
             // True only when none of the three error lists holds an entry.
