@@ -396,9 +396,9 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
                         {
                             //Clean up
                             DeleteAllShiftsForDay(sswr.data.SWR_Clock_No, sswr.data.SWR_Shift_Date, requestor.data.EMP_CMP_Code, requestor.data.EMP_ROT_Code);
-                            DeleteAllShiftsForDay(sswr.data.SWR_Clock_No, linksr.data.SWR_Shift_Date, acceptor.data.EMP_CMP_Code, acceptor.data.EMP_ROT_Code);
+                            DeleteAllShiftsForDay(sswr.data.SWR_Clock_No, linksr.data.SWR_Shift_Date, requestor.data.EMP_CMP_Code, requestor.data.EMP_ROT_Code);
                             DeleteAllShiftsForDay(acceptorClockNo, linksr.data.SWR_Shift_Date, acceptor.data.EMP_CMP_Code, acceptor.data.EMP_ROT_Code);
-                            DeleteAllShiftsForDay(acceptorClockNo, sswr.data.SWR_Shift_Date, requestor.data.EMP_CMP_Code, requestor.data.EMP_ROT_Code);
+                            DeleteAllShiftsForDay(acceptorClockNo, sswr.data.SWR_Shift_Date, acceptor.data.EMP_CMP_Code, acceptor.data.EMP_ROT_Code);
                             throw new Exception("Error creating shifts (Set back to Default Day): " + ex.Message);
                         }
                     }
@@ -546,9 +546,8 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
                         ShiftSets newShSet = shSet.ShallowCopy();
                         // Each finish time is pushed back by the required gap, so a later start
                         // that falls within it registers as an overlap. Example: finish 14:00 with
-                        // a 60-minute gap is checked as 15:00. ShallowCopy is used so the
-                        // originals are left alone; this relies on data not being shared between
-                        // the copy and the original.
+                        // a 60-minute gap is checked as 15:00. The copy shares data with the
+                        // original, so the finish times are put back after the check below.
                         newShSet.data.Shift_FinishTime = newShSet.data.Shift_FinishTime.AddMinutes(sscEp.data.SSE_Minutes_Between_Shifts.Value);
                         shSets.Add(newShSet);
                     }
@@ -558,6 +557,14 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
 
                 //validate for the ExceptionPeriods marked to validate between breaks.
                 ruling = SS_ExceptionPeriodsRepository.Instance.MakeDecision(ruling, new ShiftSwapValidation().ValidateShiftCoverSwap(acceptorClockNo, shSets, sscEp, true, out error));
+                if (sscEp.data.SSE_Minutes_Between_Shifts.HasValue)
+                {
+                    //put the original finish times back on the shared data
+                    foreach (ShiftSets shSet in shSetsAcc)
+                    {
+                        shSet.data.Shift_FinishTime = shSet.data.Shift_FinishTime.AddMinutes(-sscEp.data.SSE_Minutes_Between_Shifts.Value);
+                    }
+                }
 
                 var accSS = SessionEmployeeRepository.Instance.FromClockNumberForSelfService(acceptorClockNo);
                 // Consecutive-days rulings build up separately in conDaysRuling and are not
@@ -655,6 +662,14 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
 
                 //validate for the ExceptionPeriods marked to validate between breaks.
                 acceptorRuling = SS_ExceptionPeriodsRepository.Instance.MakeDecision(acceptorRuling, new ShiftSwapValidation().ValidateShiftCoverSwap(acceptorClockNo, shSets, sscEp, true, out error));
+                if (sscEp.data.SSE_Minutes_Between_Shifts.HasValue)
+                {
+                    //put the original finish times back on the shared data
+                    foreach (ShiftSets shSet in shSetsReq)
+                    {
+                        shSet.data.Shift_FinishTime = shSet.data.Shift_FinishTime.AddMinutes(-sscEp.data.SSE_Minutes_Between_Shifts.Value);
+                    }
+                }
                 // The consecutive-days check is told both clock numbers. Its error text ends with
                 // a marker starting with "#", and a marker of "##REQ##" points at the requester.
                 requestorRuling = SS_ExceptionPeriodsRepository.Instance.MakeDecision(requestorRuling, new ShiftSwapValidation().ValidateShiftCoverSwapForConsDays("", requestorClockNo, acceptorClockNo, ShiftDateAcc, sscEp, out cdError));
@@ -752,6 +767,14 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
 
                     //validate for the ExceptionPeriods marked to validate between breaks.
                     ss_Ruling = SS_ExceptionPeriodsRepository.Instance.MakeDecision(ss_Ruling, new ShiftSwapValidation().ValidateShiftCoverSwap(requestorClockNo, shSets, sscEp, true, out error));
+                    if (sscEp.data.SSE_Minutes_Between_Shifts.HasValue)
+                    {
+                        //put the original finish times back on the shared data
+                        foreach (ShiftSets shSet in shSetsAcc)
+                        {
+                            shSet.data.Shift_FinishTime = shSet.data.Shift_FinishTime.AddMinutes(-sscEp.data.SSE_Minutes_Between_Shifts.Value);
+                        }
+                    }
 
                     if (!string.IsNullOrWhiteSpace(error))
                     {
