@@ -61,7 +61,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             // the list already built.
             if (isRequester)
             {
-                RemoveShiftsFromDay(shiftSwapRequestShifts);
+                RemoveShiftsFromDay(shiftSwapRequestShifts, shiftSwap.data.SWR_Shift_Date);
             }
             else
             {
@@ -80,7 +80,7 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
                 }
                 else
                 {
-                    RemoveShiftsFromDay(supportingShiftSwapRequestShifts);
+                    RemoveShiftsFromDay(supportingShiftSwapRequestShifts, supportingRequest.data.SWR_Shift_Date);
                     
                 }
                 if (dontShowRequestShift)
@@ -137,11 +137,10 @@ namespace iTimeBusinessLayer.Business.SelfService.ShiftSwap
             }
         }
 
-        private void RemoveShiftsFromDay(List<ShiftSwapRequestShift> shifts)
+        private void RemoveShiftsFromDay(List<ShiftSwapRequestShift> shifts, DateTime shiftDate)
         {
-            // Matching is by shift code on any date, so a code removed for one day also removes
-            // the same code from the other projected day.
-            _shifts = _shifts.Where(x => !shifts.Any(y => y.data.SWS_Key_WKD_Code == x.ShiftCode)).ToList();
+            // Matching is by shift code on the given date only.
+            _shifts = _shifts.Where(x => x.ShiftDate != shiftDate || !shifts.Any(y => y.data.SWS_Key_WKD_Code == x.ShiftCode)).ToList();
         }
 
         /// <summary>
