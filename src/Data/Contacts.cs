@@ -72,13 +72,14 @@ namespace iTimeBusinessLayer.Data
     {
         #region Field Mappings
         /// <summary>
-        /// Only CAD_CON_Id carries the key attribute, so the address id plays no part in the key.
+        /// CAD_CON_Id and CAD_ADD_Id both carry the key attribute, so the key is the pair of ids.
         /// </summary>
         [TableUniqueKey()]
         [DataMapping("CAD_CON_Id", true)]
         public int CAD_CON_Id { get; set; }
 
 
+        [TableUniqueKey()]
         [DataMapping("CAD_ADD_Id", true)]
         public int CAD_ADD_Id { get; set; }
 
