@@ -8,7 +8,7 @@ namespace iTimeBusinessLayer.Data
    /// Product table row; PRO_Id is the unique key.
    /// </summary>
    [TableMapping("Product", null, null)]
-   [Entity(typeof(iTimeBusinessLayer.Business.Terminals_User))]
+   [Entity(typeof(iTimeBusinessLayer.Business.Product))]
    
    public class ProductDTO : welrobex.Common.Data.BaseObject<ProductDTO>, iTimeBusinessLayer.IData.IProductDTO
    {
