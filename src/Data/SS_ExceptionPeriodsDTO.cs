@@ -107,6 +107,7 @@ namespace iTimeBusinessLayer.Data
             SSE_DaysBeforeAfter = 'N';
             SSE_EndOfHolYear = 'N';
             SSE_GlobalHoliday = 'N';
+            SSE_Include_Holiday_Only = 'N';
         }
     }
 }
