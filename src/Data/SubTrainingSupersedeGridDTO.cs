@@ -10,7 +10,7 @@ namespace iTimeBusinessLayer.Data
     [Entity(typeof(SubTrainingSupersedeGrid))]
     public class SubTrainingSupersedeGridDTO : Link_STR_SupersessionDTO, ISubTrainingSupersedeGridDTO
     {
-        [DataMappingAttribute("STR_Name", true, false, "[SUB TRAINING LIST")]
+        [DataMappingAttribute("STR_Name", true, false, "[SUB TRAINING LIST]")]
         public string STR_Name { get; set; }
 
         /// <summary>
