@@ -817,7 +817,7 @@ namespace iTimeBusinessLayer.Repository
                     // Records already on the booking date are taken off the used figure. Without
                     // this, the request would be counted on top of them.
                     if (pdt.showMins)
-                        previous -= record.data.ABR_Time.Value;
+                        previous -= (!pdt.paid ? record.data.ABR_Time_Unpaid : record.data.ABR_Time).Value;
                     else
                         minutesPrevious -= record.data.ABR_Days.Value;
 
@@ -840,7 +840,7 @@ namespace iTimeBusinessLayer.Repository
             // Worked example. With nothing booked today, a D or X request on a one-shift day costs
             // 1, and any other request costs 0.5. With two shifts and one unit booked, shiftCount
             // minus bookedToday is 1, so D or X costs 0.5 and anything else costs 0.
-            if (bookedToday == 0 || bookedToday == 1)
+            if (bookedToday == 0 || (bookedToday == 1 && (shiftCount - bookedToday) != 1))
             {
                 requestCount = ((period == 'D' || period == 'X') && (shiftCount == 1)) ? 1 : 0.5;
             }
