@@ -82,7 +82,7 @@ namespace iTimeBusinessLayer.Repository
                 return false;
             }
 
-            foreach (AbsenteeRecords record in absenceList.Where(x => !x.data.ABR_WKD_Code.Equals('C')))
+            foreach (AbsenteeRecords record in absenceList.Where(x => x.data.ABR_WKD_Code != "C"))
             {
                 // For a normal check, a full-day record blocks any new period on that day.
                 if (!saveDuplicateCheck)
@@ -98,7 +98,7 @@ namespace iTimeBusinessLayer.Repository
                 if (saveDuplicateCheck || !record.data.ABR_Period.Equals(period))
                 {
                     if (!record.data.ABR_Period.Equals(period) ||
-                        !record.data.ABR_WKD_Code.Equals(wkdCode))
+                        record.data.ABR_WKD_Code == null || !record.data.ABR_WKD_Code.Equals(wkdCode))
                     {
                         continue;
                     }
@@ -378,9 +378,9 @@ namespace iTimeBusinessLayer.Repository
             {
                 // Shift records are removed only when no activity or exception records remain.
                 // With a shift code, only that shift goes; without one, the day's shifts go only
-                // if absences were really deleted. Null and empty codes take different branches
-                // here.
-                if (shiftCode != "")
+                // if absences were really deleted. Null, empty and blank codes take the same
+                // branch here.
+                if (!string.IsNullOrWhiteSpace(shiftCode))
                 {
                     Shift_RecordsRepository.Instance.DeleteForClockNoShiftAndShiftDate(clockNo, shiftCode, shiftDate);
                 }
@@ -646,11 +646,11 @@ namespace iTimeBusinessLayer.Repository
 
                             if (shiftRecordsList != null && shiftRecordsList.Count > 0)
                             {
-                                ctr = shiftRecordsList[0].data.SHR_SeqNo;
+                                ctr = (shiftRecordsList.FirstOrDefault(r => r.data.SHR_WKD_Code == shiftCode) ?? shiftRecordsList[0]).data.SHR_SeqNo;
                             }
 
                             // The target shift is removed so it can be recreated; its sequence
-                            // number is taken from the first existing record before deletion.
+                            // number is taken from its own record, or else the first, before deletion.
                             Shift_RecordsRepository.Instance.DeleteForClockNoShiftAndShiftDate(clockNo, shiftCode, shiftDate);
                         }
 
@@ -1050,9 +1050,9 @@ namespace iTimeBusinessLayer.Repository
             if (p_mode == 0)
             {
                 // An unset start or finish, the DateTime minimum, is replaced by the current time.
-                // The test compares against a string, so it depends on the culture's date format.
-                if (l_start_date_dcm.ToString() == "01/01/0001 00:00:00") { l_notifyDate = DateTime.Now; } else { l_notifyDate = l_start_date_dcm; }
-                if (l_finish_date_dcm.ToString() == "01/01/0001 00:00:00") { l_endDate = DateTime.Now; } else { l_endDate = l_finish_date_dcm; }
+                // The test compares against DateTime.MinValue directly.
+                if (l_start_date_dcm == DateTime.MinValue) { l_notifyDate = DateTime.Now; } else { l_notifyDate = l_start_date_dcm; }
+                if (l_finish_date_dcm == DateTime.MinValue) { l_endDate = DateTime.Now; } else { l_endDate = l_finish_date_dcm; }
                 // On accept, the stored request notes replace the built summary, and the summary
                 // is not passed on. Acceptance counts only when ProcessDate reports a non-zero
                 // status.
