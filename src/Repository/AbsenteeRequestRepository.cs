@@ -110,7 +110,7 @@ namespace iTimeBusinessLayer.Repository
                 // on a stored code with null is false.
                 if (!saveDuplicateCheck && tmpES.data.ABQ_Period.Equals(period))
                     return true;
-                else if (tmpES.data.ABQ_Period.Equals(period) && tmpES.data.ABQ_WKD_Code.Equals(wkdCode))
+                else if (tmpES.data.ABQ_Period.Equals(period) && tmpES.data.ABQ_WKD_Code != null && tmpES.data.ABQ_WKD_Code.Equals(wkdCode))
                     return true;
             }
 
