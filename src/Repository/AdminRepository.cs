@@ -187,9 +187,8 @@ namespace iTimeBusinessLayer.Repository
             {
                 //Create
                 adminBase = new AdminDTO();
-                // A new row is keyed with key.ToString(), but the lookup above uses
-                // key.HandleKey().
-                adminBase.ADM_Key = key.ToString();
+                // A new row is keyed with key.HandleKey(), the same form the lookup above uses.
+                adminBase.ADM_Key = key.HandleKey();
                 // Booleans are written as "Y" or "N", and IsEnabled reads only "Y" as true.
                 adminBase.ADM_Value = AdminValue ? "Y" : "N";
 
@@ -253,8 +252,8 @@ namespace iTimeBusinessLayer.Repository
         /// <param name="AdminValue"></param>
         public void SetAdminValue(ADMINSettingEnabled key, string AdminValue)
         {
-            // The lookup uses key.ToString(), but a created row is keyed with key.HandleKey().
-            AdminDTO adminBase = BaseKeyWrite<AdminDTO>.GetInstance(key.ToString());
+            // The lookup and a created row both use key.HandleKey().
+            AdminDTO adminBase = BaseKeyWrite<AdminDTO>.GetInstance(key.HandleKey());
 
             if (adminBase == null)
             {
