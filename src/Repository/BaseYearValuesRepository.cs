@@ -207,17 +207,19 @@ namespace iTimeBusinessLayer.Repository
         private BaseYearValues CalculateFromJoinDate(DateTime joinDate, DateTime shiftDate)
         {
             BaseYearValues result = new BaseYearValues();
-            // Throws if the join date is 29 February and the shift year is not a leap year.
+            // Anniversaries are counted from the join date itself, so a join date of 29 February
+            // falls on 28 February when the year is not a leap year.
             // Example: join date 10/06, shift date 01/03/2024 gives 10/06/2023 to 09/06/2024.
-            result.data.YearDateBegin = new DateTime(shiftDate.Date.Year, joinDate.Month, joinDate.Day);
+            int years = shiftDate.Date.Year - joinDate.Year;
+            result.data.YearDateBegin = joinDate.Date.AddYears(years);
             // Compares against the full shift date including its time; a shift on the anniversary
             // itself starts the new year.
             if (shiftDate < result.data.YearDateBegin)
             {
-                result.data.YearDateBegin = result.data.YearDateBegin.AddYears(-1);
+                result.data.YearDateBegin = joinDate.Date.AddYears(--years);
             }
             result.data.YearDateEnd = result.data.YearDateBegin;
-            result.data.YearDateEnd = result.data.YearDateEnd.AddYears(1);
+            result.data.YearDateEnd = joinDate.Date.AddYears(years + 1);
             result.data.YearDateEnd = result.data.YearDateEnd.AddDays(-1);
             return result;
         }
