@@ -386,14 +386,14 @@ namespace iTimeBusinessLayer.Repository
             {
                 if (AdminRepository.Instance.IsEnabled(ADMINSettingEnabled.EMP_CONSTRAINTS))
                     SQL += " EXCEPT" +
-                           " SELECT Exclude.CC_Code, Exclude.CC_Name, Exclude.CC_IsTimesheet FROM " +
+                           " SELECT CC.* FROM [Cost Centres] CC INNER JOIN " +
                            " (SELECT E2C.CC_Code, CC.CC_Name, CC.CC_IsTimesheet FROM Link_EMP2EMP E2E INNER JOIN Link_EMP2CC E2C ON E2E.LEMP_EMP_ClockNumber = E2C.EMP_ClockNumber" +
                            " INNER JOIN [Cost Centres] CC ON E2C.CC_Code = CC.CC_Code WHERE E2E.LEMP_EMP_ID = @empID AND ((E2C.ELC_Leave_Date >= (GetDate() - 1)) OR (E2C.ELC_Leave_Date IS NULL))" +
                            " UNION" +
-                           " SELECT EMP.EMP_CC_Code, CC.CC_Name, CC.CC_IsTimesheet FROM [Cost Centres] CC INNER JOIN Employees EMP ON CC.CC_Code = EMP.EMP_CC_Code INNER JOIN Link_EMP2EMP E2E ON EMP.EMP_ClockNumber = E2E.LEMP_EMP_ClockNumber WHERE E2E.LEMP_EMP_ID = @empID AND ((EMP_Left_Date >= (GetDate() - 1)) OR (EMP_Left_Date IS NULL))) AS Exclude";
+                           " SELECT EMP.EMP_CC_Code, CC.CC_Name, CC.CC_IsTimesheet FROM [Cost Centres] CC INNER JOIN Employees EMP ON CC.CC_Code = EMP.EMP_CC_Code INNER JOIN Link_EMP2EMP E2E ON EMP.EMP_ClockNumber = E2E.LEMP_EMP_ClockNumber WHERE E2E.LEMP_EMP_ID = @empID AND ((EMP_Left_Date >= (GetDate() - 1)) OR (EMP_Left_Date IS NULL))) AS Exclude ON Exclude.CC_Code = CC.CC_Code";
                 else
                     SQL += " EXCEPT" +
-                           " SELECT E2C.CC_Code, CC.CC_Name, CC.CC_IsTimesheet FROM Link_EMP2EMP E2E INNER JOIN Link_EMP2CC E2C ON E2E.LEMP_EMP_ClockNumber = E2C.EMP_ClockNumber" +
+                           " SELECT CC.* FROM Link_EMP2EMP E2E INNER JOIN Link_EMP2CC E2C ON E2E.LEMP_EMP_ClockNumber = E2C.EMP_ClockNumber" +
                            " INNER JOIN [Cost Centres] CC ON E2C.CC_Code = CC.CC_Code WHERE E2C.EMP_ClockNumber = @clockno";
             }
 
@@ -451,7 +451,7 @@ namespace iTimeBusinessLayer.Repository
             parameters.Add(new DataParameter("shiftDate", shiftDate.Date));
             parameters.Add(new DataParameter("shiftCode", shiftCode));
 
-            string tableName = simultaneous == true ? "[Activity Records]" : "[Activity Records Simultaneous]";
+            string tableName = simultaneous == true ? "[Activity Records Simultaneous]" : "[Activity Records]";
 
             const string generalHalf = "SELECT DISTINCT CC_Code, CC_Name FROM ";
 
