@@ -43,6 +43,7 @@ namespace iTimeBusinessLayer.Repository
 
         private static volatile ICreateDayProcessingRepository instance;
         private static object syncRoot = new object();
+        private readonly object settingsLock = new object();
 
         /// <summary>
         /// This holds the state of the current call. Every helper reads and writes it.
@@ -76,29 +77,32 @@ namespace iTimeBusinessLayer.Repository
 
         public void CreateDefaultDay(CreateDaySettings settings, bool dayType)
         {
-            // The struct is copied, so changes made by the helpers stay in this instance and are
-            // not returned to the caller.
-            Settings = settings;
-            Employees employee = new Employees(Settings.ClockNo);
-            if (employee.HasData() && CreateDefaultDay_CheckToProcess())
+            lock (settingsLock)
             {
+                // The struct is copied, so changes made by the helpers stay in this instance and are
+                // not returned to the caller.
+                Settings = settings;
+                Employees employee = new Employees(Settings.ClockNo);
                 // Have to get the shiftcode from the RotaCode - we assume that all employees
                 //   with an Auto create will have
                 if (settings.ShiftCode == "")
                 {
                     CreateDefaultDay_SetShiftCode();
                 }
-                // Adjust half day
-                MinutesAdjustHalfDay();
-                // Do we have a working day
-                if (CreateDefaultDay_WorkingDaysSetMinutes(dayType))
+                if (employee.HasData() && CreateDefaultDay_CheckToProcess())
                 {
-                    // Check for RSASlot and ACTMON
-                    CreateDefaultDay_SetPayRate(employee);
-                    // CC/ACT
-                    CreateDefaultDay_SetCostCentreCodeActivityCode(employee);
-                    // Create the Default Day
-                    DefaultDay();
+                    // Adjust half day
+                    MinutesAdjustHalfDay();
+                    // Do we have a working day
+                    if (CreateDefaultDay_WorkingDaysSetMinutes(dayType))
+                    {
+                        // Check for RSASlot and ACTMON
+                        CreateDefaultDay_SetPayRate(employee);
+                        // CC/ACT
+                        CreateDefaultDay_SetCostCentreCodeActivityCode(employee);
+                        // Create the Default Day
+                        DefaultDay();
+                    }
                 }
             }
         }
