@@ -84,9 +84,8 @@ namespace iTimeBusinessLayer.Repository
                 // A code of 0 means no document has that name, so nothing is saved.
                 if (docCode != 0)
                 {
-                    // The lookup passes ShiftDate with its time, but the save below stores only
-                    // the date. A time part makes this check miss an existing row and allows a
-                    // duplicate.
+                    // The lookup matches on the date part only, as the save below stores only
+                    // the date.
                     if (Repository.DocumentsReturnedRepository.Instance.GetListAllDocumentsReturnedForDOR_DOC_CodeClockNumberAndShiftDate(docCode, clockNo, ShiftDate).Count == 0)
                     {
                         DocumentsReturned documentsReturned = new DocumentsReturned();
@@ -134,7 +133,7 @@ namespace iTimeBusinessLayer.Repository
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("DOR_DOC_Code", DOR_DOC_Code, DataParameter.ParamDirection.Input));
             parameters.Add(new DataParameter("clockNo", clockNo, DataParameter.ParamDirection.Input));
-            parameters.Add(new DataParameter("shiftDate", shiftDate, DataParameter.ParamDirection.Input));
+            parameters.Add(new DataParameter("shiftDate", shiftDate.Date, DataParameter.ParamDirection.Input));
             // Used by ProcessDocument to detect an existing return of the same document for the
             // same shift.
             string strWhere = "WHERE DOR_DOC_Code = @DOR_DOC_Code AND DOR_Clock_No = @clockNo AND DOR_Shift_Date = @shiftDate";
