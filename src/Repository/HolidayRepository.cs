@@ -222,7 +222,7 @@ namespace iTimeBusinessLayer.Repository
         public List<EmployeesShiftAbsentee> GetHolidayDataMS(DateTime shiftDate, string level, string code)
         {
             List<DataParameter> parameters = new List<DataParameter>();
-            parameters.Add(new DataParameter("@shiftDate", shiftDate));
+            parameters.Add(new DataParameter("@shiftDate", shiftDate.Date));
             parameters.Add(new DataParameter("@code", code));
 
             string sql = "SELECT DISTINCT EMP_ClockNumber, SHR_WKD_Code, SHR_Shift_Date, ABR_Code, ABR_Days " +
