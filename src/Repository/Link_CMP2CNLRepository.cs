@@ -75,7 +75,9 @@ namespace iTimeBusinessLayer.Repository
                 parameters.Add(new DataParameter("code", code));
 
                 // Company codes that are not in Companies are dropped by the SELECT.
-                string inWhere = companies.Count == 0 ? "" : "WHERE CMP_Code IN (" + AddInListParameters(parameters, companies) + ")";
+                // Companies whose link survived the delete are skipped.
+                string inWhere = "WHERE NOT EXISTS (SELECT 1 FROM Link_CMP2CNL WHERE LC2CNL_CNL_Code = @code AND LC2CNL_CMP_Code = CMP_Code)" +
+                        (companies.Count == 0 ? "" : " AND CMP_Code IN (" + AddInListParameters(parameters, companies) + ")");
                 string sql = "INSERT INTO Link_CMP2CNL (LC2CNL_CMP_Code, LC2CNL_CNL_Code) " +
                         "SELECT CMP_Code, @code FROM Companies " + inWhere;
 
