@@ -74,7 +74,9 @@ namespace iTimeBusinessLayer.Repository
                 parameters.Add(new DataParameter("code", code));
 
                 // Company codes that are missing from Companies produce no rows.
-                string inWhere = companies.Count == 0 ? "" : "WHERE CMP_Code IN (" + AddInListParameters(parameters, companies) + ")";
+                // Companies whose link survived the delete are skipped.
+                string inWhere = "WHERE NOT EXISTS (SELECT 1 FROM Link_CMP2DIL WHERE LC2DIL_DIL_Code = @code AND LC2DIL_CMP_Code = CMP_Code)" +
+                        (companies.Count == 0 ? "" : " AND CMP_Code IN (" + AddInListParameters(parameters, companies) + ")");
                 string sql = "INSERT INTO Link_CMP2DIL (LC2DIL_CMP_Code, LC2DIL_DIL_Code) " +
                         "SELECT CMP_Code, @code FROM Companies " + inWhere;
 
