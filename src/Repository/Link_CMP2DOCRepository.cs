@@ -73,7 +73,8 @@ namespace iTimeBusinessLayer.Repository
                 parameters.Add(new DataParameter("code", code));
 
                 // Only companies that exist in Companies get rows.
-                string inWhere = companies.Count == 0 ? "" : "WHERE CMP_Code IN (" + AddInListParameters(parameters, companies) + ")";
+                string inWhere = "WHERE NOT EXISTS (SELECT 1 FROM Link_CMP2DOC WHERE LC2DOC_CMP_Code = Companies.CMP_Code AND LC2DOC_DOC_Code = @code)" +
+                        (companies.Count == 0 ? "" : " AND CMP_Code IN (" + AddInListParameters(parameters, companies) + ")");
                 string sql = "INSERT INTO Link_CMP2DOC (LC2DOC_CMP_Code, LC2DOC_DOC_Code) " +
                         "SELECT CMP_Code, @code FROM Companies " + inWhere;
 
