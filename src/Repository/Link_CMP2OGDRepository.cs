@@ -59,14 +59,14 @@ namespace iTimeBusinessLayer.Repository
             // user.
             DeleteAuthorisedByCode(code);
             // A null list leaves the group day with no links among the user's companies. An empty
-            // list adds no WHERE, so every company gets linked.
+            // list adds no company filter, so every company not already linked gets linked.
             if (companies != null)
             {
                 List<DataParameter> opParameters = new List<DataParameter>();
                 opParameters.Add(new DataParameter("code", code));
 
                 // For speed just do an insert with select for all them at once
-                string companiesInSQL = companies.Count == 0 ? "" : "WHERE CMP_Code IN (" + GeneralHelper.GetSQLStringInListFromList(companies, true) + ")";
+                string companiesInSQL = "WHERE CMP_Code NOT IN (SELECT LC2O_CMP_Code FROM Link_CMP2OGD WHERE LC2O_OGD_Code = @code)" + (companies.Count == 0 ? "" : " AND CMP_Code IN (" + GeneralHelper.GetSQLStringInListFromList(companies, true) + ")");
                 // Only companies that exist in Companies are inserted, so unknown codes in the
                 // list are silently dropped.
                 string insertSql = "INSERT INTO Link_CMP2OGD (LC2O_CMP_Code, LC2O_OGD_Code) SELECT CMP_Code, @code FROM Companies " + companiesInSQL;
