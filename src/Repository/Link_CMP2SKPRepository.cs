@@ -59,15 +59,15 @@ namespace iTimeBusinessLayer.Repository
             List<DataParameter> parameterList = new List<DataParameter>();
             parameterList.Add(new DataParameter("code", code));
 
-            // An empty WHERE means the INSERT copies every row in Companies.
-            var companiesString = companies.Count == 0
+            // An empty list means the INSERT copies every row in Companies not already linked.
+            var companiesString = "WHERE NOT EXISTS (SELECT 1 FROM Link_CMP2SKP WHERE LC2SKP_SKP_Code = @code AND LC2SKP_CMP_Code = CMP_Code)" + (companies.Count == 0
                 ? ""
-                : "WHERE CMP_Code IN (" + iTimeBusinessLayer.Helper.GeneralHelper.GetSQLStringInListFromList(companies, true) + ")";
+                : " AND CMP_Code IN (" + iTimeBusinessLayer.Helper.GeneralHelper.GetSQLStringInListFromList(companies, true) + ")");
 
             // Formulate query
             string query = @"INSERT INTO Link_CMP2SKP (LC2SKP_CMP_Code, LC2SKP_SKP_Code) SELECT CMP_Code, @code FROM Companies " + companiesString;
-            // The delete was limited to the user's companies but this insert is not, so links kept
-            // in other companies can be inserted again.
+            // The delete was limited to the user's companies, so links kept in other companies are
+            // skipped rather than inserted again.
             DataLayer.GetDataLayer.ExecuteRawQuery(query, parameterList.ToArray());
         }
         /// <summary>
