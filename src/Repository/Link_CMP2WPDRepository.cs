@@ -57,10 +57,11 @@ namespace iTimeBusinessLayer.Repository
                 parameters.Add(new DataParameter("code", code));
 
                 // create sql
-                string inList = companies.Count == 0 ? "" : $"WHERE CMP_Code IN ({GeneralHelper.GetSQLStringInListFromList(companies, true)})";
-                // Only codes found in Companies get a row.
+                string inList = companies.Count == 0 ? "" : $"AND CMP_Code IN ({GeneralHelper.GetSQLStringInListFromList(companies, true)})";
+                // Only codes found in Companies get a row; links kept by the delete are skipped.
                 string sql = $@"INSERT INTO Link_CMP2WPD (LC2WPD_CMP_Code, LC2WPD_WPD_Code)
-                                SELECT CMP_Code, @code FROM Companies {inList}";
+                                SELECT CMP_Code, @code FROM Companies
+                                WHERE NOT EXISTS (SELECT 1 FROM Link_CMP2WPD WHERE LC2WPD_WPD_Code = @code AND LC2WPD_CMP_Code = CMP_Code) {inList}";
 
                 // run
                 DataLayer.GetDataLayer.ExecuteRawQuery(sql, parameters.ToArray());
