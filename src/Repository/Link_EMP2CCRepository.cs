@@ -47,7 +47,7 @@ namespace iTimeBusinessLayer.Repository
     #endregion
 
     /// <summary>
-    /// Mode 0 counts this employee's links whose leave date is after the given date; any other mode
+    /// Mode 0 counts this employee's links whose leave date is after the given date or empty; any other mode
     /// counts links whose leave date equals it. True when at least one row matches.
     /// </summary>
     private bool CheckMTLExists(int mode, int clockno, DateTime? leavedate) {
@@ -62,7 +62,7 @@ namespace iTimeBusinessLayer.Repository
 
       string extra;
       if (mode == 0)
-        extra = "WHERE EMP_ClockNumber = @clockno AND ELC_Leave_Date > @leavedate";
+        extra = "WHERE EMP_ClockNumber = @clockno AND (ELC_Leave_Date > @leavedate OR ELC_Leave_Date IS NULL)";
       else
         extra = "WHERE EMP_ClockNumber = @clockno AND ELC_Leave_Date = @leavedate";
 
