@@ -194,9 +194,11 @@ namespace iTimeBusinessLayer.Repository
 
             String whereClause = "WHERE LC2LK_CMP_Code = @companycode AND TPT_Code = @code";
 
-            // If nothing matches, the following line reads lookups.data and LOOK_Number.Value with
-            // no null check.
-            Lookups lookups = DataLayer.GetDataLayer.GetObjectJoin<LookupsDTO>(null, null, JoinParameter, whereClause, null, parameters.ToArray()).Wrap(dto => new Lookups(dto));
+            // If nothing matches, null is returned.
+            var lookupDto = DataLayer.GetDataLayer.GetObjectJoin<LookupsDTO>(null, null, JoinParameter, whereClause, null, parameters.ToArray());
+            if (lookupDto == null)
+                return null;
+            Lookups lookups = lookupDto.Wrap(dto => new Lookups(dto));
             return new Tuple<int, String> (lookups.data.LOOK_Number.Value, lookups.data.LOOK_Value);
         }
 
