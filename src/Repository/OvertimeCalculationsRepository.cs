@@ -211,7 +211,7 @@ namespace iTimeBusinessLayer.Repository
 
             OvertimeGroupWeek owg = OvertimeGroupWeekRepository.Instance.GetOvertimeGroupWeekForClockNo(ClockNumber);
 
-            if (owg != null || owg.HasData())
+            if (owg != null && owg.HasData())
             {
                 HasOWG_Record = owg.HasData();
                 weeklyOT_CODE = owg.data.OGW_Code;
@@ -304,7 +304,7 @@ namespace iTimeBusinessLayer.Repository
 
                     if (DailyOT)
                     {
-                        WorkingDays wkd = WorkingDaysRepository.Instance.GetWorkingDaysForWeeklyOT(ShiftDate, ClockNumber);
+                        WorkingDays wkd = WorkingDaysRepository.Instance.GetWorkingDaysForWeeklyOT(date, ClockNumber);
                         if (wkd != null || wkd.HasData())
                         {
                             if (!String.IsNullOrWhiteSpace(wkd.data.WKD_OVG_Code))
@@ -315,11 +315,11 @@ namespace iTimeBusinessLayer.Repository
                         if (OvertimeDailyCollection.Count > 0)
                         {
                             OvertimeDaily findod = OvertimeDailyCollection.Find(s => s.data.OTD_Shift_Date == currdate);
-                            if (findod.HasData() || findod != null)
+                            if (findod != null && findod.HasData())
                             {
-                                if (OvertimeDailyCollection[0].data.OTD_Mins.HasValue)
+                                if (findod.data.OTD_Mins.HasValue)
                                 {
-                                    zonedovertime = OvertimeDailyCollection[0].data.OTD_Mins.Value;
+                                    zonedovertime = findod.data.OTD_Mins.Value;
                                     weeklyOTWorkingFlag = true;
                                 }
                             }
@@ -902,8 +902,8 @@ namespace iTimeBusinessLayer.Repository
         /// Writes "DZ" records for the minutes each activity ticket spends inside the zoned
         /// overtime windows (sets 1 to 4) of the day's overtime group, or of the shift's working
         /// day when there is no group. It first clears the day's records of type Typex for this
-        /// shift code. The return value is the overlap from the last record written, not a total,
-        /// and it is forced to 0 when the timed-target flag is "Y".
+        /// shift code. The return value is the total overlap of the records written, and it is
+        /// forced to 0 when the timed-target flag is "Y".
         /// </summary>
         private int GetZonedOvertime(string Typex,
                                      int ClockNumber,
@@ -914,6 +914,7 @@ namespace iTimeBusinessLayer.Repository
 
             string shiftFlag = ""; //defaults to daily flag, change when shift required
             int diffmins = 0;
+            int totalmins = 0;
 
             OvertimeGroupDay ogd = OvertimeGroupDayRepository.Instance.GetOvertimeGroupDayForClockNoDate(ClockNumber, ShiftDate);
 
@@ -991,6 +992,10 @@ namespace iTimeBusinessLayer.Repository
                         f = Convert.ToDateTime(actticket.data.ACR_Finish_Date);
                         DateTime st_f = Convert.ToDateTime(actticket.data.ACR_Finish_Time);
                         f = f.Add(st_f.TimeOfDay);
+                    }
+                    else
+                    {
+                        continue;
                     }
 
                     // LOOP THROUGH THE RESULT SETS
@@ -1082,6 +1087,7 @@ namespace iTimeBusinessLayer.Repository
                                     {
                                         TimeSpan ts = ft.Subtract(st);
                                         diffmins = (int)Math.Abs(ts.TotalMinutes);
+                                        totalmins += diffmins;
                                         // Now get the Overtime details
                                         dynamic wkd_ovc_code = iTimeBusinessLayer.Helper
                                                                 .GeneralHelper.GetDynamicProperty(wkd.data, 
@@ -1197,6 +1203,7 @@ namespace iTimeBusinessLayer.Repository
                                     {
                                         TimeSpan ts = ft.Subtract(st);
                                         diffmins = (int)Math.Abs(ts.TotalMinutes);
+                                        totalmins += diffmins;
 
                                         // Only this branch also records start and finish times of
                                         // day. They are rebuilt from "HH:mm", so seconds are
@@ -1259,7 +1266,7 @@ namespace iTimeBusinessLayer.Repository
                 {
                     if (wkd.data.WKD_OTTimedTarget == char.Parse("Y"))
                     {
-                        diffmins = 0;
+                        totalmins = 0;
                     }
                 }
             }
@@ -1270,11 +1277,11 @@ namespace iTimeBusinessLayer.Repository
                 {
                     if (ogd.data.OGD_OTTimedTarget == char.Parse("Y"))
                     {
-                        diffmins = 0;
+                        totalmins = 0;
                     }
                 }
             }
-            return diffmins;
+            return totalmins;
         }
 
         /// <summary>
@@ -1635,8 +1642,7 @@ namespace iTimeBusinessLayer.Repository
 
             if (dryrec != null)
             {
-                if ((dryrec.data.DYR_OGD_Code.HasData()) || 
-                                dryrec.data.DYR_OGD_Code != null)
+                if (!String.IsNullOrWhiteSpace(dryrec.data.DYR_OGD_Code))
                 {
                     bIsShiftWorker = true;
                 }
