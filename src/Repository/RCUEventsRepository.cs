@@ -512,8 +512,12 @@ namespace iTimeBusinessLayer.Repository
             if ((int?)employee.data.EMP_Break == 89)
                 errors.Add("Employee on break");
 
-            // Throws FormatException when the terminal code is not numeric.
-            int tc = int.Parse(terminalCode);
+            // A terminal code that is not numeric is reported as an error.
+            if (!int.TryParse(terminalCode, out int tc))
+            {
+                errors.Add("Terminal code not valid.");
+                return false;
+            }
             string cmpCode = employee.data.EMP_CMP_Code.Trim();
             string actCode = string.IsNullOrEmpty(employee.data.EMP_ACT_Code1) ? string.Empty : employee.data.EMP_ACT_Code1.Trim();
             string ccCode = string.IsNullOrEmpty(employee.data.EMP_CC_Code1) ? string.Empty : employee.data.EMP_CC_Code1.Trim();
