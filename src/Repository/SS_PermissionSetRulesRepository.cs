@@ -69,8 +69,8 @@ namespace iTimeBusinessLayer.Repository
 
         public List<SS_PermissionSetRules> GetListSSPermissionSet()
         {
-            // Orders by SPS_Name while querying the rules DTO.
-            string otFilter = "ORDER BY SPS_Name ASC";
+            // Orders the rules by their permission set id.
+            string otFilter = "ORDER BY SPR_SPS_Id ASC";
 
             return DataLayer
                  .GetDataLayer
