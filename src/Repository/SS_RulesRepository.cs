@@ -328,7 +328,7 @@ namespace iTimeBusinessLayer.Repository
                     { "SUN", DayOfWeek.Sunday }
                 };
 
-            DayOfWeek startOfWeek = weekDays.Keys.Contains(startOfWeekSetting.data.ADM_Value.ToUpper()) ? weekDays[startOfWeekSetting.data.ADM_Value.ToUpper()] : DayOfWeek.Monday;
+            DayOfWeek startOfWeek = startOfWeekSetting != null && weekDays.Keys.Contains(startOfWeekSetting.data.ADM_Value.ToUpper()) ? weekDays[startOfWeekSetting.data.ADM_Value.ToUpper()] : DayOfWeek.Monday;
             // Converts the weekday into a 1-based position counted from the configured start of
             // week, to pick the GPC_Day1..GPC_Day7 limit. Example: start Monday(1), booking
             // Wednesday(3) gives 3-1=2, then 3.
