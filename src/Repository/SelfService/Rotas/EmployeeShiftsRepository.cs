@@ -238,11 +238,10 @@ namespace iTimeBusinessLayer.Repository.SelfService.Rotas
                     foreach (var shftSeq in shiftSets)
                     {
                         //Reset the offset counter when break starts
-                        if (SeqDate_RSA2DateTime != firstShiftSet.data.Shift_Date_Rota_Count)
+                        if (SeqDate_RSA2DateTime != shftSeq.data.Shift_Date_Rota_Count)
                         {
-                            // This resets from firstShiftSet, so after the first row the condition
-                            // is never true again and the lag simply keeps growing.
-                            SeqDate_RSA2DateTime = firstShiftSet.data.Shift_Date_Rota_Count;
+                            // A new rota-count day starts, so the lag starts again from zero.
+                            SeqDate_RSA2DateTime = shftSeq.data.Shift_Date_Rota_Count;
                             SeqDate = rsa2BaseDate.Add(shftSeq.data.Shift_StartTime.TimeOfDay);
                             lagToUse = 0;
                         }
