@@ -86,7 +86,7 @@ namespace iTimeBusinessLayer.Repository.SelfService.ShiftSwap
                                 INNER JOIN Shift_Swap_Requests_History sh ON sh.SWH_SWR_Id = sr.SWR_ID
                                 INNER JOIN Shift_Swap_Request_Shift ss ON ss.SWS_SWR_Id = sr.SWR_ID
                     WHERE SWR_Clock_No   = " + clocknumber.ToString() +
-                @" AND SWR_Shift_Date BETWEEN '" + shiftdate.Date.ToString() + @"' AND '" + shiftdate.Date.ToString() + @" '
+                @" AND SWR_Shift_Date BETWEEN @dnoshiftdate AND @dnoshiftdate
                     AND SWR_Shift_Date >= CONVERT(date, getdate())
                     AND SWH_Status = 'Waiting Approval' AND SWR_Processing = 0
                     AND SWH_ID IN (SELECT TOP 1 sh2.SWH_ID
@@ -111,7 +111,7 @@ namespace iTimeBusinessLayer.Repository.SelfService.ShiftSwap
 
             parameters.Add(new DataParameter("clocknumber", clocknumber, DataParameter.ParamDirection.Input));
 
-            // This parameter is added but not referenced in the SQL text.
+            // This parameter supplies the shift date to the SQL text.
             parameters.Add(new DataParameter("dnoshiftdate", shiftdate.ToString("yyyyMMdd"), DataParameter.ParamDirection.Input));
 
             if (shift != null)
@@ -140,7 +140,7 @@ namespace iTimeBusinessLayer.Repository.SelfService.ShiftSwap
             }
 
             strsql += @"WHERE SWR_Clock_No   = " + p_clockNumber.ToString() +
-                @" AND SWR_Shift_Date BETWEEN '" + p_shiftDateFrom.Date.ToString() + @"' AND '" + p_shiftDateTo.Date.ToString() + @" '
+                @" AND SWR_Shift_Date BETWEEN @p_shiftDateFrom AND @p_shiftDateTo
                     AND SWR_Shift_Date >= CONVERT(date, getdate())
                     AND SWH_Status = 'Waiting Approval' AND SWR_Processing = 0
                     AND SWH_ID IN (SELECT TOP 1 sh2.SWH_ID
