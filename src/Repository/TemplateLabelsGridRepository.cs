@@ -131,7 +131,7 @@ namespace iTimeBusinessLayer.Repository
             AddRow(ref poList, "TAB(TOP)_Personal", "Personal", "Personal", pLightBrown);
             AddRow(ref poList, "EMP_KIN_Name", "Personal", "Next Of Kin", pLightBrown);
             AddRow(ref poList, "EMP_KRelationship", "Personal", "Relationship", pLightBrown);
-            AddRow(ref poList, "EMP_KIN_Telephone", "Personal ", "Telephone", pLightBrown);
+            AddRow(ref poList, "EMP_KIN_Telephone", "Personal", "Telephone", pLightBrown);
             AddRow(ref poList, "EMP_KMobile", "Personal", "Mobile", pLightBrown);
             AddRow(ref poList, "EMP_KIN_Address1", "Personal", "Address", pLightBrown);
             AddRow(ref poList, "EMP_KIN_Postcode", "Personal", "Postcode", pLightBrown);
@@ -420,7 +420,7 @@ namespace iTimeBusinessLayer.Repository
             AddRow(ref poList, "DIB_Date_From", "Disability", "Date From", pLightBrown);
             // The tab string on this row is taken as written and compared exactly, like every
             // other tab value.
-            AddRow(ref poList, "DIB_Date_To", "Disabality", "Date To", pLightBrown);
+            AddRow(ref poList, "DIB_Date_To", "Disability", "Date To", pLightBrown);
             AddRow(ref poList, "DIB_Code", "Disability", "Code", pLightBrown);
             AddRow(ref poList, "DIB_Type", "Disability", "Type", pLightBrown);
             AddRow(ref poList, "DIB_Detail", "Disability", "Detail", pLightBrown);
