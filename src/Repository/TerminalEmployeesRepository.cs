@@ -89,16 +89,15 @@ namespace iTimeBusinessLayer.Repository
 
                     // Create bio data
                     empBioList = GetBioData(bioEmployees.Select(x => x.data).Where(x => x.TES_ClockNo == employee.data.TES_ClockNo).ToList());
-                    // If bio data was generated, add to main bio list, and skip the rows in the main data collection
+                    // If bio data was generated, add to main bio list; then skip the rows in the main data collection
                     // (This keeps performance good!)
                     if (empBioList != null && empBioList.Count > 0)
                     {
                         biometrics.AddRange(empBioList);
-                        // Skips the other rows of this employee; with 3 templates i moves on by 2,
-                        // then the loop adds 1. Rows with no template are not counted, so an
-                        // employee whose rows are partly blank can be added again.
-                        i += empBioList.Count - 1;
                     }
+                    // Skips the other rows of this employee; with 3 rows i moves on by 2,
+                    // then the loop adds 1. Rows with no template are counted too.
+                    i += bioEmployees.Count(x => x.data.TES_ClockNo == employee.data.TES_ClockNo) - 1;
                 }
             }
 
