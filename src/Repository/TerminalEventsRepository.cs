@@ -32,9 +32,14 @@ namespace iTimeBusinessLayer.Repository {
 		/// </summary>
 		private static volatile ITerminalEventsRepository instance;
 		/// <summary>
+		/// Terminal code of the event being processed on the current thread.
+		/// </summary>
+		[ThreadStatic]
+		private static string threadTerminalCode;
+		/// <summary>
 		/// Terminal code.
 		/// </summary>
-		private string TerminalCode { get; set; }
+		private string TerminalCode { get { return threadTerminalCode; } set { threadTerminalCode = value; } }
 
 		#endregion
 
@@ -83,8 +88,8 @@ namespace iTimeBusinessLayer.Repository {
 		/// <param name="reader">Reader number.</param>
 		public void ProcessAccessEvent(string terminalCode, int pin, string badgeId, DateTime date, int reader) {
 
-			// Stored on the shared singleton so helper methods can read it. Overlapping calls on
-			// different threads can overwrite each other's terminal code.
+			// Stored per thread so helper methods can read it. Overlapping calls on different
+			// threads each keep their own terminal code.
 			TerminalCode = terminalCode;
 
 			// Terminal lookup comes first. An unknown code must throw before any person record is
