@@ -769,6 +769,8 @@ namespace iTimeBusinessLayer.Repository
 					// Each non-NULL entry must parse as a short. The schedules list must have at
 					// least as many entries as the groups list.
 					accessGroup = trm_accessGroups.Select(x => x.data).Where(x => x.ACG_ALD_Id == short.Parse(groups[i])).FirstOrDefault();
+					if (accessGroup == null)
+						continue;
 
 					int timeZone;
 					if(int.TryParse(schedules[i], out timeZone))
