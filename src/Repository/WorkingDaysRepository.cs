@@ -235,8 +235,8 @@ namespace iTimeBusinessLayer.Repository
                 if (rota.data.ROT_Date.HasValue)
                     FlexDate = (DateTime)rota.data.ROT_Date;
                 days = (int)(rota.data.ROT_Days);
-                // The start is clamped to the rota's start date. From is not reset between rotas,
-                // so a later rota sees the value left by an earlier one.
+                // The start is clamped to the rota's start date. From is reset for each rota.
+                From = DateFrom;
                 if (FlexDate > DateFrom)
                     From = FlexDate;
 
@@ -258,9 +258,8 @@ namespace iTimeBusinessLayer.Repository
                     var returnWorkinDay = WorkinDays.Where(x => x.data.WDS_WRD_No == diffResult).ToList();
                     currentDate = From;
                     bool first = false;
-                    // Only the first date uses the computed slot. After that the slot restarts at
-                    // 1 and goes up by one each day, without wrapping back to the start of the
-                    // cycle.
+                    // Only the first date uses the computed slot. After that the slot goes up by
+                    // one each day, wrapping back to the start of the cycle.
                     for (currentDate = From; currentDate <= To; currentDate = currentDate.AddDays(1))
                     {
                         if (!first)
@@ -278,18 +277,18 @@ namespace iTimeBusinessLayer.Repository
                         {
                             foreach (var item in WorkinDays)
                             {
-                                if (item.data.WDS_WRD_No == diffResult)
+                                if (item.data.WDS_WRD_No == diffResult && item.data.WKD_Contracted_Hours.HasValue)
                                     total = total + (DateTime.Parse(item.data.WKD_Contracted_Hours.ToString()).Hour * 60);
                             }
                         }
                         if (!first)
                         {
                             first = true;
-                            diffResult = 1;
+                            diffResult = days > 0 ? (diffResult % days) + 1 : 0;
                         }
                         else
                         {
-                            diffResult = diffResult + 1;
+                            diffResult = days > 0 ? (diffResult % days) + 1 : 0;
                         }
                         k += 1;
                     }
@@ -339,6 +338,7 @@ namespace iTimeBusinessLayer.Repository
                     ROTDateFrom = Convert.ToDateTime((DateTime)rota.data.ROT_Date);
                 // This throws if ROT_Days is null.
                 ROTNumberOfDays = rota.data.ROT_Days.Value;
+                From = DateFrom;
                 if (ROTDateFrom > DateFrom)
                     From = ROTDateFrom;
 
