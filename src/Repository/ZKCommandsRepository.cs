@@ -118,9 +118,9 @@ namespace iTimeBusinessLayer.Repository
                 {
                     card16 = badge.Substring(i, 2) + card16;
                 }
-                // int.Parse throws if the card is above int.MaxValue, or if the brackets hold
-                // non-hex characters or an odd number of digits.
-                return int.Parse(card16, System.Globalization.NumberStyles.HexNumber).ToString();
+                // long.Parse throws if the brackets hold non-hex characters or an odd number of
+                // digits.
+                return long.Parse(card16, System.Globalization.NumberStyles.HexNumber).ToString();
             }
         }
 
