@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using iTimeBusinessLayer.Business.SelfService.Absences;
 using iTimeBusinessLayer.Business.SelfService.Calendar;
+using iTimeBusinessLayer.Business.SelfService.Employee;
 using iTimeBusinessLayer.Data;
 using iTimeBusinessLayer.Repository;
 using iTimeBusinessLayer.Repository.SelfService.Absences;
@@ -75,6 +76,20 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(1, Refused_HolidayRepository.Instance.GetRefusedHoliday(7, Day).Single().data.RFH_SetBySystem);
                 Assert.Equal(new[] { 4, 11 }, result.DisplayList.Select(d => d.Date.Day));
                 Assert.Equal(1, SS_MessageRepository.Instance.GetNewMessageCount(7));
+
+                // A request booked again without a note is withdrawn; a second submission of the cancelled one is flagged.
+                db.Execute("INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code, SHR_SeqNo) VALUES (7, '2026-05-04 00:00:00', 'D1', 1);");
+                var again = ProcessRequestCancellations.ProcessRequestCancellation(7, new List<CancellationRequest> { new CancellationRequest { AbsenteeId = Request(7), RequestDate = Day }, new CancellationRequest { AbsenteeId = mine, RequestDate = Day } }, new List<CancellationRequest>());
+                Assert.Equal("There was a problem with some dates.", again.Response);
+                Assert.Empty(AbsenteeRequestRepository.Instance.FromClockNumberForDates(7, Day, Day));
+
+                // Clearing two absences shows each date once; an absence already cleared is flagged.
+                int second = new AbsenteeRecordsDTO { ABR_Clock_No = 7, ABR_Shift_Date = Day.AddDays(8), ABR_Type = "H", ABR_Code = 1, ABR_Period = 'D', ABR_Days = 1 }.Save().ABR_Id;
+                var cleared = ProcessAbsenceClearance.ProcessClearanceRequest(new SessionEmployee(7), new List<CancellationRequest> { new CancellationRequest { AbsenteeId = clearance, RequestDate = Day.AddDays(7) },
+                    new CancellationRequest { AbsenteeId = second, RequestDate = Day.AddDays(8) }, new CancellationRequest { AbsenteeId = second, RequestDate = Day.AddDays(8) } });
+                Assert.Equal("There was a problem with some dates.", cleared.Response);
+                Assert.Equal(new[] { 11, 12 }, cleared.DisplayList.Select(d => d.Date.Day));
+                Assert.Empty(AbsenteeRecordsRepository.Instance.FromClockNumberForDates(7, Day, Day.AddDays(8)));
             }
         }
 
