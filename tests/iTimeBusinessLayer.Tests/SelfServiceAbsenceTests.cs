@@ -117,6 +117,14 @@ namespace iTimeBusinessLayer.Tests
                     + "INSERT INTO Admin_Company (ADM_CMP_Code, ADM_Key, ADM_Value) VALUES ('C1', 'SickLimit', '8');");
                 var calendar = HsaSummaryRepository.Instance.GetSummaryRecordsForCalendar(employee, Admin_CompanyRepository.Instance.GetMainRulesForCompany("C1"), Day, 3, SS_RulesRepository.Instance.GetRuleset(3));
                 Assert.Equal(new[] { "H Annual 20", "SP Sick Paid 8" }, calendar.Take(2).Select(h => h.TypeCode + " " + h.DisplayDescription + " " + h.Entitlement));
+
+                // A record or request with no days is still listed.
+                db.Execute("INSERT INTO [Absentee Records] (ABR_Clock_No, ABR_Shift_Date, ABR_Type, ABR_Code, ABR_Period) VALUES (7, '2026-08-03 00:00:00', 'H', 1, 'D');"
+                    + "INSERT INTO [Absentee Request] (ABQ_Clock_No, ABQ_Shift_Date, ABQ_Type, ABQ_Code, ABQ_Period) VALUES (7, '2026-08-04 00:00:00', 'H', 1, 'D');");
+                var august = new DateTime(2026, 8, 3);
+                var listed = AbsenteeDisplay.GenerateFromAbsenteeRecords(AbsenteeRecordsRepository.Instance.FromClockNumberForDates(7, august, august), "C1")
+                    .Concat(AbsenteeDisplay.GenerateFromAbsenteeRequests(AbsenteeRequestRepository.Instance.FromClockNumberForDates(7, august.AddDays(1), august.AddDays(1)), "C1"));
+                Assert.Equal(new[] { "03 Annual 09:00 17:00", "04 Annual 09:00 17:00" }, listed.Select(a => a.StartDate.ToString("dd ") + a.Detail + a.StartDate.ToString(" HH:mm") + a.FinishDate.ToString(" HH:mm")));
             }
         }
     }
