@@ -252,8 +252,9 @@ namespace iTimeBusinessLayer.Tests
                 var personal = new CoverRequestDisplayFormatter(7).GetEmployeePersonalRequests().Single();
                 Assert.Equal(new object[] { id, "Bob Ray", "Swap", false }, new object[] { personal.RequestId, personal.TargetName, personal.TypeOfRequest, personal.OutDatedRequest });
                 Assert.Equal(new[] { "E " + Day }, personal.Shifts.Where(x => x.IsEmployeeShift).Select(x => x.ShiftCode + " " + x.ShiftDate));
-                var projected = new ProjectedDayFormatter(id, 7).GetProjectedDays();
-                Assert.Equal(new[] { Day + ": new OFF", Day.AddDays(1) + ": E, new L" }, projected.Select(d => d.ShiftDate + ": " + string.Join(", ", d.Shifts.Select(x => (x.NewShift ? "new " : "") + x.ShiftCode))));
+                Func<int, IEnumerable<string>> projected = clockNo => new ProjectedDayFormatter(id, clockNo).GetProjectedDays().Select(d => d.ShiftDate + ": " + string.Join(", ", d.Shifts.Select(x => (x.NewShift ? "new " : "") + x.ShiftCode)));
+                Assert.Equal(new[] { Day + ": new OFF", Day.AddDays(1) + ": E, new L" }, projected(7));
+                Assert.Equal(new[] { Day + ": L, new E", Day.AddDays(1) + ": new OFF" }, projected(8));
 
                 List<string> errors;
                 new CoverRequestActionInvoker(8, "accept", id).ExecuteAction(out errors);
