@@ -116,6 +116,8 @@ namespace iTimeBusinessLayer.Tests
 
                 // 4 May is day 1 (early 7h30 + late 8h), 5 May day 2 (night, none), 6 May day 1 again.
                 Assert.Equal(1860, WorkingDaysRepository.Instance.GetWorkingDayContractedTimeforFlexiTimeCalc(7, Day, Day.AddDays(2)));
+                // Whole hours only: day 1 gives 7 + 8 hours.
+                Assert.Equal(new[] { 900d, 1800d }, new[] { 1, 2 }.Select(n => WorkingDaysRepository.Instance.GetWorkingDayContractedTime(7, Day, Day.AddDays(n))));
                 Assert.Equal(new[] { "1 E", "1 L" }, WorkingDayShiftRotaContractedRepository.Instance.GetWorkingDayShiftRotaContractedForFLexi("R1").Where(s => s.data.WKD_Contracted_Hours.HasValue).Select(s => s.data.WDS_WRD_No + " " + s.data.WDS_WKD_Code));
                 Assert.Equal(new[] { "R1" }, RotasRepository.Instance.GetRotasListForClockNo(7).Select(r => r.data.ROT_Code));
                 Assert.Equal("Late", WorkingDaysRepository.Instance.GetWorkingDaysForWeeklyOT(Day, 7).data.WKD_Name);
