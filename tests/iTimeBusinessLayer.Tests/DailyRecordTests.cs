@@ -153,6 +153,25 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void ADefaultDayTakesItsShiftFromTheRotaAndIsNotCreatedTwice()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Employees (EMP_ClockNumber, EMP_ROT_Code) VALUES (7, 'R1');"
+                    + "INSERT INTO Rotas (ROT_Code, ROT_Date, ROT_Days) VALUES ('R1', '2026-05-04 00:00:00', 1);"
+                    + "INSERT INTO [Working Rota Days] (WRD_ROT_Code, WRD_No, WRD_Shift) VALUES ('R1', 1, 'E');"
+                    + "INSERT INTO [Working Days] (WKD_Code, WKD_Name, WKD_Start, WKD_Finish) VALUES ('E', 'Early', '1900-01-01 06:00:00', '1900-01-01 14:00:00');");
+                var settings = new CreateDayProcessingRepository.CreateDaySettings { ClockNo = 7, ShiftDate = Day, ShiftCode = "", RotaCode = "R1", DayType = 'N' };
+
+                CreateDayProcessingRepository.Instance.CreateDefaultDay(settings, false);
+                CreateDayProcessingRepository.Instance.CreateDefaultDay(settings, false);
+
+                Assert.Equal(new[] { "E 480" }, DataLayer.GetDataLayer.GetObjectList<ActivityRecordsDTO>().Select(a => a.ACR_WKD_Code + " " + a.ACR_Time));
+                Assert.Equal(new[] { "E" }, Shift_RecordsRepository.Instance.GetShiftRecords(7, Day, Day).Select(s => s.data.SHR_WKD_Code));
+            }
+        }
+
+        [Fact]
         public void TheDayViewListsEachKindOfRecordOfTheDay()
         {
             using (var db = new Database())
