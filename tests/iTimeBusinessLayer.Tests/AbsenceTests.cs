@@ -204,6 +204,8 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { new DateTime(2026, 4, 1), new DateTime(2027, 3, 31) }, new[] { fixedYear.YearDateBegin, fixedYear.YearDateEnd });
                 var fromJoin = BaseYearValuesRepository.Instance.Calculate(8, join, Day, "HolidayYear").data;
                 Assert.Equal(new[] { new DateTime(2025, 9, 10), new DateTime(2026, 9, 9) }, new[] { fromJoin.YearDateBegin, fromJoin.YearDateEnd });
+                var leapJoin = BaseYearValuesRepository.Instance.Calculate(8, new DateTime(2020, 2, 29), Day, "HolidayYear").data;
+                Assert.Equal(new[] { new DateTime(2026, 2, 28), new DateTime(2027, 2, 27) }, new[] { leapJoin.YearDateBegin, leapJoin.YearDateEnd });
 
                 var year = new iTimeBusinessLayer.Business.SelfService.Absences.clsYear { ShiftDate = Day, EmployeeJoinDate = join, ClockNumber = 7 };
                 year.CalculateEx(7, "HolidayYear");
