@@ -237,6 +237,8 @@ namespace iTimeBusinessLayer.Tests
                     Assert.Equal(new[] { "7 H1 Sp0 reqH0", "8 H0 Sp3 reqH2" }, grid.Select(r => r.EMP_ClockNumber + " H" + r.Holiday + " Sp" + r.SickPaid + " reqH" + r.reqHoliday));
 
                     Assert.Equal(new[] { 2, 1, 0 }, new[] { 7, 8, 9 }.Select(clockNo => AttgridloadRepository.Instance.HalfPaySickType(clockNo, Day)));
+                    // Holiday cover counts the day's holidays for a shift date carrying a time of day.
+                    Assert.Equal(new[] { 7 }, HolidayRepository.Instance.GetHolidayDataMS(Day.AddHours(9), "CMP", "C1").Select(a => a.data.EMP_ClockNumber));
                     Assert.Equal(new[] { 1, 2, 1 }, new[] { AttgridloadRepository.Instance.getCountAnomalies(0, Day, "C1", "", ""),
                         AttgridloadRepository.Instance.getCountAnomalies(1, Day, "C1", "", ""), AttgridloadRepository.Instance.getCountAnomalies(1, Day, "C1", "", "", true) });
                 }
