@@ -58,6 +58,26 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void EveryZonedWindowWorkedIsTakenOffTheDailyOvertime()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Employees (EMP_ClockNumber, EMP_CMP_Code, EMP_Pay_Select, EMP_Hourly_Rate) VALUES (7, 'C1', 'E', 10);"
+                    + "INSERT INTO [Working Days] (WKD_Code, WKD_Contracted, WKD_Contracted_Hours, WKD_OTFixed_H1, WKD_OTFixed_C1, WKD_OTZoned_S1, WKD_OTZoned_F1, WKD_OTZoned_C1, WKD_OTZoned_S2, WKD_OTZoned_F2, WKD_OTZoned_C2)"
+                    + " VALUES ('D', 'Y', '1899-12-30 07:30:00', '1899-12-30 05:00:00', 'OT1', '1899-12-30 06:00:00', '1899-12-30 07:00:00', 'Z1', '1899-12-30 18:00:00', '1899-12-30 19:00:00', 'Z2');"
+                    + "INSERT INTO [Overtime Categories] (OVC_Code, OVC_Factor, OVC_Min_Hrs) VALUES ('OT1', 100, 0);"
+                    + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code) VALUES (7, '2026-05-04 00:00:00', 'D');"
+                    + "INSERT INTO [Activity Records] (ACR_Clock_No, ACR_Shift_Date, ACR_WKD_Code, ACR_Time, ACR_Start_Date, ACR_Start_Time, ACR_Finish_Date, ACR_Finish_Time)"
+                    + " VALUES (7, '2026-05-04 00:00:00', 'D', 600, '2026-05-04 00:00:00', '1899-12-30 06:00:00', '2026-05-04 00:00:00', '1899-12-30 19:00:00');");
+
+                // 600 worked less 450 contracted less the two zoned hours leaves 30 for the fixed band.
+                OvertimeCalculationsRepository.Instance.CalculateOvertime(7, Day, "D");
+                Assert.Equal(new[] { "DF:OT1:30", "DZ:Z1:60", "DZ:Z2:60" }, OvertimeDailyRepository.Instance.GetForClockAndDateRange(7, Day, Day)
+                    .Where(o => o.data.OTD_Type != "SF").Select(o => o.data.OTD_Type + ":" + o.data.OTD_OVC_Code + ":" + o.data.OTD_Mins).OrderBy(o => o));
+            }
+        }
+
+        [Fact]
         public void OvertimeIsAuthorisedUnauthorisedAndTotalledByDay()
         {
             using (new Database())
