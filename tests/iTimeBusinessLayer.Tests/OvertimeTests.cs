@@ -78,6 +78,21 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void ContractedMinutesAddUpTheShiftsUnlessTheDayHasAnOvertimeGroup()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO [Working Days] (WKD_Code, WKD_Contracted, WKD_Contracted_Hours) VALUES ('D', 'Y', '1899-12-30 07:30:00'), ('E', 'Y', '1899-12-30 07:30:00');"
+                    + "INSERT INTO [Overtime Group Day] (OGD_Code, OGD_Contracted) VALUES ('G1', 'N');"
+                    + "INSERT INTO [Daily Records] (DYR_Clock_No, DYR_Shift_Date, DYR_OGD_Code) VALUES (7, '2026-05-04 00:00:00', 'G1'), (7, '2026-05-05 00:00:00', '');"
+                    + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code) VALUES (7, '2026-05-04 00:00:00', 'D'), (7, '2026-05-04 00:00:00', 'E'), (7, '2026-05-05 00:00:00', 'D'), (7, '2026-05-05 00:00:00', 'E');");
+
+                // A shift worker's uncontracted group keeps one shift's minutes; a blank group code is no group.
+                Assert.Equal(new[] { 450d, 900d }, new[] { Day, Day.AddDays(1) }.Select(d => OvertimeCalculationsRepository.Instance.getContractedMinutes(7, d, d)));
+            }
+        }
+
+        [Fact]
         public void OvertimeIsAuthorisedUnauthorisedAndTotalledByDay()
         {
             using (new Database())
