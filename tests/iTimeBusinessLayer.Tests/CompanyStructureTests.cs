@@ -298,7 +298,7 @@ namespace iTimeBusinessLayer.Tests
                     + "INSERT INTO [Activity Records] (ACR_Clock_No, ACR_Shift_Date, ACR_WKD_Code, ACR_CC_Code) VALUES (7, '2026-05-04 00:00:00', 'D1', 'B'), (7, '2026-05-04 00:00:00', 'D2', 'A'), (7, '2026-05-05 00:00:00', 'D1', 'A');");
                 var day = new System.DateTime(2026, 5, 4, 13, 0, 0);
 
-                Assert.Equal(new[] { "Cafe", "Deli" }, CostCentresRepository.Instance.GetListActivityEmployeeCostCentresForClockNoAndShiftDateAndShiftCode(7, day, "D1", true).Select(c => c.data.CC_Name));
+                Assert.Equal(new[] { "Cafe", "Deli" }, CostCentresRepository.Instance.GetListActivityEmployeeCostCentresForClockNoAndShiftDateAndShiftCode(7, day, "D1", false).Select(c => c.data.CC_Name));
             }
         }
 
