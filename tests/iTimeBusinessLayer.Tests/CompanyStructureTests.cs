@@ -299,6 +299,11 @@ namespace iTimeBusinessLayer.Tests
                 var day = new System.DateTime(2026, 5, 4, 13, 0, 0);
 
                 Assert.Equal(new[] { "Cafe", "Deli" }, CostCentresRepository.Instance.GetListActivityEmployeeCostCentresForClockNoAndShiftDateAndShiftCode(7, day, "D1", false).Select(c => c.data.CC_Name));
+
+                // With an employee id the linked cost centres are taken off too.
+                db.Execute("INSERT INTO Link_CMP2CC (LC2CC_CMP_Code, LC2CC_CC_Code) VALUES ('C1', 'A'), ('C1', 'B');"
+                    + "INSERT INTO Link_EMP2EMP (LEMP_EMP_ClockNumber, LEMP_EMP_ID) VALUES (7, 5); INSERT INTO Link_EMP2CC (EMP_ClockNumber, CC_Code) VALUES (7, 'B');");
+                Assert.Equal(new[] { "Bakery", "Deli" }, CostCentresRepository.Instance.GetMultiTimesheetLinking(0, "C1", "", 7, 5).Select(c => c.data.CC_Name));
             }
         }
 
