@@ -56,6 +56,9 @@ namespace iTimeBusinessLayer.Tests
                     firstAid.SaveRecord(new List<string> { "C1" });
                     Assert.Equal(new[] { "First aid", "Forklift" }, TrainingListRepository.Instance.GetListTrainingForCompany("C3").Select(t => t.data.TRL_Name));
                     Assert.Empty(TrainingListRepository.Instance.GetListTrainingForCompany("C2"));
+                    // A list naming a company whose link the delete kept saves without a duplicate.
+                    firstAid.SaveRecord(new List<string> { "C2", "C3" });
+                    Assert.Equal(new[] { "First aid" }, TrainingListRepository.Instance.GetListTrainingForCompany("C2").Select(t => t.data.TRL_Name));
                 }
                 finally
                 {
