@@ -43,10 +43,9 @@ namespace iTimeBusinessLayer.Repository
             //List
             List<DataParameter> parameters = new List<DataParameter>();
             parameters.Add(new DataParameter("clockNo", clockNo, DataParameter.ParamDirection.Input));
-            // The date is bound with its time part, unlike the delete and range queries. A value
-            // carrying a time will not match rows saved by ProcessDocument, which stores only the
-            // date.
-            parameters.Add(new DataParameter("shiftDate", shiftDate, DataParameter.ParamDirection.Input));
+            // Only the date part is bound, like the delete and range queries, matching the
+            // date-only values that ProcessDocument saves.
+            parameters.Add(new DataParameter("shiftDate", shiftDate.Date, DataParameter.ParamDirection.Input));
             string strWhere = "WHERE DOR_Clock_No = @clockNo AND DOR_Shift_Date = @shiftDate";
             return DataLayer.GetDataLayer.GetObjectList<DocumentsReturnedDTO>(null, null, strWhere, null, parameters.ToArray()).Wrap();
         }
