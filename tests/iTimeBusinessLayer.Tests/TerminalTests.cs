@@ -163,6 +163,7 @@ namespace iTimeBusinessLayer.Tests
             var commands = ZKCommandsRepository.Instance;
             Assert.Equal("87D6120000", commands.ConvertBadgeToHex("1234567"));
             Assert.Equal("1234567", commands.ConvertBadgeFromHex("[87D6120000]"));
+            Assert.Equal("3000000000", commands.ConvertBadgeFromHex("[" + commands.ConvertBadgeToHex("3000000000") + "]"));
             Assert.Equal("", commands.ConvertBadgeToHex(" "));
             Assert.Equal("1234567", commands.ConvertBadgeFromHex("1234567"));
         }
