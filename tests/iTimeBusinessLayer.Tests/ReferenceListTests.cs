@@ -198,6 +198,7 @@ namespace iTimeBusinessLayer.Tests
 
                 Assert.True(returned.ProcessDocument(7, day, "Passport"));
                 Assert.False(returned.ProcessDocument(7, day, "Passport"));
+                Assert.False(returned.ProcessDocument(7, day.AddHours(9), "Passport"));
                 Assert.False(returned.ProcessDocument(7, day, "Visa"));
                 Assert.True(returned.ProcessDocument(7, day.AddDays(1), "Doctors Note"));
                 Assert.Equal(new[] { 1 }, returned.GetListAllDocumentsReturnedForClockNumberAndShiftDate(7, day).Select(d => d.data.DOR_DOC_Code.Value));
