@@ -155,6 +155,7 @@ namespace iTimeBusinessLayer.Tests
                 db.Execute("INSERT INTO [Training Template] (TPT_Code, TPT_Name, TPT_JobType_Code) VALUES (5, 'Welding basics', 1);"
                     + "INSERT INTO Link_CMP2LOOK (LC2LK_CMP_Code, LC2LK_Look_Code) VALUES ('C1', 1);");
                 Assert.Equal(Tuple.Create(4, "Welder"), lookups.GetTrainingTemplateLookupJobType("C1", 5));
+                Assert.Null(lookups.GetTrainingTemplateLookupJobType("C2", 5));
             }
         }
 
