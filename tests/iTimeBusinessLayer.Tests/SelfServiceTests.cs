@@ -93,6 +93,7 @@ namespace iTimeBusinessLayer.Tests
                     + "INSERT INTO [Holiday Types] (HLT_Code, HLT_Name, HLT_Colour) VALUES (1, 'Annual', '255');"
                     + "INSERT INTO Admin_Company (ADM_CMP_Code, ADM_Key, ADM_Value) VALUES ('C1', 'EndOfYear', '3112'), ('C1', 'HolidayYear', 'Fixed'), ('C1', 'SickYear', 'Fixed'), ('C1', 'AbsenceYear', 'Fixed');"
                     + "INSERT INTO SS_Rules (SRS_SSR_Id, SRS_Flag, SRS_Value) VALUES (1, 'HolReqLen', 'FullDaysOnly'), (1, 'ShCovICR', '0');");
+                new SS_ExceptionPeriodsDTO(1, false, "Blackout") { SSE_From_Date = day.AddDays(1), SSE_To_Date = day.AddDays(2), SSE_AllDaysInPeriod = 0 }.Save();
                 new SS_ExceptionPeriodsDTO(1, false, "Blackout") { SSE_From_Date = day.AddDays(2), SSE_To_Date = day.AddDays(2), SSE_AllDaysInPeriod = 2 }.Save();
                 new SS_ExceptionPeriodsDTO(1, false, "ShiftSwap") { SSE_From_Date = day, SSE_To_Date = day, SSE_Max_NoticeDays = 0 }.Save();
                 new AbsenteeRequestDTO { ABQ_Clock_No = 7, ABQ_Shift_Date = day.AddDays(1), ABQ_Type = "H", ABQ_Code = 1, ABQ_Period = 'D', ABQ_Days = 1 }.Save();
