@@ -152,10 +152,10 @@ namespace iTimeBusinessLayer.Tests
                 db.Execute("INSERT INTO Employees (EMP_ClockNumber, EMP_CMP_Code, EMP_ROT_Code, EMP_SS_RuleSet) VALUES (7, 'C1', 'R1', 1);"
                     + "INSERT INTO Admin_Company (ADM_CMP_Code, ADM_Key, ADM_Value) VALUES ('C1', 'EndOfYear', '3112'), ('C1', 'HolidayYear', 'Fixed'), ('C1', 'SickYear', 'Fixed'), ('C1', 'AbsenceYear', 'Fixed');"
                     + "INSERT INTO [Working Days] (WKD_Code, WKD_Name) VALUES ('E', 'Early'), ('L', 'Late');"
-                    + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code, SHR_SeqNo, SHR_Start_Date, SHR_Start_Time, SHR_Finish_Date, SHR_Finish_Time) VALUES"
-                    + " (7, '2026-06-01 00:00:00', 'E', 1, '2026-06-01 00:00:00', '1901-01-01 06:00:00', '2026-06-01 00:00:00', '1901-01-01 14:00:00'),"
-                    + " (7, '2026-06-01 00:00:00', 'L', 2, '2026-06-01 00:00:00', '1901-01-01 15:00:00', '2026-06-01 00:00:00', '1901-01-01 22:30:00'),"
-                    + " (7, '2026-06-09 00:00:00', 'E', 1, NULL, NULL, NULL, NULL);"
+                    + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code, SHR_SeqNo, SHR_Start_Date, SHR_Start_Time, SHR_Finish_Date, SHR_Finish_Time, SHR_Minutes) VALUES"
+                    + " (7, '2026-06-01 00:00:00', 'E', 1, '2026-06-01 00:00:00', '1901-01-01 06:00:00', '2026-06-01 00:00:00', '1901-01-01 14:00:00', 480),"
+                    + " (7, '2026-06-01 00:00:00', 'L', 2, '2026-06-01 00:00:00', '1901-01-01 15:00:00', '2026-06-01 00:00:00', '1901-01-01 22:30:00', 450),"
+                    + " (7, '2026-06-09 00:00:00', 'E', 1, NULL, NULL, NULL, NULL, 0);"
                     + "INSERT INTO [Cost Centres] (CC_Code, CC_Name) VALUES ('CC1', 'Stores');"
                     + "INSERT INTO [EXCEPTIONAL ITEMS TYPES] (EXI_Code, EXI_Name) VALUES (3, 'Call out');"
                     + "INSERT INTO [EXCEPTIONAL RECORDS] (EXR_ID, EXR_Clock_No, EXR_EXI_Code, EXR_Mins, EXR_Date, EXR_CC_Code) VALUES (1, 7, 3, 90, '2026-06-02 00:00:00', 'CC1'), (2, 7, 3, 30, '2026-06-09 00:00:00', 'CC1');"
@@ -169,7 +169,7 @@ namespace iTimeBusinessLayer.Tests
                 var info = new DisplayInformationRequests().DisplayInformationRequest(new DisplayInformation(7, new DateTime(2026, 6, 1, 9, 0, 0), new DateTime(2026, 6, 7)));
 
                 Assert.Null(info.Response);
-                Assert.Equal(new[] { "01/06/2026 06:00 01/06/2026 22:30 Early, Late" }, info.ShiftRecords.Select(r => string.Join(" ", r.StartDateTime, r.FinishDateTime, r.ShiftType)));
+                Assert.Equal(new[] { "01/06/2026 06:00 01/06/2026 22:30 Early, Late 15:30" }, info.ShiftRecords.Select(r => string.Join(" ", r.StartDateTime, r.FinishDateTime, r.ShiftType, r.Duration)));
                 Assert.Equal(new[] { "Call out Stores 01:30" }, info.ExceptionalRecords.Select(r => string.Join(" ", r.Type, r.CostCentre, r.EXR_Mins)));
                 Assert.Equal(new[] { "Time and a half Stores Picking 01:15" }, info.OvertimeRecords.Select(r => string.Join(" ", r.OVC_Name, r.CC_Name, r.ACT_Name, r.OTD_Mins)));
                 Assert.Equal(new[] { "01/06/2026 05:58 Gate IN", "01/06/2026 10:00 Gate Clock to: Stores" }, info.ClockingRecords.Select(r => string.Join(" ", r.DateTime, r.Terminal, r.Action)));
