@@ -179,6 +179,26 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void AWholeDayBookedBesideAHalfDayOnTheSameDateIsRefusedAsAClash()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Employees (EMP_ClockNumber, EMP_CMP_Code, EMP_SS_RuleSet) VALUES (7, 'C1', 3);"
+                    + "INSERT INTO [Holiday Types] (HLT_Code, HLT_Name) VALUES (1, 'Annual');"
+                    + "INSERT INTO Link_CMP2HLT (LC2HLT_CMP_Code, LC2HLT_HLT_Code) VALUES ('C1', 1);");
+                var day = new DateTime(2026, 6, 1);
+                var booking = new Business.SelfService.Absences.BookingEvent();
+                foreach (var period in new[] { "A", "M", "D" })
+                    booking.Events.Add(new EventRequest(period == "A" ? day.AddDays(1) : day) { AType = "H", ACode = 1, SelectedPeriod = period });
+
+                var result = Business.SelfService.Absences.ProcessRequestedAbsences.Instance.ProcessRequestedAbsence(7, booking);
+
+                Assert.Equal("Failed", result.Response);
+                Assert.Equal(new[] { "", "", "More than one request for a Date/DayType" }, result.Events.Select(e => string.Join("; ", e.ReturnMessages)));
+            }
+        }
+
+        [Fact]
         public void SelfServiceOvertimePaysTheCategorysExcessOverTheEmployeesOwnRate()
         {
             using (new Database())
