@@ -199,6 +199,33 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void EntitlementsRunFromA29FebruaryJoinDateAndStartAfreshOnEachCalculation()
+        {
+            using (var db = new Database())
+            {
+                db.Execute("INSERT INTO Employees (EMP_ClockNumber, EMP_CMP_Code, EMP_Join_Date, EMP_SKP_Entitled) VALUES (7, 'C1', '2020-02-29 00:00:00', 10);"
+                    + "INSERT INTO Admin_Company (ADM_CMP_Code, ADM_Key, ADM_Value) VALUES ('C1', 'EndOfYear', '3112'), ('C1', 'HolidayYear', 'Fixed Year'), ('C1', 'SickYear', 'Run From Join Date'), ('C1', 'AbsenceYear', 'Fixed Year');"
+                    + "INSERT INTO [Absentee Records] (ABR_Clock_No, ABR_Shift_Date, ABR_Type, ABR_Code, ABR_Period, ABR_Days) VALUES (7, '2026-02-27 00:00:00', 'Sp', 5, 'D', 1), (7, '2026-02-28 00:00:00', 'Sp', 5, 'D', 1);"
+                    + "INSERT INTO [Sick Paid] (SKP_Code, SKP_Name, SKP_Grid_Id) VALUES (5, 'Flu', 1);"
+                    + "INSERT INTO Link_CMP2SKP (LC2SKP_CMP_Code, LC2SKP_SKP_Code) VALUES ('C1', 5);");
+                var employee = EmployeesRepository.Instance.GetEmployeeForAbsenceProcessing(7);
+                var calc = new Business.SelfService.EmployeeEntitlements.EmployeeEntitlementCalc();
+                Action calculate = () => calc.Calculate(Admin_CompanyRepository.Instance.GetMainRulesForCompany("C1"), employee, employee.data.EMP_Join_Date.Value, new DateTime(2026, 5, 4));
+                Func<string> sick = () =>
+                {
+                    var s = calc.GetAccumulatedGridSummariesForDisplay(Business.SelfService.EmployeeEntitlements.EmployeeEntitlementCalc.AbsenceType.SickPaid);
+                    return s.Entitlement + " " + s.Taken + " " + s.Remaining;
+                };
+
+                calculate();
+                var shown = new List<string> { sick(), sick() };
+                calculate();
+                shown.Add(sick());
+                Assert.Equal(new[] { "10 1 9", "10 1 9", "10 1 9" }, shown);
+            }
+        }
+
+        [Fact]
         public void SelfServiceOvertimePaysTheCategorysExcessOverTheEmployeesOwnRate()
         {
             using (new Database())
