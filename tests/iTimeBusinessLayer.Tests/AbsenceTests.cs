@@ -206,6 +206,8 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { new DateTime(2025, 9, 10), new DateTime(2026, 9, 9) }, new[] { fromJoin.YearDateBegin, fromJoin.YearDateEnd });
                 var leapJoin = BaseYearValuesRepository.Instance.Calculate(8, new DateTime(2020, 2, 29), Day, "HolidayYear").data;
                 Assert.Equal(new[] { new DateTime(2026, 2, 28), new DateTime(2027, 2, 27) }, new[] { leapJoin.YearDateBegin, leapJoin.YearDateEnd });
+                leapJoin = BaseYearValuesRepository.Instance.Calculate(8, new DateTime(2020, 2, 29), new DateTime(2028, 2, 28), "HolidayYear").data;
+                Assert.Equal(new[] { new DateTime(2027, 2, 28), new DateTime(2028, 2, 28) }, new[] { leapJoin.YearDateBegin, leapJoin.YearDateEnd });
 
                 var year = new iTimeBusinessLayer.Business.SelfService.Absences.clsYear { ShiftDate = Day, EmployeeJoinDate = join, ClockNumber = 7 };
                 year.CalculateEx(7, "HolidayYear");
