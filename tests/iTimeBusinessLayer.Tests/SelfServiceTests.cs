@@ -162,6 +162,7 @@ namespace iTimeBusinessLayer.Tests
                     + "INSERT INTO [Overtime Categories] (OVC_Code, OVC_Name) VALUES ('T1', 'Time and a half');"
                     + "INSERT INTO Activities (ACT_Code, ACT_Name) VALUES ('A1', 'Picking');"
                     + "INSERT INTO [Overtime Daily] (OTD_Clock_No, OTD_Shift_Date, OTD_OVC_Code, OTD_CC_Code, OTD_ACT_Code, OTD_Mins, OTD_Type) VALUES (7, '2026-06-01 00:00:00', 'T1', 'CC1', 'A1', 75, 'D');"
+                    + "INSERT INTO [Absentee Records] (ABR_Clock_No, ABR_Shift_Date, ABR_Type, ABR_Code, ABR_Period, ABR_Flag, ABR_Days) VALUES (7, '2026-06-02 00:00:00', 'H', 1, 'D', 'T', 1);"
                     + "INSERT INTO Terminals (TER_Code, TER_Name) VALUES ('T9', 'Gate');"
                     + "INSERT INTO [Clocking Records] (CLK_Clock_No, CLK_Date, CLK_Time, CLK_Type, CLK_Terminal, CLK_CC_Code) VALUES"
                     + " (7, '2026-06-01 00:00:00', '1900-01-01 05:58:00', 'I', 'T9', NULL), (7, '2026-06-01 00:00:00', '1900-01-01 10:00:00', 'C', 'T9', 'CC1');");
@@ -174,6 +175,7 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new[] { "Time and a half Stores Picking 01:15" }, info.OvertimeRecords.Select(r => string.Join(" ", r.OVC_Name, r.CC_Name, r.ACT_Name, r.OTD_Mins)));
                 Assert.Equal(new[] { "01/06/2026 05:58 Gate IN", "01/06/2026 10:00 Gate Clock to: Stores" }, info.ClockingRecords.Select(r => string.Join(" ", r.DateTime, r.Terminal, r.Action)));
                 Assert.Equal(new[] { "False 00:00" }, info.FlexiTimeRecords.Select(r => r.isFlexiUser + " " + r.Balance));
+                Assert.Equal(new[] { "02/06/2026" }, info.Absences.Select(a => a.StartFormat));
                 Assert.Equal("Failed due to: The Employee for Clocknumber: 9 has not been found!", new DisplayInformationRequests().DisplayInformationRequest(new DisplayInformation(9, DateTime.Today, DateTime.Today)).Response);
             }
         }

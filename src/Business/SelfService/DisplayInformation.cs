@@ -746,8 +746,7 @@ namespace iTimeBusinessLayer.Business.SelfService
                 // Absence Information
                 information.Absences = AbsenteeDisplay.GenerateFromAbsenteeRecords(
                     AbsenteeRecordsRepository.Instance.FromClockNumberForDates(employee.data.EMP_ClockNumber, information.FromDate, information.ToDate),
-                    employee.data.EMP_CMP_Code,
-                    employee.data.EMP_ROT_Code);
+                    employee.data.EMP_CMP_Code);
 
                 // Overtime SS Records
                 information.OvertimeRecords = OvertimeDailyConcatenationRepository.Instance.Format(
