@@ -277,7 +277,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Calendar
         private void AddBlackout(List<BlackoutDay> blackOuts, DateTime date, int? maximumDays, SS_ExceptionPeriods.AllDaysInPeriodEnum? period, bool _setHolidayBlackout, bool _setSickBlackout, bool _setAbsenceBlackout)
         {
             // An existing entry for the date is reused, so a later period covering the same date
-            // that denies still sets the flags; flags are never cleared here.
+            // that denies still sets the flags.
             BlackoutDay blackOuteday = blackOuts.FirstOrDefault(x => x.Date.Date == date.Date);
             if (blackOuteday == null)
             {
@@ -287,19 +287,17 @@ namespace iTimeBusinessLayer.Business.SelfService.Calendar
                 };
                 blackOuts.Add(blackOuteday);
             }
-            {
 
-                // A day is blocked when the maximum is exactly zero or the period says Deny. A
-                // null maximum with no period, or a maximum of 3, leaves the date's flags as they
-                // are, so a new entry keeps every flag false.
-                if ((maximumDays.HasValue && maximumDays.Value == 0) || (period.HasValue && period.Value == SS_ExceptionPeriods.AllDaysInPeriodEnum.Deny))
-                {
-                    // Each flag copies whether that leave type is allowed at all, so a type with
-                    // MaxLength.None is never shown as blacked out.
-                    blackOuteday.HolidayBlackout = _setHolidayBlackout;
-                    blackOuteday.SickBlackout = _setSickBlackout;
-                    blackOuteday.AbsenceBlackout = _setAbsenceBlackout;
-                }
+            // A day is blocked when the maximum is exactly zero or the period says Deny. A
+            // null maximum with no period, or a maximum of 3, leaves the date's flags as they
+            // are, so a new entry keeps every flag false.
+            if ((maximumDays.HasValue && maximumDays.Value == 0) || (period.HasValue && period.Value == SS_ExceptionPeriods.AllDaysInPeriodEnum.Deny))
+            {
+                // Each flag copies whether that leave type is allowed at all, so a type with
+                // MaxLength.None is never shown as blacked out.
+                blackOuteday.HolidayBlackout = _setHolidayBlackout;
+                blackOuteday.SickBlackout = _setSickBlackout;
+                blackOuteday.AbsenceBlackout = _setAbsenceBlackout;
             }
         }
 

@@ -69,43 +69,41 @@ namespace iTimeBusinessLayer.Business.SelfService.EmployeeEntitlements
         /// </summary>
         private void Initialize(DateTime shiftDate)
         {
+            ShiftDate          = shiftDate.Date;
+            HolidayInfo        = new AbsenceTypeInfo(AbsenceGroup.Holiday);
+            SickInfo           = new AbsenceTypeInfo(AbsenceGroup.Sick);
+            AbsenceInfo        = new AbsenceTypeInfo(AbsenceGroup.Absence);
+            // The group dictionary holds sick and absence rows only, with no "HOL" key.
+            // Holiday data with grid ID 0 therefore finds no summary and is skipped, and
+            // GetSummary(Holiday) returns an empty summary.
+            GroupEntitlements  = new Dictionary<string, HsaSummary>();
+            SkpGridEntitlements  = new List<HsaSummary>();
+
+            // Group rows are keyed by AbsenceTypeToKey, so every lookup elsewhere must use
+            // that method to get a matching key.
+            GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.SickPaid),   new HsaSummary("Sick", 0, "Paid"));
+            GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.SickUnpaid), new HsaSummary("Sick", 0, "Unpaid"));
+            GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.SickHalfPaid), new HsaSummary("Sick", 0, "HalfPaid"));
+            GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.AbsencePaid),   new HsaSummary("Absence", 0, "Paid"));
+            GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.AbsenceUnpaid), new HsaSummary("Absence", 0, "Unpaid"));
+
+            HolGridEntitlements  = new List<HsaSummary>();
+            SkpGridEntitlements  = new List<HsaSummary>();
+            SktGridEntitlements  = new List<HsaSummary>();
+            SkhGridEntitlements  = new List<HsaSummary>();
+            AbpGridEntitlements  = new List<HsaSummary>();
+            AbtGridEntitlements  = new List<HsaSummary>();
+
+            // Every grid list gets one summary for each ID from 1 to MaxGridEntries, so Find
+            // by GridID succeeds for every ID in that range.
+            for (var gridId = 1; gridId <= MaxGridEntries; gridId++)
             {
-                ShiftDate          = shiftDate.Date;
-                HolidayInfo        = new AbsenceTypeInfo(AbsenceGroup.Holiday);
-                SickInfo           = new AbsenceTypeInfo(AbsenceGroup.Sick);
-                AbsenceInfo        = new AbsenceTypeInfo(AbsenceGroup.Absence);
-                // The group dictionary holds sick and absence rows only, with no "HOL" key.
-                // Holiday data with grid ID 0 therefore finds no summary and is skipped, and
-                // GetSummary(Holiday) returns an empty summary.
-                GroupEntitlements  = new Dictionary<string, HsaSummary>();
-                SkpGridEntitlements  = new List<HsaSummary>();
-
-                // Group rows are keyed by AbsenceTypeToKey, so every lookup elsewhere must use
-                // that method to get a matching key.
-                GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.SickPaid),   new HsaSummary("Sick", 0, "Paid"));
-                GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.SickUnpaid), new HsaSummary("Sick", 0, "Unpaid"));
-                GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.SickHalfPaid), new HsaSummary("Sick", 0, "HalfPaid"));
-                GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.AbsencePaid),   new HsaSummary("Absence", 0, "Paid"));
-                GroupEntitlements.Add(AbsenceTypeToKey(AbsenceType.AbsenceUnpaid), new HsaSummary("Absence", 0, "Unpaid"));
-
-                HolGridEntitlements  = new List<HsaSummary>();
-                SkpGridEntitlements  = new List<HsaSummary>();
-                SktGridEntitlements  = new List<HsaSummary>();
-                SkhGridEntitlements  = new List<HsaSummary>();
-                AbpGridEntitlements  = new List<HsaSummary>();
-                AbtGridEntitlements  = new List<HsaSummary>();
-
-                // Every grid list gets one summary for each ID from 1 to MaxGridEntries, so Find
-                // by GridID succeeds for every ID in that range.
-                for (var gridId = 1; gridId <= MaxGridEntries; gridId++)
-                {
-                    HolGridEntitlements.Add(new HsaSummary("Holiday",     gridId, ""));  
-                    SkpGridEntitlements.Add(new HsaSummary("Sick Paid",   gridId, ""));                    
-                    SktGridEntitlements.Add(new HsaSummary("Sick Unpaid", gridId, ""));
-                    SkhGridEntitlements.Add(new HsaSummary("Sick HalfPaid", gridId, ""));
-                    AbpGridEntitlements.Add(new HsaSummary("Absence Paid",  gridId, ""));
-                    AbtGridEntitlements.Add(new HsaSummary("Absence Unpaid", gridId, ""));
-                }
+                HolGridEntitlements.Add(new HsaSummary("Holiday",     gridId, ""));  
+                SkpGridEntitlements.Add(new HsaSummary("Sick Paid",   gridId, ""));                    
+                SktGridEntitlements.Add(new HsaSummary("Sick Unpaid", gridId, ""));
+                SkhGridEntitlements.Add(new HsaSummary("Sick HalfPaid", gridId, ""));
+                AbpGridEntitlements.Add(new HsaSummary("Absence Paid",  gridId, ""));
+                AbtGridEntitlements.Add(new HsaSummary("Absence Unpaid", gridId, ""));
             }
         }
 
