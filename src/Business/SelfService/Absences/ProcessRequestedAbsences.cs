@@ -353,15 +353,13 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
 
             DateTime currentDate = DateTime.Today;
             bool first = true;
-            string currentPeriod = "";
             List<string> datePeriods = new List<string>();
-            eventIndex = 0;
 
             // Date and DayType check.
             foreach (var abook in absBookings.Where(a => string.IsNullOrWhiteSpace(a.ShiftCode)))
             {
                 // The first booking has nothing before it to compare against. It only seeds
-                // currentDate and currentPeriod.
+                // currentDate and datePeriods.
                 if (first)
                 {
                     first = false;
@@ -394,9 +392,6 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 }
 
                 currentDate = abook.Date;
-                currentPeriod = abook.ShortDayType;
-
-                eventIndex++;
             }
 
             if (!ok)
@@ -412,8 +407,6 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             // The results are expected to come back in absBookings order, with each one's State
             // set to Approved, Referred or Denied.
             List<AbsenceBooking> validResults = SS_RulesRepository.Instance.ValidateBookings(holidayRules, adminRecords, absBookings, RuleCode, thisEmployee.data.EMP_ClockNumber);
-
-            eventIndex = 0;
 
             foreach (var absence in validResults)
             {
@@ -436,8 +429,6 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                         UpdateRefusedHolidayTable(thisEmployee.data.EMP_ClockNumber, absence);
                     }
                 }
-
-                eventIndex++;
             }
 
             if (!ok)
@@ -450,8 +441,6 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
             // If everything is ok then keyed based upon ref/app we create the absence request/records.
             string employeeCompanyCode = thisEmployee.data.EMP_CMP_Code;
             List<AbstractAbsence> absences = new List<AbstractAbsence>();
-
-            eventIndex = 0;
 
             try
             {
@@ -845,8 +834,6 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                             }
                         }
                     }
-
-                    eventIndex++;
                 }
             }
             catch (Exception ex)
