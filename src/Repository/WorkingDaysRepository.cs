@@ -281,15 +281,8 @@ namespace iTimeBusinessLayer.Repository
                                     total = total + (DateTime.Parse(item.data.WKD_Contracted_Hours.ToString()).Hour * 60);
                             }
                         }
-                        if (!first)
-                        {
-                            first = true;
-                            diffResult = days > 0 ? (diffResult % days) + 1 : 0;
-                        }
-                        else
-                        {
-                            diffResult = days > 0 ? (diffResult % days) + 1 : 0;
-                        }
+                        first = true;
+                        diffResult = days > 0 ? (diffResult % days) + 1 : 0;
                         k += 1;
                     }
 
