@@ -375,7 +375,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                         if (datePeriods.Any(p => p == "D" || p == abook.ShortDayType || abook.ShortDayType == "D"))
                         {
                             // The message goes to the event with the booking's date and period.
-                            bkEvent.Events.First(e => e.Date == abook.Date && e.SelectedPeriod == abook.ShortDayType).ReturnMessages.Add("More than one request for a Date/DayType");
+                            EventOf(bkEvent, abook).ReturnMessages.Add("More than one request for a Date/DayType");
                             ok = false;
                         }
                     }
@@ -413,7 +413,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                 if (absence.State == AbsenceBooking.AVRState.Denied)
                 {
                     // The reasons go to the event with the booking's date and period.
-                    var deniedEvent = bkEvent.Events.First(e => e.Date == absence.Date && e.SelectedPeriod == absence.ShortDayType);
+                    var deniedEvent = EventOf(bkEvent, absence);
                     foreach (var reason in absence.Reasons)
                     {
                         deniedEvent.ReturnMessages.Add(reason);
@@ -709,7 +709,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                                         Refused_HolidayRepository.Instance.WriteRefusalRecordFromABQ(AbstractAbsenceRepository.Instance.ConvertToAbsenteeRequest(arec), 1);
                                     }
 
-                                    bkEvent.Events.First(e => e.Date == abook.Date && e.SelectedPeriod == abook.ShortDayType).ReturnMessages.Add("Employee Entitlement Reached.");
+                                    EventOf(bkEvent, abook).ReturnMessages.Add("Employee Entitlement Reached.");
                                     ignoreAbsence = true;
                                     ok = false;
                                 }
@@ -828,7 +828,7 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                                     Refused_HolidayRepository.Instance.WriteRefusalRecordFromABQ(AbstractAbsenceRepository.Instance.ConvertToAbsenteeRequest(arec), 1);
                                 }
 
-                                bkEvent.Events.First(e => e.Date == abook.Date && e.SelectedPeriod == abook.ShortDayType).ReturnMessages.Add("Employee Entitlement Reached.");
+                                EventOf(bkEvent, abook).ReturnMessages.Add("Employee Entitlement Reached.");
                                 ignoreAbsence = true;
                                 ok = false;
                             }
@@ -1520,6 +1520,14 @@ namespace iTimeBusinessLayer.Business.SelfService.Absences
                     throw new Exception("Unable to generate referral message. Your absence request(s) have still been processed.");
                 }
             }
+        }
+
+        /// <summary>
+        /// The event a booking came from: the one with the booking's date and period.
+        /// </summary>
+        private static EventRequest EventOf(BookingEvent bkEvent, AbsenceBooking abook)
+        {
+            return bkEvent.Events.First(e => e.Date == abook.Date && e.SelectedPeriod == abook.ShortDayType);
         }
 
         /// <summary>
