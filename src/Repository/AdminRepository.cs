@@ -240,9 +240,8 @@ namespace iTimeBusinessLayer.Repository
                 // int.Parse throws on text that is not a whole number.
                 return int.Parse(adminBase.ADM_Value);
             }
-            // Reached when there is no row or the value is null. int.Parse("") always throws a
-            // FormatException, so this method never returns a default.
-            return int.Parse("");
+            // No row, or a null value, reads as 0.
+            return 0;
         }
 
         /// <summary>

@@ -338,7 +338,7 @@ namespace iTimeBusinessLayer.Repository
                 str_type = " = 'Y'";
             }
             str_data = getSQLInsert(p_CMP, p_DEP, p_SDP);
-            strSql = "SELECT COUNT(EXC_EXT_Code) AS Count FROM Exceptions INNER JOIN Employees ON EMP_ClockNumber = EXC_Clock_No WHERE EXC_Date = CAST('" + p_Date.ToString() + "' AS datetime)" +
+            strSql = "SELECT COUNT(EXC_EXT_Code) AS Count FROM Exceptions INNER JOIN Employees ON EMP_ClockNumber = EXC_Clock_No WHERE EXC_Date = CAST(@date AS datetime)" +
                                                         "   AND EXC_Raise " + str_type + " " + str_data;
             if (p_mode == 0)
             {
@@ -352,7 +352,8 @@ namespace iTimeBusinessLayer.Repository
             foreach (var item in DataLayer.GetDataLayer.GetObjectListFromSQL<Data.CountDTO>(
                null,
                strSql,
-               null
+               null,
+               new DataParameter("date", p_Date)
             ).Wrap())
             {
                 result = item.data.Count;
@@ -376,12 +377,13 @@ namespace iTimeBusinessLayer.Repository
                 str_data += " AND (OTD_Authorised = 'Y' OR OTD_Authorised1 = 'Y')";
             }
 
-            strSql = "SELECT COUNT(OTD_Code) as Count FROM [Overtime Daily] INNER JOIN Employees ON EMP_ClockNumber = OTD_Clock_No WHERE OTD_Shift_Date = CAST('" + p_Date.ToString() + "' AS datetime) " + str_data;
+            strSql = "SELECT COUNT(OTD_Code) as Count FROM [Overtime Daily] INNER JOIN Employees ON EMP_ClockNumber = OTD_Clock_No WHERE OTD_Shift_Date = CAST(@date AS datetime) " + str_data;
 
             foreach (var item in DataLayer.GetDataLayer.GetObjectListFromSQL<Data.CountDTO>(
                null,
                strSql,
-               null
+               null,
+               new DataParameter("date", p_Date)
             ).Wrap())
             {
                 result = item.data.Count;
@@ -401,7 +403,7 @@ namespace iTimeBusinessLayer.Repository
 
             if (p_SDP.Trim().Length > 0)
             {
-                if (AllEmployees)
+                if (!AllEmployees)
                 {
                     strWhere = " AND " + EmployeesRepository.Instance.GetSubDepartmentEmployeeListSQL(p_SDP) + " AND " +
                         " ((EMP_Left_Date >= (GetDate() - 1)) Or (EMP_Left_Date Is Null)) ";
@@ -415,7 +417,7 @@ namespace iTimeBusinessLayer.Repository
             }
             else if (p_DEP.Trim().Length > 0)
             {
-                if (AllEmployees)
+                if (!AllEmployees)
                 {
                     strWhere = " AND " + EmployeesRepository.Instance.GetDepartmentEmployeeListSQL(p_DEP) + " AND " +
                         " ((EMP_Left_Date >= (GetDate() - 1)) Or (EMP_Left_Date Is Null)) ";
@@ -429,7 +431,7 @@ namespace iTimeBusinessLayer.Repository
             }
             else
             {
-                if (AllEmployees)
+                if (!AllEmployees)
                 {
                     strWhere = " AND " + EmployeesRepository.Instance.GetCompanyEmployeeListSQL(p_CMP) + " AND " +
                         " ((EMP_Left_Date >= (GetDate() - 1)) Or (EMP_Left_Date Is Null)) ";
@@ -449,22 +451,22 @@ namespace iTimeBusinessLayer.Repository
             bool AllEmployees = UsersRepository.Instance.GetUserDetails(iTimeBusinessLayer.Helper.iTimeSettingsHelper.GetiTimeUserName()).AllEmployees;
 
             strSql = "SELECT DISTINCT EMP_ClockNumber, EMP_Forename, EMP_Surname, DYR_WKD_Code, DYR_Shift_Date, DYR_Start_Time, DYR_Clocked_Late, EMP_ROT_Code, DYR_Start_Date, ROT_Name, CMP_Name, DEP_Name, SDP_Name, CC_Name, ACT_Name, H.ABR_Code As Holiday, H.ABR_Days As HolidayDays, H.ABR_Period AS HolidayPeriod, A.ABR_Code As Absence, A.ABR_Code2 As SubAbsence, A.ABR_Days As AbsenceDays, A.ABR_Period AS AbsencePeriod, Ap.ABR_Code As AbsencePaid, Ap.ABR_Code2 As SubAbsencePaid, Ap.ABR_Days As AbsencePaidDays, Ap.ABR_Period AS AbsencePaidPeriod, S.ABR_Code As Sick, S.ABR_Code2 As SubSick, S.ABR_Days As SickDays, S.ABR_Period AS SickPeriod, Sp.ABR_Code As SickPaid, Sp.ABR_Code2 As SubSickPaid, Sp.ABR_Days As SickPaidDays, Sp.ABR_Period AS SickPaidPeriod, rH.ABQ_Code As reqHoliday, rH.ABQ_Days As reqHolidayDays, rH.ABQ_Period AS reqHolidayPeriod, rA.ABQ_Code As reqAbsence, rA.ABQ_Days As reqAbsenceDays, rA.ABQ_Period AS reqAbsencePeriod, rAp.ABQ_Code As reqAbsencePaid, rAp.ABQ_Days As reqAbsencePaidDays, rAp.ABQ_Period AS reqAbsencePaidPeriod, rS.ABQ_Code As reqSick, rS.ABQ_Days As reqSickDays, rS.ABQ_Period AS reqSickPeriod, rSp.ABQ_Code As reqSickPaid, rSp.ABQ_Days As reqSickPaidDays, rSp.ABQ_Period AS reqSickPaidPeriod" +
-                ", (SELECT WKD_Code FROM [Working Rota Days] JOIN [Working Days] ON [Working Rota Days].WRD_Shift = [Working Days].WKD_Code WHERE WRD_ROT_Code = EMP_ROT_Code AND WRD_No = CASE WHEN DATEDIFF(dd, ROT_Date, CAST('" + ShiftDate.ToString() + "' AS DATE)) < 0 THEN 0 ELSE (DATEDIFF(dd, ROT_Date, CAST('" + ShiftDate.ToString() + "' AS DATE)) % (ROT_Days) + 1) END) AS WKD_Code" +
-                ", (SELECT WKD_Contracted_Hours FROM [Working Rota Days] JOIN [Working Days] ON [Working Rota Days].WRD_Shift = [Working Days].WKD_Code WHERE WRD_ROT_Code = EMP_ROT_Code AND WRD_No = CASE WHEN DATEDIFF(dd, ROT_Date,  CAST('" + ShiftDate.ToString() + "' AS DATE)) < 0 THEN 0 ELSE (DATEDIFF(dd, ROT_Date,  CAST('" + ShiftDate.ToString() + "' AS DATE)) % (ROT_Days) + 1) END) AS WKD_Contracted_Hours ";
+                ", (SELECT WKD_Code FROM [Working Rota Days] JOIN [Working Days] ON [Working Rota Days].WRD_Shift = [Working Days].WKD_Code WHERE WRD_ROT_Code = EMP_ROT_Code AND WRD_No = CASE WHEN DATEDIFF(dd, ROT_Date, CAST(@shiftDate AS DATE)) < 0 THEN 0 ELSE (DATEDIFF(dd, ROT_Date, CAST(@shiftDate AS DATE)) % (ROT_Days) + 1) END) AS WKD_Code" +
+                ", (SELECT WKD_Contracted_Hours FROM [Working Rota Days] JOIN [Working Days] ON [Working Rota Days].WRD_Shift = [Working Days].WKD_Code WHERE WRD_ROT_Code = EMP_ROT_Code AND WRD_No = CASE WHEN DATEDIFF(dd, ROT_Date,  CAST(@shiftDate AS DATE)) < 0 THEN 0 ELSE (DATEDIFF(dd, ROT_Date,  CAST(@shiftDate AS DATE)) % (ROT_Days) + 1) END) AS WKD_Contracted_Hours ";
 
             strSql = strSql + "From Employees " +
-            "LEFT JOIN [Daily Records] ON Employees.EMP_ClockNumber = [Daily Records].DYR_Clock_No AND [Daily Records].DYR_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) " +
-            "LEFT JOIN [Absentee Records] H ON Employees.EMP_ClockNumber = H.ABR_Clock_No AND H.ABR_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(H.ABR_Type) = 'H' " +
-             "LEFT JOIN [Absentee Records] A ON Employees.EMP_ClockNumber = A.ABR_Clock_No AND A.ABR_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(A.ABR_Type) = 'A' " +
-            "LEFT JOIN [Absentee Records] Ap ON Employees.EMP_ClockNumber = Ap.ABR_Clock_No AND Ap.ABR_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(Ap.ABR_Type) = 'Ap' " +
-            "LEFT JOIN [Absentee Records] S ON Employees.EMP_ClockNumber = S.ABR_Clock_No AND S.ABR_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(S.ABR_Type) = 'S' " +
-            "LEFT JOIN [Absentee Records] Sp ON Employees.EMP_ClockNumber = Sp.ABR_Clock_No AND Sp.ABR_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(Sp.ABR_Type) = 'Sp' " +
+            "LEFT JOIN [Daily Records] ON Employees.EMP_ClockNumber = [Daily Records].DYR_Clock_No AND [Daily Records].DYR_Shift_Date = CAST(@shiftDate AS DATE) " +
+            "LEFT JOIN [Absentee Records] H ON Employees.EMP_ClockNumber = H.ABR_Clock_No AND H.ABR_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(H.ABR_Type) = 'H' " +
+             "LEFT JOIN [Absentee Records] A ON Employees.EMP_ClockNumber = A.ABR_Clock_No AND A.ABR_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(A.ABR_Type) = 'A' " +
+            "LEFT JOIN [Absentee Records] Ap ON Employees.EMP_ClockNumber = Ap.ABR_Clock_No AND Ap.ABR_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(Ap.ABR_Type) = 'Ap' " +
+            "LEFT JOIN [Absentee Records] S ON Employees.EMP_ClockNumber = S.ABR_Clock_No AND S.ABR_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(S.ABR_Type) = 'S' " +
+            "LEFT JOIN [Absentee Records] Sp ON Employees.EMP_ClockNumber = Sp.ABR_Clock_No AND Sp.ABR_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(Sp.ABR_Type) = 'Sp' " +
 
-            "LEFT JOIN [Absentee Request] rH ON Employees.EMP_ClockNumber = rH.ABQ_Clock_No AND rH.ABQ_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(rH.ABQ_Type) = 'H' " +
-            "LEFT JOIN [Absentee Request] rA ON Employees.EMP_ClockNumber = rA.ABQ_Clock_No AND rA.ABQ_Shift_Date =CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(rA.ABQ_Type) = 'A' " +
-            "LEFT JOIN [Absentee Request] rAp ON Employees.EMP_ClockNumber = rAp.ABQ_Clock_No AND rAp.ABQ_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(rAp.ABQ_Type) = 'Ap' " +
-            "LEFT JOIN [Absentee Request] rS ON Employees.EMP_ClockNumber = rS.ABQ_Clock_No AND rS.ABQ_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(rS.ABQ_Type) = 'S' " +
-            "LEFT JOIN [Absentee Request] rSp ON Employees.EMP_ClockNumber = rSp.ABQ_Clock_No AND rSp.ABQ_Shift_Date = CAST('" + ShiftDate.ToString() + "' AS DATE) AND Rtrim(rSp.ABQ_Type) = 'Sp' " +
+            "LEFT JOIN [Absentee Request] rH ON Employees.EMP_ClockNumber = rH.ABQ_Clock_No AND rH.ABQ_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(rH.ABQ_Type) = 'H' " +
+            "LEFT JOIN [Absentee Request] rA ON Employees.EMP_ClockNumber = rA.ABQ_Clock_No AND rA.ABQ_Shift_Date =CAST(@shiftDate AS DATE) AND Rtrim(rA.ABQ_Type) = 'A' " +
+            "LEFT JOIN [Absentee Request] rAp ON Employees.EMP_ClockNumber = rAp.ABQ_Clock_No AND rAp.ABQ_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(rAp.ABQ_Type) = 'Ap' " +
+            "LEFT JOIN [Absentee Request] rS ON Employees.EMP_ClockNumber = rS.ABQ_Clock_No AND rS.ABQ_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(rS.ABQ_Type) = 'S' " +
+            "LEFT JOIN [Absentee Request] rSp ON Employees.EMP_ClockNumber = rSp.ABQ_Clock_No AND rSp.ABQ_Shift_Date = CAST(@shiftDate AS DATE) AND Rtrim(rSp.ABQ_Type) = 'Sp' " +
             "LEFT JOIN Rotas ON Employees.EMP_ROT_Code = Rotas.ROT_Code " +
             "LEFT JOIN Companies ON Employees.EMP_CMP_Code = Companies.CMP_Code " +
             "LEFT JOIN Departments ON Employees.EMP_DEP_Code = Departments.DEP_Code " +
@@ -524,7 +526,8 @@ namespace iTimeBusinessLayer.Repository
             return DataLayer.GetDataLayer.GetObjectListFromSQL<Data.AttgridgetDataDTO>(
                null,
                strSql,
-               null
+               null,
+               new DataParameter("shiftDate", ShiftDate)
             ).Wrap();
         }
 

@@ -578,9 +578,8 @@ namespace iTimeBusinessLayer.Repository
                 // Builds the property name from its parts. For example, type "TOIL" with gridId 2
                 // gives "EMP_TOIL_Entitled2", so that property must exist on the DTO.
                 string field = "EMP_" + type + "_Entitled" + gridId;
-                // time / 60 is integer division. 90 minutes removes 1 and 59 minutes removes
-                // nothing.
-                GeneralHelper.SetDynamicProperty(employee.data, field, GeneralHelper.GetDynamicProperty(employee.data, field) - (time / 60));
+                // The minutes are taken off as hours: 90 minutes removes 1.5.
+                GeneralHelper.SetDynamicProperty(employee.data, field, GeneralHelper.GetDynamicProperty(employee.data, field) - (time / 60f));
                 employee.data.Save();
             }
         }
@@ -597,6 +596,7 @@ namespace iTimeBusinessLayer.Repository
             parameterList.Add(new DataParameter("dateFrom", dateFrom, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("dateTo", dateTo, DataParameter.ParamDirection.Input));
             parameterList.Add(new DataParameter("pot", pot, DataParameter.ParamDirection.Input));
+            parameterList.Add(new DataParameter("potFlag", pot.ToString(), DataParameter.ParamDirection.Input));
             // The pot number is concatenated into the column name, so pot 3 updates EMP_Current3.
             // Because pot is an int, only digits can reach the SQL text. The total is activity
             // time on activities in that pot plus absence time whose type reduces annualized
@@ -609,12 +609,12 @@ namespace iTimeBusinessLayer.Repository
                   "WHERE ACR.ACR_Clock_No = @clockNo " +
                   "AND ACR.ACR_Shift_Date BETWEEN @dateFrom AND @dateTo " +
                   "AND ACT.ACT_POT = @pot " +
-                  "UNION SELECT SUM(ISNULL(ABR.ABR_Time, 0)) AS TIMESUM " +
+                  "UNION ALL SELECT SUM(ISNULL(ABR.ABR_Time, 0)) AS TIMESUM " +
                   "FROM [Absentee Records] ABR INNER JOIN " +
-                  "(SELECT 'Sp' AS ABR_Type, SKP_Code AS ABR_Code FROM [Sick Paid]     WHERE SKP_AnnualizedHoursReduce IN ('Y', 'A', '@pot') UNION " +
-                  "SELECT 'S'  AS ABR_Type, SKT_Code AS ABR_Code FROM [Sick Types]    WHERE SKT_AnnualizedHoursReduce IN ('Y', 'A', '@pot') UNION " +
-                  "SELECT 'Ap' AS ABR_Type, ABP_Code AS ABR_Code FROM [Absence Paid]  WHERE ABP_AnnualizedHoursReduce IN ('Y', 'A', '@pot') UNION " +
-                  "SELECT 'A'  AS ABR_Type, ABT_Code AS ABR_Code FROM [Absence Types] WHERE ABT_AnnualizedHoursReduce IN ('Y', 'A', '@pot') ) AS ASD ON " +
+                  "(SELECT 'Sp' AS ABR_Type, SKP_Code AS ABR_Code FROM [Sick Paid]     WHERE SKP_AnnualizedHoursReduce IN ('Y', 'A', @potFlag) UNION " +
+                  "SELECT 'S'  AS ABR_Type, SKT_Code AS ABR_Code FROM [Sick Types]    WHERE SKT_AnnualizedHoursReduce IN ('Y', 'A', @potFlag) UNION " +
+                  "SELECT 'Ap' AS ABR_Type, ABP_Code AS ABR_Code FROM [Absence Paid]  WHERE ABP_AnnualizedHoursReduce IN ('Y', 'A', @potFlag) UNION " +
+                  "SELECT 'A'  AS ABR_Type, ABT_Code AS ABR_Code FROM [Absence Types] WHERE ABT_AnnualizedHoursReduce IN ('Y', 'A', @potFlag) ) AS ASD ON " +
                   "ASD.ABR_Type = ABR.ABR_Type AND " +
                   "ASD.ABR_Code = ABR.ABR_Code " +
                   "WHERE ABR.ABR_Clock_No = @clockNo " +

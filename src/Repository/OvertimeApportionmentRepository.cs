@@ -135,9 +135,8 @@ namespace iTimeBusinessLayer.Repository
                         // The property name is built as EMP_{toilType}_Entitled{gridId}, so
                         // toilType and gridId must match an existing employee field.
                         var prop = "EMP_" + re.toilType + "_Entitled" + re.gridId.ToString();
-                        // Integer division: 90 minutes adds 1 hour, and anything under 60 minutes
-                        // adds nothing.
-                        GeneralHelper.SetDynamicProperty(emp.data, prop, GeneralHelper.GetDynamicProperty(emp.data, prop) + (re.minutes / 60));
+                        // The minutes are added as hours: 90 minutes adds 1.5.
+                        GeneralHelper.SetDynamicProperty(emp.data, prop, GeneralHelper.GetDynamicProperty(emp.data, prop) + (re.minutes / 60f));
                         emp.data.Save();
                         refernceCode = re.code;
 

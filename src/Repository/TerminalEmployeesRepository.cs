@@ -40,14 +40,12 @@ namespace iTimeBusinessLayer.Repository
         {
             string error = "";
 
-            DataLayer.GetDataLayer.ExecuteStoredProcedure("welrobex_itime_fms_InsertTerminalEmployeeSchedules", 
+            error = Convert.ToString(DataLayer.GetDataLayer.ExecuteStoredProcedure("welrobex_itime_fms_InsertTerminalEmployeeSchedules", 
                 new DataParameter("@TER_Code", terminalCode), 
                 new DataParameter("@ClockNo", clockNo), 
                 new DataParameter("@PersonType", personType), 
-                new DataParameter("@Error", error, DataParameter.ParamDirection.Output));
+                new DataParameter("@Error", error, DataParameter.ParamDirection.Output)).FirstOrDefault(p => p.Name == "@Error").Value);
 
-            // error is read only from the local string, so any error the procedure returns must
-            // reach it through the data layer for this check to fire.
             if (error != string.Empty)
                 throw new System.ApplicationException("Error calling stored procedure welrobex_itime_fms_InsertTerminalEmployeeSchedules.  Error: " + error);
         }

@@ -776,21 +776,20 @@ namespace iTimeBusinessLayer.Repository
                                 }));
                             ZKCommandsRepository.Instance.Add(commandId, terminals.data.TER_Serial, zkEmployees, "Employee Update");
 
-                            // Credentials are resent to the whole group inside the per-terminal
-                            // loop, so with N terminals each terminal gets the employee's
-                            // credential commands N times.
-                            if (UploadCredentialsToTerminalGroupForUpdatedEmployee(getListUpdatedEmployees.data.EMP_ClockNumber, fcTask_Update.data.FCT_TEG_Code, _credentialsBatchSize))
-                            {
-                                WELROBEXLog.Debug($"Successfully uploaded employee credentials for clock number:" + getListUpdatedEmployees.data.EMP_ClockNumber + " and terminal group: " + fcTask_Update.data.FCT_TEG_Code, string.Empty);
-                            }
-                            else
-                            {
-                                WELROBEXLog.Debug($"Unable to upload employee credentials for clock number:" + getListUpdatedEmployees.data.EMP_ClockNumber + " and terminal group: " + fcTask_Update.data.FCT_TEG_Code, string.Empty);
-                            }
-
                             // As with deletes, the status update depends on the group having at
                             // least one terminal.
                             FCTasksRepository.Instance.updateFc_tasksStatus(fcTask_Update.data.FCT_ID);
+                        }
+
+                        // Credentials are sent to the whole group once, after its terminals
+                        // have the user.
+                        if (UploadCredentialsToTerminalGroupForUpdatedEmployee(getListUpdatedEmployees.data.EMP_ClockNumber, fcTask_Update.data.FCT_TEG_Code, _credentialsBatchSize))
+                        {
+                            WELROBEXLog.Debug($"Successfully uploaded employee credentials for clock number:" + getListUpdatedEmployees.data.EMP_ClockNumber + " and terminal group: " + fcTask_Update.data.FCT_TEG_Code, string.Empty);
+                        }
+                        else
+                        {
+                            WELROBEXLog.Debug($"Unable to upload employee credentials for clock number:" + getListUpdatedEmployees.data.EMP_ClockNumber + " and terminal group: " + fcTask_Update.data.FCT_TEG_Code, string.Empty);
                         }
                         // The "Delete" wording here is the existing log text for the add path.
                         WELROBEXLog.Debug($"End", "Delete Employee Info" + getListUpdatedEmployees.data.EMP_ClockNumber);

@@ -243,6 +243,10 @@ namespace iTimeBusinessLayer.Tests
                     Assert.Equal(new[] { 7 }, HolidayRepository.Instance.GetHolidayDataMS(Day.AddHours(9), "CMP", "C1").Select(a => a.data.EMP_ClockNumber));
                     Assert.Equal(new[] { 1, 2, 1 }, new[] { AttgridloadRepository.Instance.getCountAnomalies(0, Day, "C1", "", ""),
                         AttgridloadRepository.Instance.getCountAnomalies(1, Day, "C1", "", ""), AttgridloadRepository.Instance.getCountAnomalies(1, Day, "C1", "", "", true) });
+                    // A user who may see only Bob counts only his anomalies.
+                    db.Execute("INSERT INTO Users (USR_Name, USR_Employees) VALUES ('viewer', 'N'); INSERT INTO [User Permissions] (USP_Name, USP_Type, USP_Code) VALUES ('viewer', 'EMP', '8');");
+                    iTimeSettingsHelper.SetiTimeUserName("viewer");
+                    Assert.Equal(1, AttgridloadRepository.Instance.getCountAnomalies(1, Day, "C1", "", ""));
                 }
                 finally
                 {

@@ -75,6 +75,25 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void AnAnnualizedHoursPotTotalsItsActivitiesAndTheAbsencesThatReduceIt()
+        {
+            using (var db = new Database())
+            {
+                string day = DateTime.Now.Year + "-01-02 00:00:00";
+                Add(7, "Lee", "C1");
+                // An hour on a pot 2 activity and an hour of an absence type that reduces pot 2 only.
+                db.Execute("INSERT INTO Activities (ACT_Code, ACT_Pot) VALUES ('P2', 2);"
+                    + "INSERT INTO [Absence Types] (ABT_Code, ABT_AnnualizedHoursReduce) VALUES (4, '2'), (5, '3');"
+                    + "INSERT INTO [Activity Records] (ACR_Clock_No, ACR_Shift_Date, ACR_ACT_Code, ACR_Time) VALUES (7, '" + day + "', 'P2', 60);"
+                    + "INSERT INTO [Absentee Records] (ABR_Clock_No, ABR_Shift_Date, ABR_Type, ABR_Code, ABR_Time) VALUES (7, '" + day + "', 'A', 4, 60), (7, '" + day + "', 'A', 5, 30);");
+
+                EmployeesRepository.Instance.UpdateAnnualizedHoursPot(7, 2);
+
+                Assert.Equal(120m, new Employees(7).data.EMP_Current2);
+            }
+        }
+
+        [Fact]
         public void LiveListsLeaveOutThoseWhoLeftBeforeYesterdayAndHonourTheUsersPermissions()
         {
             using (new Database())

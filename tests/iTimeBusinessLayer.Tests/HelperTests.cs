@@ -22,6 +22,8 @@ namespace iTimeBusinessLayer.Tests
                 Assert.False(AdminRepository.Instance.IsEnabled(ADMINSettingEnabled.JOB_FILTER));
                 Assert.Equal("yes", AdminRepository.Instance.GetSystemSetting(ADMINSettingEnabled.SHIFT_CHANGE, "none"));
                 Assert.Equal("none", AdminRepository.Instance.GetSystemSetting(ADMINSettingEnabled.JOB_FILTER, "none"));
+                // A numeric setting that has no row reads as 0.
+                Assert.Equal(0, AdminRepository.Instance.GetAdminValueForTCU(ADMINSettingEnabled.JOB_FILTER));
             }
         }
 

@@ -144,12 +144,12 @@ namespace iTimeBusinessLayer.Tests
                 Assert.Equal(new object[] { 30m, 5m, true }, new object[] { extra.EXR_Mins, extra.EXR_Money, extra.EXR_Is_Locked });
                 Assert.Equal(new int?[] { 170, 170 }, new[] { Overtime(code).OTD_Mins, Overtime(code).OTD_Valid_MIns });
 
-                // Apportioning again replaces the extra pay item: two hours become holiday entitlement.
-                Assert.Equal("Success", apportion("TOIL", 120, "1"));
-                Assert.Equal(new[] { "T:120" }, splits());
+                // Apportioning again replaces the extra pay item: an hour and a half becomes holiday entitlement.
+                Assert.Equal("Success", apportion("TOIL", 90, "1"));
+                Assert.Equal(new[] { "T:90" }, splits());
                 Assert.Empty(EXCEPTIONALRECORDSRepository.Instance.GetForClockAndDateRange(7, Day, Day));
-                Assert.Equal(12f, new Employees(7).data.EMP_HOL_Entitled1);
-                Assert.Equal(new int?[] { 80, 80 }, new[] { Overtime(code).OTD_Mins, Overtime(code).OTD_Valid_MIns });
+                Assert.Equal(11.5f, new Employees(7).data.EMP_HOL_Entitled1);
+                Assert.Equal(new int?[] { 110, 110 }, new[] { Overtime(code).OTD_Mins, Overtime(code).OTD_Valid_MIns });
 
                 OvertimeApportionmentRepository.Instance.DeleteApportionmentForCodeAndClockNo(code, 7);
                 Assert.Empty(OvertimeApportionmentRepository.Instance.GetListAllOvertimeApportionmentForCode(code));

@@ -263,7 +263,7 @@ namespace iTimeBusinessLayer.Tests
                 Assert.True(SS_RulesRepository.Instance.Exists(copy, "ShSwpICR"));
                 Assert.False(SS_RulesRepository.Instance.Exists(copy, "ShCovICR"));
                 Assert.NotNull(SS_ExceptionPeriodsRepository.Instance.GetMasterHSAException(copy));
-                Assert.Equal(new[] { 4 }, Link_SS2HLTRepository.Instance.GetListForRuleSet(copy).Select(l => l.data.LS2HLT_HLT_Code));
+                Assert.Equal(new[] { 4, 4 }, new[] { copy, shifts }.SelectMany(r => Link_SS2HLTRepository.Instance.GetListForRuleSet(r)).Select(l => l.data.LS2HLT_HLT_Code));
                 Assert.True(SS_RuleSetRepository.Instance.CheckSS_RuleSetNameExists(shifts, "shifts 2"));
                 Assert.Equal("Value already exists", Assert.Throws<ApplicationException>(() => SS_RuleSetRepository.Instance.DuplicateSS_RuleSetWithChildren(shifts, "Shifts 2")).Message);
             }

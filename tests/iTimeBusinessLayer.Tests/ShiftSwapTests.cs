@@ -239,6 +239,34 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void NoSwapOrCoverIsTakenThatRunsPastTheConsecutiveShiftsLimit()
+        {
+            using (var db = TwoColleagues())
+            {
+                db.Execute("UPDATE SS_ExceptionPeriods SET SSE_Max_Consecutive_Shifts = 5;");
+                const string limit = "Only 5 consecutive days are allowed to be scheduled.";
+
+                // Both work every day, so no day off ends either run.
+                var swap = Swap();
+                Assert.False(swap.Process());
+                Assert.Contains(limit, string.Join(";", swap.Problems.Errors.Concat(swap.Problems.RequestErrors).Concat(swap.Problems.TargetErrors)));
+                Cover(0).Process();
+                int id = DataLayer.GetDataLayer.GetObjectList<Shift_Swap_RequestsDTO>().Single().SWR_ID;
+                List<string> errors;
+                Assert.False(new CoverRequestActionInvoker(8, "accept", id).ExecuteAction(out errors));
+                Assert.Contains(limit, string.Join(";", errors));
+
+                // Bob is off every eighth day, from three days before Day; working twice on the day after Day does not end his run of seven.
+                db.Execute("UPDATE Rotas SET ROT_Days = 8, ROT_Date = '" + Day.AddDays(-3).ToString("yyyy-MM-dd") + " 00:00:00' WHERE ROT_Code = 'R2';"
+                    + "INSERT INTO [Working Rota Days] (WRD_ROT_Code, WRD_No, WRD_Shift) VALUES ('R2', 2, 'L'), ('R2', 3, 'L'), ('R2', 4, 'L'), ('R2', 5, 'L'), ('R2', 6, 'L'), ('R2', 7, 'L'), ('R2', 8, 'L');"
+                    + "UPDATE [Working Rota Days] SET WRD_Shift = 'OFF' WHERE WRD_ROT_Code = 'R2' AND WRD_No = 1;"
+                    + "INSERT INTO Shift_Records (SHR_Clock_No, SHR_Shift_Date, SHR_WKD_Code) VALUES (8, '" + Day.AddDays(1).ToString("yyyy-MM-dd") + " 00:00:00', 'E'), (8, '" + Day.AddDays(1).ToString("yyyy-MM-dd") + " 00:00:00', 'L');");
+                Assert.False(new CoverRequestActionInvoker(8, "accept", id).ExecuteAction(out errors));
+                Assert.Contains(limit, string.Join(";", errors));
+            }
+        }
+
+        [Fact]
         public void RequestsAreShownToBothSidesWithTheProjectedDaysAndKeptInTheHistory()
         {
             using (TwoColleagues())

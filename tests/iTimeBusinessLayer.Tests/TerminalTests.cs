@@ -406,6 +406,22 @@ namespace iTimeBusinessLayer.Tests
         }
 
         [Fact]
+        public void AnUpdatedEmployeesCredentialsReachEachZKTerminalOfTheGroupOnce()
+        {
+            using (var db = new Database())
+            {
+                db.Execute(Terminals + Staff + "INSERT INTO Terminals (TER_Key, TER_Code, TER_Make_Type, TER_Number, TER_Serial, TER_Active, TER_ZK_AllowFinger, TER_ZK_AllowFace) VALUES (4, 'T4', 'ZK', 'UFACE402', 'SN4', 'Y', '1', '0');"
+                    + "INSERT INTO Link_TEG2TER (LT2T_TEG_Code, LT2T_TER_Code) VALUES ('G1', 'T4');"
+                    + "INSERT INTO Fc_Tasks (FCT_EMP_ClockNo, FCT_Status, FCT_Task_Type, FCT_TEG_Code) VALUES (7, 'N', 'BA1', 'G1');");
+
+                Assert.True(TerminalsRepository.Instance.UploadUpdatedEmployeesToAllTerminalsForTerminalGroup());
+
+                Assert.Equal(new[] { "Employee Update", "Employee Biometric Upload - Finger", "Employee Biometric Upload - Face" }, Queued("SN1").Select(c => c.CommandType));
+                Assert.Equal(new[] { "Employee Update", "Employee Biometric Upload - Finger" }, Queued("SN4").Select(c => c.CommandType));
+            }
+        }
+
+        [Fact]
         public void TerminalDownloadTimesNumbersLogonsAndSiteCodesAreKept()
         {
             using (new Database())

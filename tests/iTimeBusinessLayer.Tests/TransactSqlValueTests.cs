@@ -55,7 +55,7 @@ namespace iTimeBusinessLayer.Tests
         {
             using (var db = new Database())
             {
-                db.Execute("INSERT INTO Users (USR_Name, USR_Employees) VALUES ('clerk', 'N');"
+                db.Execute("INSERT INTO Users (USR_Name, USR_Employees) VALUES ('clerk', 'Y');"
                     + "INSERT INTO Employees (EMP_ClockNumber, EMP_CMP_Code) VALUES (7, 'C1'), (8, 'C2');"
                     + "INSERT INTO [Overtime Daily] (OTD_Clock_No, OTD_Shift_Date, OTD_Authorised, OTD_Authorised1) VALUES"
                     + " (7, '2026-05-04 00:00:00', 'Y', 'N'), (7, '2026-05-04 00:00:00', 'N', 'N'), (7, '2026-05-05 00:00:00', 'Y', 'N'), (8, '2026-05-04 00:00:00', 'Y', 'N');");

@@ -975,10 +975,9 @@ namespace iTimeBusinessLayer.Repository.SelfService
                         { return false; }
 
                     });
-                    // A multi-row date breaks the run when every row has an absence, when every
-                    // row is midnight to midnight, or when the employee has no swap request on
-                    // that date.
-                    if (shiftDateMins.Count() == iAllExceptions.Count || shiftDateMins.Count() == shiftDateMinsForAfterDate.Count() || shiftDate1.Count == 0)
+                    // A multi-row date breaks the run when every row has an absence or every row
+                    // is midnight to midnight, and the employee has no swap request on that date.
+                    if ((shiftDateMins.Count() == iAllExceptions.Count || shiftDateMins.Count() == shiftDateMinsForAfterDate.Count()) && shiftDate1.Count == 0)
                     {
                         preDate = shift.data.ShiftDate;
                         break;
@@ -1007,11 +1006,12 @@ namespace iTimeBusinessLayer.Repository.SelfService
         }
         /// <summary>
         /// Same rules as the "before" search, but walking forward. It takes the first matching date
-        /// in list order, so the list must be in ascending date order.
+        /// in list order, so the list must be in ascending date order. It returns DateTime.MaxValue
+        /// when no such date is found, as the run then goes on past the dates examined.
         /// </summary>
         public DateTime checkIfshiftSwapIsAllowedForAfterDays(List<ShiftSets> AfterShiftset, DateTime shiftDate)
         {
-            DateTime preDate = DateTime.MinValue;
+            DateTime preDate = DateTime.MaxValue;
             
             foreach (var shift in AfterShiftset)
             {
@@ -1028,7 +1028,7 @@ namespace iTimeBusinessLayer.Repository.SelfService
                         { return false; }
 
                     });
-                    if (shiftDateMins.Count() == iAllExceptions.Count || shiftDateMins.Count() == shiftDateMinsForAfterDate.Count() || shiftDate1.Count == 0)
+                    if ((shiftDateMins.Count() == iAllExceptions.Count || shiftDateMins.Count() == shiftDateMinsForAfterDate.Count()) && shiftDate1.Count == 0)
                     {
                         preDate = shift.data.ShiftDate;
                         break;
